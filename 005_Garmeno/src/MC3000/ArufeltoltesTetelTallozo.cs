@@ -1,0 +1,144 @@
+using C1.Win.C1FlexGrid;
+using Garmeno.Base;
+using Garmeno.PDACommon;
+namespace Garmeno.MC3000
+{
+    /// <summary>
+    /// MC3000 layout of the restocking item browser; the grid, radio buttons and buttons come from
+    /// the base class, and only the "Sorrend:" label is created here.
+    /// </summary>
+    public class ArufeltoltesTetelTallozo : Garmeno.PDACommon.ArufeltoltesTetelTallozo
+    {
+        public ArufeltoltesTetelTallozo()
+            : base()
+        {
+            // Must follow base(), which creates prGrid1, bindingSource1 and the buttons that
+            // InitializeComponent restyles.
+            InitializeComponent(); 
+        }
+
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Component Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ArufeltoltesTetelTallozo));
+            this.label1 = new System.Windows.Forms.Label();
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).BeginInit();
+            this.SuspendLayout();
+           // 
+            // prGrid1
+            // 
+            this.prGrid1.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.None;
+            this.prGrid1.AutoResize = false;
+            this.prGrid1.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(255)))));
+            this.prGrid1.Cols.Count = 0;
+            this.prGrid1.Cols.Fixed = 0;
+            this.prGrid1.Cols.MinSize = 210;
+            this.prGrid1.Font = new System.Drawing.Font("Arial", 14F, System.Drawing.FontStyle.Bold);
+            this.prGrid1.ForeColor = System.Drawing.Color.White;
+            this.prGrid1.LicensingInformation.LicenseToken = "<LICENSE_TOKEN>";
+            this.prGrid1.Location = new System.Drawing.Point(0, 29);
+            this.prGrid1.Rows.Count = 1;
+            this.prGrid1.Rows.MinSize = 50;
+            this.prGrid1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.prGrid1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+            this.prGrid1.Size = new System.Drawing.Size(320, 227);
+            this.prGrid1.StyleInfo = resources.GetString("prGrid1.StyleInfo");
+           
+            // 
+            // rbRogzites
+            // 
+            this.rbRogzites.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.rbRogzites.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.rbRogzites.Location = new System.Drawing.Point(109, 3);
+            this.rbRogzites.Size = new System.Drawing.Size(100, 20);
+            // 
+            // rbCikkcsoport
+            // 
+            this.rbCikkcsoport.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.rbCikkcsoport.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.rbCikkcsoport.Location = new System.Drawing.Point(208, 3);
+            this.rbCikkcsoport.Size = new System.Drawing.Size(112, 20);
+            this.rbCikkcsoport.Visible = false;
+            //
+            // rbABC
+            // 
+            this.rbABC.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(192)))), ((int)(((byte)(192)))), ((int)(((byte)(192)))));
+            this.rbABC.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.rbABC.Location = new System.Drawing.Point(227, 3);
+            this.rbABC.Size = new System.Drawing.Size(90, 20);
+            // 
+            // Vissza
+            // 
+            this.Vissza.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.Vissza.Location = new System.Drawing.Point(0, 262);
+            // 
+            // Tovabb
+            // 
+            this.Tovabb.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.Tovabb.Location = new System.Drawing.Point(217, 262);
+            // 
+            // egyeb2Button
+            // 
+            this.egyeb2Button.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.egyeb2Button.Location = new System.Drawing.Point(109, 262);
+            this.egyeb2Button.Size = new System.Drawing.Size(102, 33);
+            // 
+            // egyebButton
+            // 
+            this.egyebButton.Font = new System.Drawing.Font("Tahoma", 14F, System.Drawing.FontStyle.Bold);
+            this.egyebButton.Location = new System.Drawing.Point(134, 262);
+            // 
+            // label1
+            // 
+            this.label1.Font = new System.Drawing.Font("Tahoma", 12F, System.Drawing.FontStyle.Bold);
+            this.label1.Location = new System.Drawing.Point(0, 3);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(82, 20);
+            this.label1.Text = "Sorrend:";
+            // 
+            // ArufeltoltesTetelTallozo
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(96F, 96F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
+            this.Controls.Add(this.label1);
+            this.Name = "ArufeltoltesTetelTallozo";
+            this.Size = new System.Drawing.Size(320, 295);
+            this.Controls.SetChildIndex(this.rbCikkcsoport, 0);
+            this.Controls.SetChildIndex(this.label1, 0);
+            this.Controls.SetChildIndex(this.rbABC, 0);
+            this.Controls.SetChildIndex(this.rbRogzites, 0);
+            this.Controls.SetChildIndex(this.egyeb2Button, 0);
+            this.Controls.SetChildIndex(this.egyebButton, 0);
+            this.Controls.SetChildIndex(this.Vissza, 0);
+            this.Controls.SetChildIndex(this.Tovabb, 0);
+            this.Controls.SetChildIndex(this.prGrid1, 0);
+            ((System.ComponentModel.ISupportInitialize)(this.bindingSource1)).EndInit();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.Label label1;
+
+        #endregion
+
+        private System.ComponentModel.IContainer components = null;
+
+    }
+}
