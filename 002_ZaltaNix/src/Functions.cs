@@ -378,7 +378,11 @@ namespace ZaltaNix
         None,
         Sum,
         Count,
-        Avg
+        Avg,
+        /// <summary>
+        /// A None másik neve (a MainTains így hívja).
+        /// </summary>
+        DefaultNull = None
     }
 
 
@@ -397,7 +401,15 @@ namespace ZaltaNix
 		Cancel = 10,
 		GroupBy = 21,
 		Filter = 22,
-		Sort = 23
+		Sort = 23,
+		// Names the MainTains grid uses for the same events.
+		DefaultNull = None,
+		Inserting = Insert,
+		Updating = Update,
+		Deleting = Delete,
+		Printing = Print,
+		GroupByClickedEvent = GroupBy,
+		FilterClickedEvent = Filter
 	}
 
 
@@ -475,9 +487,26 @@ namespace ZaltaNix.Inputs
         /// <summary>
         /// Beviteli mező stílus
         /// </summary>
-        SzovegDoboz32
+        SzovegDoboz32,
 
-
+        // Names the Leltar3000 screens use, each for the style with the same font and colours.
+        Article = InformacioKicsi,
+        Name = InformacioKozepesMini,
+        Header = FejlecStilus,
+        Std_Info_White = FejlecStilus,
+        Normal = FejlecStilus,
+        Code = FejlecStilus,
+        Cikkszam = FejlecStilus,
+        ValueBox = SzovegDoboz31,
+        Ctr_Info = SzovegDoboz31,
+        LargeBold1 = SzovegDoboz31,
+        Mennyiseg = SzovegDoboz31,
+        Medium1 = SzovegDoboz,
+        Fejlec = SzovegDoboz,
+        Label = FeliratKicsi,
+        SmallCaption = FeliratKicsiJI,
+        Caption = FeliratBlack,
+        Normal0 = FeliratKicsi2
     }
 }
 
@@ -510,6 +539,7 @@ namespace ZaltaNix.ToolStrip
         /// <summary>
         /// A ToolStrip-en belül az Office2007-re van állítva.
         /// </summary>
-        Office2007
+        Office2007,
+        Professional
     }
 }

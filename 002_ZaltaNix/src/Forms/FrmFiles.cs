@@ -1919,7 +1919,7 @@ namespace ZaltaNix.Forms
 
 		private void txtFileName_TextChanged(object sender, System.EventArgs e)
 		{
-			if ((SelectedComboItem.CShItem.IsLink || SelectedComboItem.CShItem.Path.StartsWith("::")  || lFileName.Text.Length < 1))
+			if ((SelectedComboItem.CShItem.IsLink || SelectedComboItem.CShItem.Path.StartsWith("::")  || txtFileName.Text.Length < 1))
 			{
 				bOk.Enabled = false;
 			}

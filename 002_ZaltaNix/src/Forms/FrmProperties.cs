@@ -7,6 +7,10 @@ using ZaltaNix.Properties;
 using Ascend.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.ApplicationServices;
+using XmlUtils.XmlProperties;
+using XmlUtils.Editors;
+using Xmls = XmlUtils.Xmls;
+using FileDialogType = XmlUtils.XmlProperties.FileDialogType;
 
 namespace ZaltaNix.Forms
 {
@@ -329,10 +333,10 @@ namespace ZaltaNix.Forms
         {
             if (prop.SelectedGridItem != null)
             {
-                ZaltaNix.Properties.CustomProperty.CustomPropertyDescriptor c = prop.SelectedGridItem.PropertyDescriptor as ZaltaNix.Properties.CustomProperty.CustomPropertyDescriptor;
+                XmlUtils.XmlProperties.CustomProperty.CustomPropertyDescriptor c = prop.SelectedGridItem.PropertyDescriptor as XmlUtils.XmlProperties.CustomProperty.CustomPropertyDescriptor;
                 if (c != null)
                 {
-                    ZaltaNix.Properties.CustomProperty cr = c.CustomProperty as CustomProperty;
+                    XmlUtils.XmlProperties.CustomProperty cr = c.CustomProperty as CustomProperty;
                     if (cr == null)
                     {
                         return;
@@ -350,7 +354,7 @@ namespace ZaltaNix.Forms
         {
             if (e.NewSelection != null)
             {
-                ZaltaNix.Properties.CustomPropertyCollection cpc = prop.Item as ZaltaNix.Properties.CustomPropertyCollection;
+                XmlUtils.XmlProperties.CustomPropertyCollection cpc = prop.Item as XmlUtils.XmlProperties.CustomPropertyCollection;
                 if (cpc != null)
                 {
                     if (e.NewSelection.PropertyDescriptor != null)
@@ -379,10 +383,10 @@ namespace ZaltaNix.Forms
                 {
                     case "CustomPropertyDescriptor":
                         {
-                            ZaltaNix.Properties.CustomProperty.CustomPropertyDescriptor p = e.ChangedItem.PropertyDescriptor as ZaltaNix.Properties.CustomProperty.CustomPropertyDescriptor;
+                            XmlUtils.XmlProperties.CustomProperty.CustomPropertyDescriptor p = e.ChangedItem.PropertyDescriptor as XmlUtils.XmlProperties.CustomProperty.CustomPropertyDescriptor;
                             if (p != null)
                             {
-                                ZaltaNix.Properties.CustomProperty cp = p.CustomProperty as CustomProperty;
+                                XmlUtils.XmlProperties.CustomProperty cp = p.CustomProperty as CustomProperty;
                                 if (cp == null)
                                 {
                                     return;
@@ -447,7 +451,7 @@ namespace ZaltaNix.Forms
             StatusLabel.Text = " {Ismeretlen paraméter megjegyzés}";
         }
 
-        private void XmlSaveItem(ZaltaNix.Properties.CustomProperty cp)
+        private void XmlSaveItem(XmlUtils.XmlProperties.CustomProperty cp)
         {
             if (cp == null)
             {
@@ -511,7 +515,7 @@ namespace ZaltaNix.Forms
                 // Setting the checkbox here raises CheckedChanged, which rebuilds the tree with
                 // hidden groups shown.
                 cbVisible.CheckState = CheckState.Checked;
-                ZaltaNix.Properties.CustomPropertyCollection cpc = prop.Item as ZaltaNix.Properties.CustomPropertyCollection;
+                XmlUtils.XmlProperties.CustomPropertyCollection cpc = prop.Item as XmlUtils.XmlProperties.CustomPropertyCollection;
                 // sSchema is set only when at least one item loaded. An empty result disables Next
                 // and reports an error.
                 if (cpc.Count > 0)
@@ -797,7 +801,7 @@ namespace ZaltaNix.Forms
             CustomProperty cp = null;
             if (prop.Item != null && prop.Item.Count > 0)
             {
-                ZaltaNix.Properties.CustomPropertyCollection cpc = prop.Item as ZaltaNix.Properties.CustomPropertyCollection;
+                XmlUtils.XmlProperties.CustomPropertyCollection cpc = prop.Item as XmlUtils.XmlProperties.CustomPropertyCollection;
                 if (sender.Equals(ButtonNext))
                 {
                     iSelectedRow += 1;
@@ -824,7 +828,7 @@ namespace ZaltaNix.Forms
 
         private void Button_State()
         {
-            ZaltaNix.Properties.CustomPropertyCollection cpc = prop.Item as ZaltaNix.Properties.CustomPropertyCollection;
+            XmlUtils.XmlProperties.CustomPropertyCollection cpc = prop.Item as XmlUtils.XmlProperties.CustomPropertyCollection;
             int iDown = cpc.Count - 1;
             int iIndex = iSelectedRow;
             ButtonPrevious.Enabled = false;

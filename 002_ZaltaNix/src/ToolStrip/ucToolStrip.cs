@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.Management;
-using C1.Win.C1Ribbon;
 using System.Drawing.Drawing2D;
 
 namespace ZaltaNix.ToolStrip

@@ -10,7 +10,7 @@ namespace XmlUtils.Editors
     /// <summary>
     /// Summary description for UIFolderEditor.
     /// </summary>
-    internal class UIFolderEditor : UITypeEditor
+    public class UIFolderEditor : UITypeEditor
     {
 
         public UIFolderEditor() : base ()

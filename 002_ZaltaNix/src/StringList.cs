@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace ZaltaNix
+{
+	/// <summary>
+	/// Szövegek listája (pl. oszlopnevek, feliratok).
+	/// </summary>
+	public class StringList : List<string>
+	{
+	}
+}
