@@ -149,9 +149,85 @@ namespace XmlUtils.XmlControl
             ReplaceControls(reader);
         }
 
+        /// <summary>
+        /// Builds the screen from its XmlControl block: Text is the title, PreviousItem and
+        /// NextItem the navigation, and each XmlInfoText, XmlInputText and XmlButton a control of
+        /// the data panel. The previous screen's controls are released first.
+        /// </summary>
         public void ReplaceControls(XmlReader reader)
         {
-
+            _isload = true;
+            InputPanelActivate(null);
+            _input = null;
+            _prev = "";
+            _next = new XmlControlNextItem();
+            pData.SuspendLayout();
+            while (pData.Controls.Count > 0)
+            {
+                Control old = pData.Controls[0];
+                pData.Controls.RemoveAt(0);
+                old.Dispose();
+            }
+            try
+            {
+                if (_manager != null)
+                {
+                    this.nfoHeader.Text = _manager.Title;
+                    this.VisualStyle = _manager.VisualStyle;
+                }
+                while (reader.Read())
+                {
+                    // Only the screen's own children; nested XmlControls belong to the navigator.
+                    if (reader.NodeType != XmlNodeType.Element || reader.Depth != 1)
+                    {
+                        continue;
+                    }
+                    switch (reader.Name)
+                    {
+                        case "Text":
+                            this.nfoTitle.Text = reader.ReadString();
+                            break;
+                        case "PreviousItem":
+                            _prev = reader.ReadString();
+                            break;
+                        case "NextItem":
+                            _next = new XmlControlNextItem(reader);
+                            break;
+                        // The control readers start before their element, so each gets its
+                        // element as a subtree; closing it moves on past the element.
+                        case "XmlInfoText":
+                            using (XmlReader sub = reader.ReadSubtree())
+                            {
+                                pData.Controls.Add(new XmlInfoText(sub));
+                            }
+                            break;
+                        case "XmlInputText":
+                            using (XmlReader sub = reader.ReadSubtree())
+                            {
+                                XmlInputText edit = new XmlInputText(sub);
+                                edit.GotFocus += new EventHandler(this.Control_GotFocus);
+                                edit.TextValueChanged += new Controls.XmlControlTextEventHandler(this.Input_TextValueChanged);
+                                pData.Controls.Add(edit);
+                            }
+                            break;
+                        case "XmlButton":
+                            using (XmlReader sub = reader.ReadSubtree())
+                            {
+                                XmlButton button = new XmlButton(sub);
+                                button.ParentControl = this;
+                                button.Click += new EventHandler(this.Button_Click);
+                                pData.Controls.Add(button);
+                            }
+                            break;
+                    }
+                }
+            }
+            finally
+            {
+                reader.Close();
+                pData.ResumeLayout(false);
+                _isload = false;
+            }
         }
 
         public override ColorTableEnum VisualStyle
@@ -346,9 +422,9 @@ namespace XmlUtils.XmlControl
                 {
                     List<Controls.XmlKeyboardView> views = new List<Controls.XmlKeyboardView>();
                     views.Clear();
-                    views.Add(Controls.XmlKeyboardViewHU.KeyboardLowerCase());
-                    views.Add(Controls.XmlKeyboardViewHU.KeyboardLowerCaseAccent());
-                    views.Add(Controls.XmlKeyboardViewHU.KeyboardNumeric());
+                    views.Add(XmlUtils.XmlControl.Controls.XmlKeyboardViewHU.KeyboardLowerCase());
+                    views.Add(XmlUtils.XmlControl.Controls.XmlKeyboardViewHU.KeyboardLowerCaseAccent());
+                    views.Add(XmlUtils.XmlControl.Controls.XmlKeyboardViewHU.KeyboardNumeric());
                     KB.KeyboardViews = views;
                 }
                 KB.CurrentKeyboardView = KB.KeyboardViews[0];
@@ -449,6 +525,10 @@ namespace XmlUtils.XmlControl
 
         public class XmlControlNextItem : Controls.XmlControlItemIf
         {
+            public XmlControlNextItem() : base()
+            {
+            }
+
             public XmlControlNextItem(XmlReader reader) : base()
             {
 

@@ -248,7 +248,7 @@ namespace XmlUtils.XmlControl
             // The check mark shows whether the system clock update reported success.
             item.Checked = ret;
             SystemManager.SaveTime();
-            Log.Instance.Write(String.Format("DATE MODIFY: [{0}]-{1}", ret,newdtime), LogLevel.DEBUG);
+            LogManager.Instance.Log(String.Format("DATE MODIFY: [{0}]-{1}", ret,newdtime), LogLevel.DEBUG);
         }
         #endregion
 

@@ -27,7 +27,27 @@ namespace XmlUtils.XmlControl
     /// <summary>
     /// Allineamento a destra per tutti i pulsanti 
     /// </summary>
-    Right
+    Right,
+
+    /// <summary>
+    /// Nincs igazítás (bal felső sarok)
+    /// </summary>
+    None,
+
+    /// <summary>
+    /// Középre (mint Center)
+    /// </summary>
+    Middle,
+
+    /// <summary>
+    /// Középre (mint Center)
+    /// </summary>
+    MiddleCenter,
+
+    /// <summary>
+    /// Vízszintesen középre, alulra
+    /// </summary>
+    CenterBottom
   }
 
   /// <summary>
@@ -128,7 +148,30 @@ namespace XmlUtils.XmlControl
     /// <summary>
     /// Warning mode
     /// </summary>
-    Warning
+    Warning,
+
+    // Az alábbi stílusok színtábláit a GraphicsManager.GetColorTable adja.
+    Basic,
+    None,
+    Default,
+    Office2007Custom,
+    ControlDescriptor,
+    NORMAL,
+    Color2007Blue,
+    Vörös,
+    Barack,
+    Blue,
+    Gradient,
+    GreenSysColors,
+    Ice,
+    KICSI_A,
+    MediumIsFlat,
+    OliveGreen,
+    OrangeGlassy_1,
+    System,
+    Vista,
+    WhiteGray,
+    XSmooth
   }
 
   /// <summary>
@@ -348,7 +391,11 @@ namespace XmlUtils.XmlControl
     /// <summary>
     /// Gestione del cursore in modalità tap per scrittura
     /// </summary>
-    DRAWING
+    DRAWING,
+    /// <summary>
+    /// Átlátszatlan háttér
+    /// </summary>
+    Opaque
   }
 
   /// <summary>
@@ -411,7 +458,11 @@ namespace XmlUtils.XmlControl
     /// <summary>
     /// Inserisce sul testo il valore stringa section Text
     /// </summary>
-    TEXT
+    TEXT,
+    /// <summary>
+    /// Nincs funkció
+    /// </summary>
+    NULL
   }
 
   #endregion

@@ -1293,8 +1293,16 @@ namespace XmlUtils.XmlControl.Controls
                     }
                     break;
                 case ButtonAlignment.Center:
+                case ButtonAlignment.Middle:
+                case ButtonAlignment.MiddleCenter:
                     {
                         sft.LineAlignment = StringAlignment.Center;
+                        sft.Alignment = StringAlignment.Center;
+                    }
+                    break;
+                case ButtonAlignment.CenterBottom:
+                    {
+                        sft.LineAlignment = StringAlignment.Far;
                         sft.Alignment = StringAlignment.Center;
                     }
                     break;
@@ -1470,6 +1478,9 @@ namespace XmlUtils.XmlControl.Controls
                         }
                         break;
                     case ButtonAlignment.Center:
+                    case ButtonAlignment.Middle:
+                    case ButtonAlignment.MiddleCenter:
+                    case ButtonAlignment.CenterBottom:
                         {
                             if (_ButtonOrientation == System.Windows.Forms.Orientation.Horizontal)
                                 rectg.X = rct.X + (int)((Width - bmp.Width - _IconMargin - _TextSize.Width) / 2);
@@ -1831,7 +1842,7 @@ namespace XmlUtils.XmlControl.Controls
         /// Up is released. Down is a normal press. Pressed is a press in toggle (PressedButton)
         /// mode.
         /// </summary>
-        internal enum ButtonState { Up = 0, Down = 1, Pressed = 2 };
+        internal enum ButtonState { Up = 0, Down = 1, Pressed = 2, Normal = Up, Over = 3 };
         #endregion
 
         #region IXmlGraphics Members

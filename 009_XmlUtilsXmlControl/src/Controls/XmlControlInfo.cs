@@ -105,13 +105,9 @@ namespace XmlUtils.XmlControl.Controls
         /// </summary>
         public XmlReader Reader {
             get {
-                XmlReader reader = null;
-                using (var sr = new StringReader(_outerxml)) {
-                    var settings = new XmlReaderSettings {IgnoreWhitespace = true, IgnoreComments = true};
-                    reader = XmlReader.Create(sr, settings);
-                    sr.Close();
-                }
-                return reader;
+                // The string reader stays open for the XmlReader; closing the XmlReader closes it.
+                var settings = new XmlReaderSettings {IgnoreWhitespace = true, IgnoreComments = true, CloseInput = true};
+                return XmlReader.Create(new StringReader(_outerxml), settings);
             }
         }
 
@@ -120,12 +116,8 @@ namespace XmlUtils.XmlControl.Controls
         /// </summary>
         public XmlTextReader TextReader {
             get {
-                XmlTextReader reader = null;
-                using (var sr = new StringReader(_outerxml)) {
-                    reader = new XmlTextReader(sr);
-                    reader.XmlResolver = null;
-                    sr.Close();
-                }
+                XmlTextReader reader = new XmlTextReader(new StringReader(_outerxml));
+                reader.XmlResolver = null;
                 return reader;
             }
         }

@@ -1,4 +1,3 @@
-using XmlUtils.XmlControl.Redist;
 
 namespace XmlUtils.XmlControl.Controls
 {

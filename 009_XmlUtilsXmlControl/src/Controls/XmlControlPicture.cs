@@ -91,7 +91,9 @@ namespace XmlUtils.XmlControl.Controls
 			{
 				return;
 			}
-			_resource = new Bitmap(_path);
+			// Read through the managed file layer, which takes the path as written on every
+			// platform; the bitmap keeps the memory stream.
+			_resource = new Bitmap(new MemoryStream(File.ReadAllBytes(_path)));
 		}
 
 		public void Release()

@@ -6,20 +6,6 @@ using XmlUtils.XmlControl.Utils;
 
 namespace XmlUtils.XmlControl.Controls
 {
-    public enum XmlKeyboardFunctionEnum
-    {
-        KEY = 0,
-        CANCEL = 1,
-        ACCEPT = 2,
-        ALTERNATE = 3,
-        SPACE = 4,
-        CAPS_LOCK = 5,
-        BACK = 6,
-        ENTER = 7,
-        NUM_DECIMAL = 8,
-        ALT = 9,
-        SHIFT = 10
-    }
     /// <summary>
     /// Describes one on-screen key: the character it sends, the caption it shows, its function and
     /// its layout.

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using Logging;
 using XmlUtils.XmlControl.Interfaces;
 
 namespace XmlUtils.XmlControl.Controls

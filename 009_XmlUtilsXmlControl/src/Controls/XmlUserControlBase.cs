@@ -8,16 +8,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using XmlUtils.XmlControl.Interfaces;
 using XmlUtils.XmlControl.Utils;
-using XmlUtils.DataLibrary;
 using XmlUtils.XmlControl.Data;
 using XmlUtils.XmlControl.Drawing;
-using XmlUtils.Drawing.Tools;
-using XmlUtils.XmlControl.Tools;
-using XmlUtils.Logging;
-using Gps;
-using XmlData;
-using XmlUtils.DataScript;
-using XmlUtils.XmlCommon;
 
 #endregion
 

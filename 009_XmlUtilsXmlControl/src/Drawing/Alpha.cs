@@ -22,6 +22,19 @@ namespace XmlUtils.XmlControl.Drawing
 			if(image == null)
 				throw new ArgumentNullException ("image", "Hibás paraméter (Alpha.Draw)");
 
+			// Off Windows CE the same constant-alpha blend is drawn through ImageAttributes.
+			if (Environment.OSVersion.Platform != PlatformID.WinCE)
+			{
+				using (System.Drawing.Imaging.ImageAttributes ia = new System.Drawing.Imaging.ImageAttributes())
+				{
+					System.Drawing.Imaging.ColorMatrix cm = new System.Drawing.Imaging.ColorMatrix();
+					cm.Matrix33 = transp / 255f;
+					ia.SetColorMatrix(cm);
+					gx.DrawImage(image, new Rectangle(x, y, image.Width, image.Height), 0, 0, image.Width, image.Height, GraphicsUnit.Pixel, ia);
+				}
+				return;
+			}
+
 			using (Graphics xd = Graphics.FromImage (image))
 			{
 				IntPtr xgDC = gx.GetHdc();

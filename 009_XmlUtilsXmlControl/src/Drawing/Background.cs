@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using XmlUtils.XmlControl.Controls;
 using XmlUtils.XmlControl.Utils;

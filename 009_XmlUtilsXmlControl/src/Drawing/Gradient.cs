@@ -1,10 +1,21 @@
 using System;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using XmlUtils.XmlControl.Controls;
 using XmlUtils.XmlControl.Utils;
 
 namespace XmlUtils.XmlControl.Drawing
 {
+    /// <summary>
+    /// Gradient direction; the value is the draw type passed on (0 vertical, 1 horizontal), the
+    /// same mapping the controls use for Orientation.Vertical and Orientation.Horizontal.
+    /// </summary>
+    public enum Direction
+    {
+        Left = 0,
+        Up = 1
+    }
+
     /// <summary>
     /// Defines methods for rectangle control.
     /// </summary>
@@ -81,6 +92,23 @@ namespace XmlUtils.XmlControl.Drawing
         {
             // With no offsets, the whole rectangle is one gradient.
             FillRectangle(gx, rc, sc, ec, dt, 0, 0);
+        }
+
+        /// <summary>
+        /// Fill a rectangle by using gradient brush, in the given direction.
+        /// </summary>
+        public static void FillRectangle(Graphics gx, Rectangle rc, Color sc, Color ec, Direction direction)
+        {
+            FillRectangle(gx, rc, sc, ec, (int)direction);
+        }
+
+        /// <summary>
+        /// Fill a rectangle by using gradient brush; Horizontal runs the colours left to right,
+        /// every other mode top to bottom.
+        /// </summary>
+        public static void FillRectangle(Graphics gx, Rectangle rc, Color sc, Color ec, LinearGradientMode mode)
+        {
+            FillRectangle(gx, rc, sc, ec, mode == LinearGradientMode.Horizontal ? 1 : 0);
         }
 
         /// <summary>
@@ -291,6 +319,12 @@ namespace XmlUtils.XmlControl.Drawing
         /// <param name="rc">Rectangle range</param>
         /// <param name="blend"><see cref="XmlUtils.XmlControl.Controls.XmlControlColorBlend" /> instance</param>
         /// <param name="dt">Draw type, 1 horizontal or 2 vertical</param>
+        public static void FillRectangle(Graphics gx, Rectangle rc, XmlControlColorBlend blend)
+        {
+            // Vertical, as the button textures are drawn.
+            FillRectangle(gx, rc, blend, 0);
+        }
+
         public static void FillRectangle(Graphics gx, Rectangle rc,
             XmlControlColorBlend blend, int dt)
         {

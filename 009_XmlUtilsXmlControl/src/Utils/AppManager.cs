@@ -19,7 +19,7 @@ namespace XmlUtils.XmlControl.Utils
             ProcessStartInfo psi = new ProcessStartInfo("wceload.exe", arguments);
       
             // run the process and wait for it to complete
-            using (Process process = new Process()) {
+            using (System.Diagnostics.Process process = new System.Diagnostics.Process()) {
                 process.StartInfo = psi;
                 process.Start();
 
@@ -53,7 +53,7 @@ namespace XmlUtils.XmlControl.Utils
             try
             {
                 ProcessStartInfo psi = new ProcessStartInfo(filename, null);
-                using (Process process = new Process())
+                using (System.Diagnostics.Process process = new System.Diagnostics.Process())
                 {
                     process.StartInfo = psi;
                     process.Start();
@@ -74,7 +74,7 @@ namespace XmlUtils.XmlControl.Utils
             try
             {
                 ProcessStartInfo psi = new ProcessStartInfo(filename, parameters);
-                using (Process process = new Process())
+                using (System.Diagnostics.Process process = new System.Diagnostics.Process())
                 {
                     process.StartInfo = psi;
                     process.Start();

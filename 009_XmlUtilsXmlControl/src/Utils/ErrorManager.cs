@@ -13,12 +13,12 @@ namespace XmlUtils.XmlControl.Utils
         /// Each value needs an entry in InitMessage, or ErrorText throws for it.
         /// MSG_ERR_ERR_NOT_BAD_BARCODE_TYPE currently has none.
         /// </summary>
-        MSG_ERR_INVALID_PARAM,
-        MSG_ERR_INVALID_OBJECTS,
-        MSG_ERR_INVALID_SELECT,
-        MSG_ERR_READPARAMETER,
-        MSG_ERR_NOT_SELECTITEM,
-        MSG_ERR_NOT_MANAGER,
+        MSG_ERR_INVALID_PARAM = 100020,
+        MSG_ERR_INVALID_OBJECTS = 100021,
+        MSG_ERR_INVALID_SELECT = 100022,
+        MSG_ERR_READPARAMETER = 100023,
+        MSG_ERR_NOT_SELECTITEM = 100201,
+        MSG_ERR_NOT_MANAGER = 100202,
         MSG_ERR_ERR_NOT_BAD_BARCODE_TYPE,
     }
 
@@ -209,9 +209,9 @@ namespace XmlUtils.XmlControl.Utils
             {
                 string msgstr = string.Format("({0}) {1}-{2}", SystemManager.GetFreeMemory("KB"), title, error);
                 if (!exit)
-                    Log.Instance.Write(msgstr, XmlUtils.LogLevel.Warning);
+                    LogManager.Instance.Log(msgstr, LogLevel.WARN);
                 else
-                    Log.Instance.Write(msgstr, XmlUtils.LogLevel.Error);
+                    LogManager.Instance.Log(msgstr, LogLevel.ERROR);
             }
 
             // No dialog is shown. The result only tells the caller whether to exit: Cancel means

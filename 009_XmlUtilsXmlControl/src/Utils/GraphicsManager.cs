@@ -110,7 +110,7 @@ namespace XmlUtils.XmlControl.Utils
                 return new BlackColorTable();
             }
 
-            if (style == ColorTableEnum.Red)
+            if (style == ColorTableEnum.Red || style == ColorTableEnum.Vörös)
             {
                 return new RedColorTable();
             }
@@ -130,7 +130,7 @@ namespace XmlUtils.XmlControl.Utils
                 return new WarningColorTable();
             }
 
-            if (style == ColorTableEnum.Office2007Blue)
+            if (style == ColorTableEnum.Office2007Blue || style == ColorTableEnum.Color2007Blue)
             {
                 return new Office2007BlueColorTable();
             }
@@ -145,7 +145,25 @@ namespace XmlUtils.XmlControl.Utils
                 return new Office2007BlackColorTable();
             }
 
-            // Any style not listed falls back to the base colour table.
+            switch (style)
+            {
+                case ColorTableEnum.Barack: return new BarackColorTable();
+                case ColorTableEnum.Blue: return new BlueColorTable();
+                case ColorTableEnum.Gradient: return new GradientColorTable();
+                case ColorTableEnum.GreenSysColors: return new GreenSysColorsColorTable();
+                case ColorTableEnum.Ice: return new IceColorTable();
+                case ColorTableEnum.KICSI_A: return new KicsiAColorTable();
+                case ColorTableEnum.MediumIsFlat: return new MediumIsFlatColorTable();
+                case ColorTableEnum.OliveGreen: return new OliveGreenColorTable();
+                case ColorTableEnum.OrangeGlassy_1: return new OrangeGlassyColorTable();
+                case ColorTableEnum.System: return new SystemColorTable();
+                case ColorTableEnum.Vista: return new VistaColorTable();
+                case ColorTableEnum.WhiteGray: return new WhiteGrayColorTable();
+                case ColorTableEnum.XSmooth: return new XSmoothColorTable();
+            }
+
+            // Any style not listed (Custom, Default, None, Basic, NORMAL ...) falls back to the
+            // base colour table.
             return new XmlControlColorTable();
         }
 

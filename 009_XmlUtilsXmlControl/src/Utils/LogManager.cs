@@ -159,7 +159,7 @@ namespace XmlUtils.XmlControl.Utils
                 + " ->" + log);
         }
     }
-    internal sealed class TextWriterTraceListenerWithTime : TextWriterTraceListener
+    public sealed class TextWriterTraceListenerWithTime : TextWriterTraceListener
     {
         public TextWriterTraceListenerWithTime() : base(){ }
         public TextWriterTraceListenerWithTime(Stream stream) : base(stream){ }

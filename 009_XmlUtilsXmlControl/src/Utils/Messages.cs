@@ -48,7 +48,7 @@ namespace XmlUtils.XmlControl.Utils
             return Msg(ex, dg, control.Title, subtitle);
         }
 
-        public static DialogResult Msg(IXmlDesignControl control, string s, bool dg, string subtitle)
+        public static DialogResult Msg(IXmlDesignControl control, string s, bool dg, string subtitle = "")
         {
             if (CheckControl(control) == false)
                 return DialogResult.None;
@@ -103,7 +103,7 @@ namespace XmlUtils.XmlControl.Utils
                 string s = ErrorManager.Instance.ParseStackTrace(ex);
                 s = string.Format("({0}) {1}[{2}]-{3}", SystemManager.GetFreeMemory("KB"),
                     title, subtitle, s);
-                Log.Instance.Write(s, LogLevel.ERROR);
+                LogManager.Instance.Log(s, LogLevel.ERROR);
                 return DialogResult.None;
             }
             else
@@ -119,7 +119,7 @@ namespace XmlUtils.XmlControl.Utils
             {
                 s = string.Format("({0}) {1}[{2}]-{3}", SystemManager.GetFreeMemory("KB"),
                     title, subtitle, s);
-                Log.Instance.Write(s, LogLevel.ERROR);
+                LogManager.Instance.Log(s, LogLevel.ERROR);
                 return DialogResult.None;
             }
             else
@@ -137,7 +137,7 @@ namespace XmlUtils.XmlControl.Utils
                 string s = ErrorManager.Instance.ErrorText(id);
                 s = string.Format("({0}) {1}[{2}]-{3}", SystemManager.GetFreeMemory("KB"),
                     title, subtitle, s);
-                Log.Instance.Write(s, LogLevel.ERROR);
+                LogManager.Instance.Log(s, LogLevel.ERROR);
                 return DialogResult.None;
             }
             else

@@ -26,9 +26,8 @@ namespace XmlUtils.XmlControl.Utils
             {
                 if (applicationpath == null)
                 {
-                    // CodeBase is a URI, so the directory keeps its "file:" scheme prefix rather
-                    // than being a plain local path.
-                    applicationpath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetName().CodeBase);
+                    // The folder this assembly was loaded from.
+                    applicationpath = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location);
                 }
 
                 return applicationpath;

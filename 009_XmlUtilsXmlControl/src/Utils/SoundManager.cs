@@ -46,6 +46,12 @@ namespace XmlUtils.XmlControl.Utils
             if (!File.Exists(filename))
                 return;
 
+            if (Environment.OSVersion.Platform != PlatformID.WinCE)
+            {
+                PlayDesktop(new FileStream(filename, FileMode.Open, FileAccess.Read));
+                return;
+            }
+
             WCE_PlaySound(filename, IntPtr.Zero, (int)SoundFlags.SND_ASYNC | (int)SoundFlags.SND_FILENAME);
         }
 
@@ -60,7 +66,27 @@ namespace XmlUtils.XmlControl.Utils
         {
             // The resource bytes are played from memory. With SND_ASYNC the array must stay
             // reachable while it plays.
+            if (Environment.OSVersion.Platform != PlatformID.WinCE)
+            {
+                PlayDesktop(new MemoryStream(Properties.Resources.click));
+                return;
+            }
             WCE_PlaySoundBytes(Properties.Resources.click, IntPtr.Zero, (int)SoundFlags.SND_MEMORY | (int)SoundFlags.SND_ASYNC);
+        }
+
+        /// <summary>
+        /// Off Windows CE the WAV plays through System.Media.SoundPlayer; without a sound device
+        /// it stays silent.
+        /// </summary>
+        private static void PlayDesktop(Stream wav)
+        {
+            try
+            {
+                new System.Media.SoundPlayer(wav).Play();
+            }
+            catch (Exception)
+            {
+            }
         }
     }
 }

@@ -14,9 +14,9 @@ namespace XmlUtils.XmlControl.Utils
         /// The last error is read both while the message is built and again in the body; nothing
         /// runs between the two, so both reads see the same code.
         /// </summary>
-        public Win32Exception(string Message) : base (Message + " " + GetErrorMessage(System.Runtime.InteropServices.MarshalEx.GetLastWin32Error()))
+        public Win32Exception(string Message) : base (Message + " " + GetErrorMessage(System.Runtime.InteropServices.Marshal.GetLastWin32Error()))
         {
-            this.win32Error = MarshalEx.GetLastWin32Error();
+            this.win32Error = System.Runtime.InteropServices.Marshal.GetLastWin32Error();
         }
 
         /// <summary>
@@ -55,8 +55,8 @@ namespace XmlUtils.XmlControl.Utils
             int chars = Win32.FormatMessage(Win32.FormatMessageFlags.AllocateBuffer | Win32.FormatMessageFlags.FromSystem, 0, ErrNo, 0, out pMsgBuf, 0, null);
             if (chars == 0)
                 return "Error " + ErrNo + " (0x" + ErrNo.ToString("X") + ")";
-            string msg = MarshalEx.PtrToStringUni(pMsgBuf, 0, chars);
-            MarshalEx.FreeHGlobal(pMsgBuf);
+            string msg = System.Runtime.InteropServices.Marshal.PtrToStringUni(pMsgBuf, chars);
+            System.Runtime.InteropServices.Marshal.FreeHGlobal(pMsgBuf);
             
             return msg;
         }

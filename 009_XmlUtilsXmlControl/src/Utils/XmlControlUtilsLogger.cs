@@ -2,7 +2,6 @@
 using System.Xml.XPath;
 #endif
 using XmlUtils.XmlControl;
-using XmlUtils.Logging;
 
 namespace XmlUtils.XmlControl.Utils
 {
@@ -13,11 +12,5 @@ namespace XmlUtils.XmlControl.Utils
         WARN,
         ERROR,
         FATAL
-    }
-
-    public enum LogMode
-    {
-        NORMAL,
-        LOG_MEMORY_USAGE_TOO
     }
 }

@@ -1,0 +1,91 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Windows.Forms;
+using System.Xml;
+using XmlUtils.XmlControl;
+using XmlUtils.XmlControl.Controls;
+using XmlUtils.XmlControl.Utils;
+using Xunit;
+
+namespace XmlUtils.XmlControl.Tests
+{
+    public class XmlControlsManagerTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "xmlcontrol_" + Guid.NewGuid().ToString("N"));
+        readonly string layout = "layout_" + Guid.NewGuid().ToString("N") + ".xml";
+
+        static string Screen(string name, string prev)
+        {
+            return "<XmlControl a:name=\"" + name + "\"><Text>" + name + " adatai</Text>" +
+                (prev == null ? "" : "<PreviousItem>" + prev + "</PreviousItem>") +
+                "<XmlInfoText a:name=\"info\"><Text>Név</Text><Location a:x=\"5\" a:y=\"5\" /><Size a:width=\"100\" a:height=\"20\" /></XmlInfoText>" +
+                "<XmlInputText a:name=\"nev\"><Text>x</Text><Location a:x=\"5\" a:y=\"30\" /><Size a:width=\"100\" a:height=\"20\" /></XmlInputText>" +
+                "<XmlButton a:name=\"next\"><Text>Tovább</Text><Event a:name=\"next\" /></XmlButton></XmlControl>";
+        }
+
+        public XmlControlsManagerTests()
+        {
+            Directory.CreateDirectory(dir);
+            Directory.CreateDirectory(Path.Combine(dir, "out"));
+            File.WriteAllText(PathManager.CompleteWithPath(layout),
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
+                "<config xmlns:a=\"http://www.vendor.example/app\"><Visual><Debug>false</Debug><VisualStyle>Office2007Blue</VisualStyle>" +
+                "<Text>Leltár</Text><ButtonCount>5</ButtonCount><DataInPath>" + dir + "</DataInPath><PicturePath>" + dir + "</PicturePath>" +
+                "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"0\" /><Size a:width=\"240\" a:height=\"320\" /></ControlStyleDefault></ControlStyleDefaults></Visual>" +
+                "<XmlControls a:name=\"leltar\">\n " + Screen("elso", null) + "\n " + Screen("masodik", "elso") + "\n " + Screen("harmadik", "masodik") + "\n</XmlControls></config>");
+        }
+
+        public void Dispose()
+        {
+            File.Delete(PathManager.CompleteWithPath(layout));
+            Directory.Delete(dir, true);
+        }
+
+        // Job 2: the XML screen engine.
+        [Fact]
+        public void Manager_LoadsLayout_MovesBetweenScreens_WritesReadsAndMovesRecords()
+        {
+            using (Form parent = new Form())
+            using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "T00001.xml", Prefix = "T", Type = "leltar", Navigator = false })
+            {
+                parent.Show();
+                Assert.True(m.Load(parent, "T00001"));
+                Assert.Equal(3, m.ControlCount);
+                Assert.Equal("elso", m.CurrentControl.Name);
+                Assert.NotNull(m.CurrentControl.FindByName("pData").Controls["nev"] as XmlInputText);
+                Assert.Equal("masodik", m.NextControl().Name);
+                Assert.Equal("harmadik", m.NextControl().Name);
+                Assert.Equal("harmadik", m.NextControl().Name);
+                Assert.Equal("masodik", m.PreviousControl().Name);
+                Assert.Equal("elso", m.FirstControl().Name);
+
+                // Writing the first screen marks the record in progress, the last one done.
+                m.CurrentControl.XmlTreatment = true;
+                Assert.True(m.Write());
+                Assert.Equal(new List<string> { "T00001" }, m.GetFileState(new[] { "2" }));
+                Assert.Equal("harmadik", m.LastControl().Name);
+                Assert.True(m.Write());
+
+                XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(dir, "T00001.xml"));
+                XmlElement rec = (XmlElement)doc.DocumentElement.SelectSingleNode("T00001");
+                Assert.Equal("1", rec.GetAttribute("state"));
+                Assert.Equal("leltar", rec.GetAttribute("controls"));
+                Assert.NotNull(rec.SelectSingleNode("elso"));
+                Assert.NotNull(rec.SelectSingleNode("harmadik"));
+                XmlNode node = null;
+                Assert.True(m.ReadControl("elso", ref node));
+
+                XmlControlMenuItemCollection done = m.LoadFileState(new[] { "1" });
+                Assert.True(((XmlControlMenuItem)Assert.Single(done)).Checked);
+                Assert.Empty(m.GetFileState(new[] { "2", "3" }));
+
+                Assert.Equal(1, m.MoveFileState(dir, new[] { "1" }, "T", Path.Combine(dir, "out")));
+                Assert.True(File.Exists(Path.Combine(Path.Combine(dir, "out"), "T00001.xml")));
+                Assert.False(File.Exists(Path.Combine(dir, "T00001.xml")));
+                Assert.False(File.Exists(Path.Combine(dir, "T00001.bak")));
+            }
+        }
+    }
+}
