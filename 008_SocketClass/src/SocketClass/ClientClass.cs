@@ -379,6 +379,7 @@ namespace SocketClass
                 catch
                 { }
                 m_socClient.Send(Encoding.UTF8.GetBytes("OK"));
+                System.Threading.Thread.Sleep(300);
                 SendFile(m_socClient, sZipName);
 
                 // The server's verdict on the file, read from a single Receive.

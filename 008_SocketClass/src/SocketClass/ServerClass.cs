@@ -196,7 +196,9 @@ namespace SocketClass
                     m_socWorker.ReceiveTimeout = 120000;
                     m_socWorker.SendTimeout = 120000;
                     GetXML();
+                    System.Threading.Thread.Sleep(300);
                     SendDB();
+                    System.Threading.Thread.Sleep(300);
                     m_socWorker.Send(System.Text.Encoding.UTF8.GetBytes("END"));
                     m_socWorker.Shutdown(SocketShutdown.Both);
                     m_socWorker.Close();
@@ -282,7 +284,7 @@ namespace SocketClass
             SqlCeTransaction myTrans;
 
             //search for data and him files
-            FEJHeaderFiles = Directory.GetFiles(sImpFilesDir, "*fej.xml");
+            FEJHeaderFiles = Directory.GetFiles(sImpFilesDir, "*FEJ.XML");
             if (FEJHeaderFiles.Length == 0)
                 return;
 

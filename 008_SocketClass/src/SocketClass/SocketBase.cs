@@ -38,8 +38,8 @@ namespace SocketClass
 
 
             taskbarNotifier = new CustomUIControls.TaskbarNotifier();
-            taskbarNotifier.SetBackgroundBitmap(new Bitmap(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\skin2.bmp"), Color.FromArgb(255, 0, 255));
-            taskbarNotifier.SetCloseBitmap(new Bitmap(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName) + "\\close2.bmp"), Color.FromArgb(255, 0, 255), new Point(300, 74));
+            taskbarNotifier.SetBackgroundBitmap(new Bitmap(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName), "skin2.bmp")), Color.FromArgb(255, 0, 255));
+            taskbarNotifier.SetCloseBitmap(new Bitmap(System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().GetModules()[0].FullyQualifiedName), "close2.bmp")), Color.FromArgb(255, 0, 255), new Point(300, 74));
             taskbarNotifier.TitleRectangle = new Rectangle(40, 9, 70, 25);
             taskbarNotifier.ContentRectangle = new Rectangle(8, 41, 133, 68);
 
