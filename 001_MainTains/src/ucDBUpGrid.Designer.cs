@@ -437,6 +437,7 @@ namespace MainTains
 			this.dbgHeader.TabIndex = 0;
 			this.dbgHeader.Text = "c1TrueDBGrid3";
 			this.dbgHeader.AfterFilter += new C1.Win.C1TrueDBGrid.FilterEventHandler(this.dbGrid_AfterFilter);
+			this.dbgHeader.RowColChange += new C1.Win.C1TrueDBGrid.RowColChangeEventHandler(this.dbgHeader_RowColChange);
 			this.dbgHeader.PropBag = resources.GetString("dbgHeader.PropBag");
 			// 
 			// ucHeader
@@ -2063,11 +2064,15 @@ namespace MainTains
 
         public void RefreshCompute()
         {
-            for (int i = 0; i < this._compute.Count; i++)
+            // A SetComputeFooter újra felveszi a számítást, ezért a régi listán megyünk végig.
+            ArrayList compute = this._compute;
+            this._compute = new ArrayList();
+
+            for (int i = 0; i < compute.Count; i++)
             {
                 try
                 {
-                    ControlDataCompute cdc = this._compute[i] as ControlDataCompute;
+                    ControlDataCompute cdc = compute[i] as ControlDataCompute;
 
                     if (cdc.Tag == null) continue;
 
@@ -2568,6 +2573,16 @@ namespace MainTains
 
 		private void dbGrid_AfterFilter(object sender, C1.Win.C1TrueDBGrid.FilterEventArgs e)
 		{
+			this.SetFooterText(false);
+		}
+
+		// Fejsor váltásakor (Multi típusnál) a FillItems tölti a fejsor tételeit, és a tételrács azokat mutatja.
+		private void dbgHeader_RowColChange(object sender, C1.Win.C1TrueDBGrid.RowColChangeEventArgs e)
+		{
+			if (this._typed != Enums.MainTainType.Multi || e.LastRow == this.dbgHeader.Row) return;
+			if (this.FillItems() != 1) return;
+			this.dbgItem.DataSource = this._dsItem;
+			this.SetDataItemsText();
 			this.SetFooterText(false);
 		}
 

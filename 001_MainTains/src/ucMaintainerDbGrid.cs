@@ -46,6 +46,7 @@ namespace MainTains
             // Standard mode reads dbgData.RowCount, so with no data bound yet only Insert,
             // Print-less Cancel and the header toggles come out enabled.
             SetButtonStyle(Enums.MainTainButtons.Standard);
+            _Delete += new StandardEvent(DeleteRow);
         }
         #endregion
         #region Sets
@@ -446,9 +447,8 @@ namespace MainTains
                 if (_DeleteItem != null) _DeleteItem(this, _args);
                 if (_args.ReturnValue == 1)
                 {
-                    // Deletion goes only through _Delete, which is private, so this throws unless
-                    // code in this class subscribes to it. The finally block still calls Undo,
-                    // which returns the grid to view mode.
+                    // Deletion goes through _Delete, which removes the grid's current row. The
+                    // finally block calls Undo, which returns the grid to view mode.
                     if (_Delete == null) throw new NullReferenceException();
                     _Delete(this, _args);
                 }
@@ -457,6 +457,11 @@ namespace MainTains
             {
                 Undo();
             }
+        }
+
+        private void DeleteRow(object sender, StandardEventArgs e)
+        {
+            dbgData.Delete();
         }
         #endregion
         #region Save command
