@@ -137,7 +137,6 @@ namespace PDAInterface
         {
             string opusdir = null;
             AdbClient client = new AdbClient();
-            device = client.GetDevices().FirstOrDefault();
             using (SyncService service = new SyncService(new AdbSocket(new IPEndPoint(IPAddress.Loopback, AdbClient.AdbServerPort)), device))
             {
                 // The echoed value arrives through AddOutput, which stores each output line in
@@ -367,7 +366,6 @@ namespace PDAInterface
         private void CopyMobilToPC(DeviceData device, string opusdir)
         {
             var z = 0;
-            device = client.GetDevices().FirstOrDefault();
             IEnumerable<FileStatistics> listing;
             using (SyncService service = new SyncService(new AdbSocket(new IPEndPoint(IPAddress.Loopback, AdbClient.AdbServerPort)), device))
             {
@@ -938,7 +936,7 @@ namespace PDAInterface
 
             string szall_file_proptol = string.Empty;
             string tipus_dir_proptol = string.Empty;
-            Program.prop.GetParamValue("30" ,ref szall_file_proptol);
+            Program.prop.GetParamValue(30 ,ref szall_file_proptol);
             Program.prop.GetParamValue(29, ref tipus_dir_proptol);
             if (szall_file_proptol == string.Empty)
                 File.Copy(sourceFile, Path.Combine(tipus_dir_proptol, "psicimke.txt"),true);

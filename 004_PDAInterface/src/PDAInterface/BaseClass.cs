@@ -52,7 +52,7 @@ namespace PDAInterface
         private void OpusDLLtoPDA()
         {
         }
-        private string GetDeviceID(byte[] outbuff)
+        public static string GetDeviceID(byte[] outbuff)
         {
 
             try

@@ -139,6 +139,7 @@ namespace PDAInterface
                     Application.EnableVisualStyles();
 
                     frminterface = new frmInterface();
+                    wcfhelper.Init();
 
                     Application.Run(frminterface);
                 }
@@ -149,6 +150,7 @@ namespace PDAInterface
                 }
                 finally
                 {
+                    wcfhelper.Dispose();
                     // Released on the thread that took ownership in Main, as a Mutex requires.
                     m.ReleaseMutex();
                 }

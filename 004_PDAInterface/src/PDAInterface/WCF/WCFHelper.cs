@@ -10,7 +10,6 @@ using System.Threading;
 using System.ServiceModel.Description;
 using System.ServiceModel.Dispatcher;
 using System.ServiceModel.Channels;
-using XmlCompare;
 using Garmeno;
 using System.IO;
 using C1.C1Zip;
@@ -68,7 +67,9 @@ namespace PDAInterface.WCF {
                 // Enable getting the metadata
                 ServiceMetadataBehavior smb = new ServiceMetadataBehavior();
                 smb.HttpGetEnabled = true;
-                smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                // Mono's WCF has no PolicyVersion setter; there the default policy version is used.
+                void SetPolicyVersion() => smb.MetadataExporter.PolicyVersion = PolicyVersion.Policy15;
+                try { SetPolicyVersion(); } catch (MissingMethodException) { }
                 host.Description.Behaviors.Add(smb);
 
                 System.Diagnostics.Trace.WriteLine("WCFHelper Open");
@@ -121,6 +122,7 @@ namespace PDAInterface.WCF {
                 byte[] data = bin.ReadBytes((int)fileInfo.Length);
                 stream.Write(data, 0, (int)fileInfo.Length);
             }
+            client.Close();
         }
 
         public void Dispose()
@@ -204,7 +206,7 @@ namespace PDAInterface.WCF {
                                 if (tipus == "psicimke")
                                 {
                                     string filenev = string.Empty;
-                                    Program.prop.GetParamValue("30", ref filenev);
+                                    Program.prop.GetParamValue(30, ref filenev);
                                     if (filenev == string.Empty)
                                         File.Copy(sourceFileName, interfaceDir + "\\psicimke.txt", true);
                                     else

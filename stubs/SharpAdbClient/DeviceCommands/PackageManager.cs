@@ -1,0 +1,61 @@
+// Stand-in for SharpAdbClient.DeviceCommands.PackageManager: an installed package is the APK file
+// data/app/<package>.apk in the device folder; its version is read from that APK.
+using System.IO;
+
+namespace SharpAdbClient.DeviceCommands
+{
+    public class VersionInfo
+    {
+        public VersionInfo(int versionCode, string versionName)
+        {
+            VersionCode = versionCode;
+            VersionName = versionName;
+        }
+
+        public int VersionCode { get; private set; }
+        public string VersionName { get; private set; }
+    }
+
+    public class PackageManager
+    {
+        private readonly AdbClient client;
+        private readonly DeviceData device;
+
+        public PackageManager(AdbClient client, DeviceData device, bool thirdPartyOnly)
+        {
+            this.client = client;
+            this.device = device;
+        }
+
+        private string PackageFile(string packageName)
+        {
+            return DeviceFolders.LocalPath(device, "/data/app/" + packageName + ".apk");
+        }
+
+        /// <summary>Version 0 when the package is not installed.</summary>
+        public VersionInfo GetVersionInfo(string packageName)
+        {
+            string file = PackageFile(packageName);
+            if (!File.Exists(file))
+                return new VersionInfo(0, null);
+            ApkReader.ApkInfo info = Read(file);
+            return new VersionInfo(int.Parse(info.VersionCode), info.VersionName);
+        }
+
+        public void InstallPackage(string packageFilePath, bool reinstall)
+        {
+            ApkReader.ApkInfo info = Read(packageFilePath);
+            string file = PackageFile(info.PackageName);
+            if (File.Exists(file) && !reinstall)
+                throw new IOException("INSTALL_FAILED_ALREADY_EXISTS: " + info.PackageName);
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.Copy(packageFilePath, file, true);
+        }
+
+        private static ApkReader.ApkInfo Read(string file)
+        {
+            using (FileStream fs = File.OpenRead(file))
+                return new ApkReader.ApkReader().Read(fs);
+        }
+    }
+}
