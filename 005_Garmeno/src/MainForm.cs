@@ -116,6 +116,13 @@ namespace Garmeno
         public MainForm()
         {
             InitializeComponent();
+            // An X screen without a window manager leaves a maximized window at its designed size, so
+            // the form takes the working area itself, as it gets it on Windows CE.
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                StartPosition = FormStartPosition.Manual;
+                Bounds = Screen.PrimaryScreen.WorkingArea;
+            }
         }
 
         private void myUSI_DataReady(object sender, USIEventArgs e)

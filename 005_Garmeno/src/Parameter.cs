@@ -3,6 +3,18 @@ using XmlUtils.XmlProperties;
 namespace Garmeno
 {
     /// <summary>
+    /// Ids of the settings that the menus read by name.
+    /// </summary>
+    static class EnumParameter
+    {
+        /// <summary>"1": the employee picks himself before a receipt or an order is started.</summary>
+        public const int BELEPTETES_KELL = 5037;
+        /// <summary>The working mode (see Parameter.paramNames.WORKMODE); "4" works with the PC over WCF
+        /// and shows the sync button.</summary>
+        public const int EGYENI_BELEPES = Parameter.paramNames.WORKMODE;
+    }
+
+    /// <summary>
     /// Device settings read once from parameter.xml by numeric id. Values are strings, and most
     /// flags count as true only when equal to "1".
     /// </summary>
@@ -12,6 +24,16 @@ namespace Garmeno
         public enum modositas_tipus { Felulir = 0, Hozzaad = 1 }
         public enum modositas_kerdes { kerdez = 0, nemkerdez = 1 }
         public enum egyebtipus { Nincs, Egyeb, Nyugta }
+
+        /// <summary>
+        /// Ids of the settings that callers read by name.
+        /// </summary>
+        public static class paramNames
+        {
+            /// <summary>Working mode: "1" local database, "2" Firebird server, "3" SQL Anywhere server,
+            /// "4" local database fed by the PC over WCF.</summary>
+            public const int WORKMODE = 6001;
+        }
 
         public const int NORMAL = 0;
         public const int GYORS  = 1;

@@ -9,7 +9,6 @@ using System.Runtime.InteropServices;
 using Microsoft.Win32;
 
 using OpenNETCF.Win32;
-using OpenNETCF.Net.NetworkInformation;
 
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
@@ -17,7 +16,6 @@ using Newtonsoft.Json.Linq;
 using XmlUtils.XmlControl;
 using XmlUtils.XmlControl.Controls;
 
-using ReaderDllMobile_Net;
 using Garmeno.Base;
 using Garmeno.Database;
 using OpusControls;
@@ -133,13 +131,13 @@ namespace Garmeno
             }
 
             // Init the registry
-            RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true);
+            RegistryKey regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true);
             // Create the key, then reopen it writable, because later SetValue calls need write
             // access.
             if (regkey == null)
             {
-                Registry.LocalMachine.CreateSubKey(@"\SOFTWARE\Garmeno");
-                regkey = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true);
+                Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Garmeno");
+                regkey = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true);
             }
             // Init the registry
             if(regkey.GetValue("CRC32") == null)
@@ -227,9 +225,9 @@ namespace Garmeno
                 // Only an exactly 240x240 screen starts on navfomenu. Every other size gets
                 // kezdolap.
                 if (System.Windows.Forms.Screen.PrimaryScreen.Bounds.Width == 240 && System.Windows.Forms.Screen.PrimaryScreen.Bounds.Height == 240)
-                    ControlManager.AddControl(Garmeno.Base.Parameter.Instance.navfomenu);
+                    ControlManager.AddControl(Garmeno.Parameter.Instance.navfomenu);
                 else
-                    ControlManager.AddControl(Garmeno.Base.Parameter.Instance.kezdolap);
+                    ControlManager.AddControl(Garmeno.Parameter.Instance.kezdolap);
 
                 externalMessageForm = new ExternalMessageForm();
                 Application.Run(contextForm);

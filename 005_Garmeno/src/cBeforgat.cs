@@ -30,7 +30,7 @@ namespace Garmeno {
             foablak.Update();            
             // Opened writable because the database folder, the CRC32 and the last-transfer time
             // are written back here. It is null when the key does not exist yet.
-            Microsoft.Win32.RegistryKey MyReg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+            Microsoft.Win32.RegistryKey MyReg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
             try {
                 // Háttérvilágítás kikapcsolás
                 UtilsClass.SetBackLighTime(0);
@@ -47,8 +47,8 @@ namespace Garmeno {
                 // The key is created only when missing, and dbDir is seeded only if it is still
                 // unset. This means the lookup below always finds a folder on a fresh device.
                 if (MyReg == null) { //PDA cseréje esetén nem létezik ez a kulcs
-                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey("\\SOFTWARE\\Garmeno");
-                    MyReg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                    Microsoft.Win32.Registry.LocalMachine.CreateSubKey("SOFTWARE\\Garmeno");
+                    MyReg = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                     if (MyReg.GetValue("dbDir") == null)
                         MyReg.SetValue("dbDir", "\\storage card\\garmeno");
                 }

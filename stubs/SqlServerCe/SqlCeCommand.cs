@@ -139,6 +139,9 @@ namespace System.Data.SqlServerCe
                 string name = p.ParameterName;
                 if (name.Length > 0 && name[0] != '@' && name[0] != ':' && name[0] != '$')
                     name = "@" + name;
+                // SQL CE matches parameter names without case, SQLite with it: take the SQL's spelling
+                int hol = name.Length == 0 ? -1 : sql.IndexOf(name, StringComparison.OrdinalIgnoreCase);
+                if (hol >= 0) name = sql.Substring(hol, name.Length);
                 SQLiteParameter sp = new SQLiteParameter(name.Length == 0 ? null : name);
                 object v = p.Value ?? DBNull.Value;
                 if (p.TypeSet && v != DBNull.Value) sp.DbType = p.DbType;

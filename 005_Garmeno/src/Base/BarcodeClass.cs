@@ -10,11 +10,7 @@ using XmlUtils.XmlControl.Controls;
 using Bluebird.Barcode;
 using Garmeno.Base;
 using System.Windows.Forms;
-using Opus4000DAL.Adapter;
-using XmlUtils.XmlControl.Base;
 using Garmeno.PDACommon;
-using Opus4000DAL.Model;
-using Opus4000DAL.Base;
 
 namespace Garmeno.Base
 {

@@ -380,7 +380,7 @@ namespace Garmeno.Base
                             MessageClass.ShowMessage("Nincs gyűjtött adat!");
                             return;
                         }
-                        RegistryKey reg = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                        RegistryKey reg = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                         // Parameter 12 set to "10" selects the closing-routine export. Any other
                         // value writes a plain text file to dbDir.
                         bool xml = Parameter.Instance.GetValue(12) == "10";

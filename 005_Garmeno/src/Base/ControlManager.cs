@@ -84,7 +84,7 @@ namespace Garmeno.Base
         {
             return AddControl(boName, null);
         }
-        public BO AddControl(string boName, object[] initparm)
+        public BO AddControl(string boName, params object[] initparm)
         {
             BO newbo;
 

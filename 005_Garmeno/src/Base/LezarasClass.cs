@@ -4,12 +4,9 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using Opus4000DAL;
 using System.Collections.Generic;
 
 using System.IO.Ports;
-using ReaderDllMobile_Net.Reader_Com;
-using ReaderDllMobile_Net.Reader_Com.Hardware_IndependentLayer;
 
 namespace Garmeno.Base
 {
@@ -143,7 +140,7 @@ namespace Garmeno.Base
         /// </summary>
         public void AnonymTorles(int fej_id)
         {
-            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
             string dbDir = Convert.ToString(GlobalKey.GetValue("dbDir"));
             if (File.Exists(dbDir + "\\anonym0.txt"))
             {
@@ -175,7 +172,7 @@ namespace Garmeno.Base
         /// <param name="fej_id"></param>
         public void Anonym(int fej_id)
         {
-            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
             string dbDir = Convert.ToString(GlobalKey.GetValue("dbDir"));
             if (Program.Database.Fill("ANONYM", fej_id) > 0)
             {
@@ -225,7 +222,7 @@ namespace Garmeno.Base
                     //inicializálások...
                     if (MessageClass.ShowMessage("Biztosan lezárja ezt a csomagot?", "Zárás", MessageBoxButtons.YesNo) == DialogResult.Yes)
                     {
-                        RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                        RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                         string dbDir = Convert.ToString(GlobalKey.GetValue("dbDir"));
                         // When parameter 12 is "10", the package is exported as JSON. Otherwise
                         // the file format depends on the requested type and the package type.
@@ -332,7 +329,7 @@ namespace Garmeno.Base
             DataTable dtFej = Database.dbLogic.Ds.Tables["FEJ"];
             DataTable dtTetel = Database.dbLogic.Ds.Tables["TETEL"];
 
-            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+            RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
             string dbDir = Convert.ToString(GlobalKey.GetValue("dbDir"));
 
             string ip = string.Empty;
@@ -434,7 +431,7 @@ namespace Garmeno.Base
             try
             {
                 //inicializálások...
-                RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                RegistryKey GlobalKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                 path = Convert.ToString(GlobalKey.GetValue("dbDir"));
                 fej_id = Convert.ToInt32(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
                 string dbtipus = Parameter.Instance.GetValue(6006) ?? "1";

@@ -11,9 +11,6 @@ using Garmeno.PDACommon;
 using System.Drawing.Text;
 using Garmeno.Base.JSONClass;
 
-using Opus4000DAL.Model;
-using Opus4000DAL.Adapter;
-using Opus4000DAL.Base;
 
 namespace Garmeno.Base
 {

@@ -27,7 +27,7 @@ namespace Garmeno.Base
 
         public override void Init(BaseControl bc, object[] initparm)
         {
-            RegistryKey rendszer = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+            RegistryKey rendszer = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
             if (rendszer != null)
             {
                 try

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Garmeno;
 using System.Data;
 using Microsoft.Win32;
-using Garmeno.Property;
 
 namespace Garmeno.Base
 {
@@ -49,7 +48,7 @@ namespace Garmeno.Base
                 VisualControl.CikkKod.Text = Convert.ToString(Program.Database.ExecuteScalar("SELECT COUNT(id) FROM Cikk_kod"));
                 // If the key is absent, OpenSubKey returns null. GetValue then throws, and the
                 // empty catch swallows it.
-                RegistryKey rk = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                RegistryKey rk = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                 object obj = rk.GetValue("utolso_atvetel");
                 // When the value is missing, the field is shown empty rather than "null".
                 VisualControl.Utolso.Text = obj == null ? string.Empty : Convert.ToString(obj);

@@ -85,7 +85,7 @@ namespace Garmeno.Bolti
                         return;
                     }
                     string fdir = string.Empty;
-                    RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                    RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                     fdir = Convert.ToString(key.GetValue("dbDir"));
                     if (File.Exists(fdir + "\\" + Convert.ToString((VisualControl.bindingSource1.Current as DataRowView).Row["filenev"])))
                     {
@@ -195,7 +195,7 @@ namespace Garmeno.Bolti
                     if (o != null && o != System.DBNull.Value)
                     {
                         string fdir = string.Empty;
-                        RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                        RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                         fdir = Convert.ToString(key.GetValue("dbDir"));
                         if (File.Exists(fdir + "\\" + Convert.ToString(o)))
                         {

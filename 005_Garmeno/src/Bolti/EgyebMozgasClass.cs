@@ -241,7 +241,7 @@ namespace Garmeno.Bolti
                         // Setting 12 equal to "10" selects the JSON close. Any other value writes
                         // a text file directly.
                         bool bNewWS2 = Parameter.Instance.GetValue(12) == "10";
-                        RegistryKey r = Registry.LocalMachine.OpenSubKey("\\SOFTWARE\\Garmeno", true);
+                        RegistryKey r = Registry.LocalMachine.OpenSubKey("SOFTWARE\\Garmeno", true);
                         string path = Convert.ToString(r.GetValue("dbDir"));
 
                         if (bNewWS2)

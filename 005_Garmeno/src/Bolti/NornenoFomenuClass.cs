@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using Garmeno.Base;
 using Garmeno.PDACommon;
 using Garmeno.Database;
-using XmlUtils.Core;
 
 namespace Garmeno.Bolti
 {

@@ -5,11 +5,7 @@ using System.Data;
 using Garmeno;
 using Garmeno.Database;
 using Garmeno.Base;
-using Garmeno.PDALib;
-using Garmeno.Allapot;
 using OpusControls;
-using Garmeno.Bolti.Allapot;
-using Garmeno.Stock;
 
 namespace Garmeno.Bolti
 {

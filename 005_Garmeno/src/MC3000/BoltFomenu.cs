@@ -1,9 +1,7 @@
 using Garmeno.PDACommon;
 using System.Windows.Forms;
-using Cornerstone.Base;
 using System.Drawing;
 using XmlUtils.XmlControl;
-using XmlUtils.XmlControl.Collections;
 using XmlUtils.XmlControl.Controls;
 
 

@@ -21,8 +21,9 @@ namespace Garmeno.MC3000
             //
             InitializeComponent();
             // The background image is read from a file in the application directory when the
-            // control is built, so the file must be present there.
-            pictureBox1.Image = new System.Drawing.Bitmap(global::Garmeno.SettingsRW.GetCurrentDirectory() + "\\320x320iceblue.jpg");
+            // control is built, so the file must be present there. The image library opens the path
+            // as given, so it is joined with the platform's separator.
+            pictureBox1.Image = new System.Drawing.Bitmap(System.IO.Path.Combine(global::Garmeno.SettingsRW.GetCurrentDirectory(), "320x320iceblue.jpg"));
             // Only on Windows CE are the drawing areas placed relative to the screen's working
             // area. For example, a 320x294 working area puts rCeg at (5, 234) with size 310x30 and
             // rVersion at x = 200.

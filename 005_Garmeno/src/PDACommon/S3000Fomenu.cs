@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using XmlUtils;
 
-using Garmeno.Cimke;
 using Garmeno.Base;
 
 namespace Garmeno.PDACommon

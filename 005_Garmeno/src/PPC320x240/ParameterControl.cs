@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Data.Common;
 using System.Data.SqlServerCe;
 using Garmeno.Base;
-using Garmeno.Datamodules;
 using Garmeno;
 using Garmeno.PDACommon;
 

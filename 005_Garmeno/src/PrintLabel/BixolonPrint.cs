@@ -320,7 +320,7 @@ namespace Garmeno.PrintLabel
                                     }
                                     else if (lab.items[i].value == "boltnev")
                                     {
-                                        s = Garmeno.Base.Parameter.Instance.ceg;
+                                        s = Garmeno.Parameter.Instance.ceg;
                                     }
                                     else if (lab.items[i].value == "nyomtatva")
                                     {

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using Symbol.Printing;
 using System.Windows.Forms;
-using Garmeno.Logic;
 using Garmeno.Database;
 using Garmeno.PrintLabel;
 using System.Data;

@@ -51,11 +51,11 @@ namespace Garmeno.WCF
         private void DBComm()
         {
             string dbDir = string.Empty;
-            RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true);
+            RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true);
             if (regRendszer == null)
             {
-                Registry.LocalMachine.CreateSubKey(@"\SOFTWARE\Garmeno");
-                regRendszer = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true);
+                Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Garmeno");
+                regRendszer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true);
                 if (regRendszer.GetValue("dbDir") == null) regRendszer.SetValue("dbDir", @"\storage card\garmeno");
             }
             dbDir = regRendszer.GetValue("dbDir") as string;
@@ -87,7 +87,7 @@ namespace Garmeno.WCF
 
         private void XMLKuldes()
         {
-            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true))
+            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true))
             {
                 string dbDir=(string)regRendszer.GetValue("dbDir");
                 List<string> files = new List<string>();
@@ -123,7 +123,7 @@ namespace Garmeno.WCF
 
         private void JSONKuldes()
         {
-            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true))
+            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true))
             {
                 string dbDir = (string)regRendszer.GetValue("dbDir");
                 List<string> files = new List<string>();
@@ -158,7 +158,7 @@ namespace Garmeno.WCF
 
         private void PSIKuld()
         {
-            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"\SOFTWARE\Garmeno", true))
+            using (RegistryKey regRendszer = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Garmeno", true))
             {
                 string dbDir = (string)regRendszer.GetValue("dbDir");
                 List<string> files = new List<string>();
