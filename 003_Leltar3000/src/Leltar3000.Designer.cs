@@ -293,7 +293,7 @@ namespace Leltar3000
         public System.Windows.Forms.Label labelME;
     }
 
-public class ucMINI_Alap : System.Windows.Forms.UserControl
+public class ucPDA_Alap : System.Windows.Forms.UserControl
 {
     /// <summary>
     /// Clean up any resources being used.
@@ -314,7 +314,7 @@ public class ucMINI_Alap : System.Windows.Forms.UserControl
     private PDA_Layout _parentLayout = PDA_Layout.None;
     private bool abortValidation = false;
 
-    public ucMINI_Alap()
+    public ucPDA_Alap()
     {
         // This call is required by the Windows.Forms Designer.
         InitializeComponent();
@@ -341,12 +341,12 @@ public class ucMINI_Alap : System.Windows.Forms.UserControl
     {
         this.SuspendLayout();
         // 
-        // ucMINI_Alap
+        // ucPDA_Alap
         // 
         this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
         this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         this.BackColor = System.Drawing.Color.Transparent;
-        this.Name = "ucMINI_Alap";
+        this.Name = "ucPDA_Alap";
         this.ResumeLayout(false);
     }
     #endregion

@@ -40,6 +40,11 @@ namespace Leltar3000
             InitializeComponent();
         }
 
+        public cCikkKeresesMini(CikkkivVteroFvTipus retFunc)
+            : this(retFunc, frmFo.CH)
+        {
+        }
+
         /// <summary>
         /// KeyPreview is set so the form's KeyDown sees F1, F3 and ESC before the focused text box.
         /// The extra tooltips reuse the code field's text resource.

@@ -178,8 +178,6 @@ namespace Leltar3000
             // written while the sheets stay unmarked.
             if(cntKesz > 0)
             {
-                ceConn.BeginTransaction();
-
                 var transaction = ceConn.BeginTransaction();
                 try
                 {
@@ -217,9 +215,9 @@ namespace Leltar3000
 
         public void LoadLeltarDataFromXml()
         {
-            // The pattern matches headers only; each line file is found by swapping the suffix.
-            // Windows matches the pattern case-insensitively, so "FEJ.XML" is found too.
-            string[] dirs = Directory.GetFiles(sImpFilesDir, "*fej.xml", SearchOption.TopDirectoryOnly);
+            // Headers only; each line file is found by swapping the suffix. The name is matched
+            // case-insensitively, so "FEJ.XML" is found too, on every file system.
+            string[] dirs = Array.FindAll(Directory.GetFiles(sImpFilesDir, "*", SearchOption.TopDirectoryOnly), f => f.EndsWith("fej.xml", StringComparison.OrdinalIgnoreCase));
 
             // New IDs are the current maximum plus one, or 1 on an empty table. They are read
             // again for every file so each pair continues after the rows saved before it.

@@ -17,7 +17,6 @@ namespace Leltar3000
 {
     public partial class frmFo : C1.Win.C1Ribbon.C1RibbonForm
     {
-        private System.ComponentModel.IContainer components = null;
         private string attekintes = string.Empty;
 
         public string glbVersion = "1.7.0";

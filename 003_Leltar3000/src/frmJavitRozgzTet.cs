@@ -6,7 +6,7 @@ namespace Leltar3000
 {
     public partial class frmJavitRozgzTet : C1.Win.C1Ribbon.C1RibbonForm
     {
-        protected cCikkKeresesPda c;
+        protected cCikkKeresesMini c;
 
         public frmJavitRozgzTet()
             : this(false, null)
@@ -42,7 +42,7 @@ namespace Leltar3000
                 // bs and c are only set when adding. In edit mode bs stays null, so the code
                 // lookup must not run there.
                 bs = _bs;
-                c = new cCikkKeresesPda(new CikkkivVteroFvTipus(this.CikkKivalasztva));
+                c = new cCikkKeresesMini(new CikkkivVteroFvTipus(this.CikkKivalasztva));
                 tbCikkod.DropDownForm = c;
             }
         }

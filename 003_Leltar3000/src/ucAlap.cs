@@ -336,6 +336,7 @@ namespace Leltar3000
             c1TrueDBGrid1.DataView = DataViewEnum.GroupBy;
             c1TrueDBGrid1.FilterBar = btnSzures.Pressed;
             c1TrueDBGrid1.GroupByAreaVisible = false;
+            ribbonTrackBar1.Scroll += new EventHandler(ribbonTrackBar1_Scroll);
             lblucStatusz.Value = this.Text;
             layoutnev = this.ToString();
             // Takes the text of ToString() up to the first comma and adds ".xml", so the layout

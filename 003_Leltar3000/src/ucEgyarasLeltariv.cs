@@ -98,7 +98,7 @@ namespace Leltar3000
         /// Appends one option to the combo table; uresJelzo names the grid column tested for DBNull
         /// to highlight rows missing that price.
         /// </summary>
-        private void cbAddRow(Leltar3000.ZaltaNix.Inputs.ucComboBox uc, string kod, string kodNev, string uresJelzo)
+        private void cbAddRow(ZaltaNix.Inputs.ucComboBox uc, string kod, string kodNev, string uresJelzo)
         {
             DataRow row;
             row = uc.Table.NewRow();

@@ -222,7 +222,9 @@ namespace Leltar3000
         }
         private void eLLENORZOBindingSource_PositionChanged(object sender, EventArgs e)
         {
-            if (eLLENORZOBindingSource.Current != null)
+            // Mono raises PositionChanged at position -1 while the first rows come in, and its
+            // Current throws there.
+            if (eLLENORZOBindingSource.Position > -1 && eLLENORZOBindingSource.Current != null)
             {
                 dsLeltar.ELLENORZORow row = (dsLeltar.ELLENORZORow)(eLLENORZOBindingSource.Current as DataRowView).Row;
 

@@ -194,17 +194,22 @@ namespace Leltar3000
 
                 for (int j = i + 1; j <= ig; j++)
                 {
-                    dsLeltar.FEJRow nr = (dsLeltar.FEJRow)(fEJBindingSource.AddNew() as DataRowView).Row;
+                    // The added row is used as AddNew returns it: Mono's BindingSource leaves
+                    // Current on the old row.
+                    DataRowView nr = fEJBindingSource.AddNew() as DataRowView;
 
                     // Copies columns 1 up to but not including the last index from the saved row.
-                    // Column 0 and the last column are left as AddNew created them.
+                    // Column 0, the ID, comes from MaxId as in Uj; the last column is left as
+                    // AddNew created it.
                     for (int k = 1; k < row.ItemArray.GetUpperBound(0); k++ )
                     {                                                
-                        (fEJBindingSource.Current as DataRowView)[k] = row.ItemArray[k];
+                        nr[k] = row.ItemArray[k];
                     }
+                    nr["ID"] = fEJTableAdapter.MaxId();
 
-                    (fEJBindingSource.Current as DataRowView)["TARHELY"] = j.ToString().PadLeft(h,'0');
+                    nr["TARHELY"] = j.ToString().PadLeft(h,'0');
                     row.TETELSZAM = 0;
+                    nr.EndEdit();
                     fEJBindingSource.EndEdit();
                     // Each generated row is saved on its own, so a failure part way leaves the
                     // earlier locations stored.

@@ -7,7 +7,6 @@ namespace Leltar3000
     using C1.Win.C1TrueDBGrid;
     using Sybase.DataWindow;
     using C1.Win.C1SuperTooltip;
-    using C1.Win.C1List;
     using System.Resources;
     using Leltar3000.Database.dsLeltarTableAdapters;
     using Leltar3000.Database;

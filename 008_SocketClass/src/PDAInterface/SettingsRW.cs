@@ -5,7 +5,7 @@ using System.Reflection;
 
 namespace PDAInterface
 {
-    class SettingsRW
+    public class SettingsRW
     {
         //
         // Az abszolút útvonal lehelyezve
