@@ -6,9 +6,9 @@ CREATE TABLE dolgozo (id INT PRIMARY KEY, kod NVARCHAR(20), nev NVARCHAR(100));
 CREATE TABLE raktar (id INT PRIMARY KEY, kod NVARCHAR(20), nev NVARCHAR(100));
 CREATE TABLE bolt (kod NVARCHAR(20) PRIMARY KEY, nev NVARCHAR(100));
 CREATE TABLE afa (kod NVARCHAR(10) PRIMARY KEY, nev NVARCHAR(50), szazalek NUMERIC(5,2));
-CREATE TABLE partner (id INT PRIMARY KEY, kod NVARCHAR(20), nev NVARCHAR(100), varos NVARCHAR(50), utca NVARCHAR(100));
-CREATE TABLE cikk (id INT PRIMARY KEY, cikkszam NVARCHAR(30), nev NVARCHAR(100), me NVARCHAR(10),
-  szavatossag INT, egyedi NVARCHAR(1), egesz NVARCHAR(1), ear_beszer NUMERIC(18,4), ear_brutto NUMERIC(18,4),
+CREATE TABLE partner (id INT PRIMARY KEY, kod NVARCHAR(20), nev NVARCHAR(100), varos NVARCHAR(50), utca NVARCHAR(100), tipus NVARCHAR(1));
+CREATE TABLE cikk (id INT PRIMARY KEY, cikkszam NVARCHAR(30), nev NVARCHAR(100), nev2 NVARCHAR(100), me NVARCHAR(10),
+  szavatossag INT, egyedi NVARCHAR(1), egesz NVARCHAR(1), ear_beszer NUMERIC(18,4), ear_netto NUMERIC(18,4), ear_brutto NUMERIC(18,4),
   ear_abrutto NUMERIC(18,4), betet_brutto NUMERIC(18,4), afa_kod NVARCHAR(10), gongyoleg_id INT,
   megjegyzes NVARCHAR(200), akc_tol DATETIME, akc_ig DATETIME);
 CREATE TABLE cikk_kod (id INT PRIMARY KEY, cikk_id INT, kod NVARCHAR(50), tipus NVARCHAR(1), szorzo NUMERIC(18,4),

@@ -1,6 +1,7 @@
 // Stand-in for iAnywhere.Data.SQLAnywhere commands, parameters, adapter and command builder, handing
 // each statement on to SQLite. The two SQL Anywhere forms the callers use and SQLite lacks are
-// rewritten: Now() and positional ? markers (bound to the parameters in order).
+// rewritten: Now() and positional ? markers (bound to the parameters in order), and the T-SQL forms
+// shared with SQL CE through the SQL CE stand-in's rewriter (CONVERT, + on text ...).
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -161,7 +162,7 @@ namespace iAnywhere.Data.SQLAnywhere
         {
             if (connection == null || connection.Inner == null || connection.State != ConnectionState.Open)
                 throw new InvalidOperationException("Connection is not open");
-            string sql = Regex.Replace(CommandText ?? string.Empty, @"\bnow\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
+            string sql = Regex.Replace(System.Data.SqlServerCe.SqlCeDialect.Rewrite(CommandText ?? string.Empty), @"\bnow\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
             int next = 0;
             StringBuilder sb = new StringBuilder();
             bool quoted = false;

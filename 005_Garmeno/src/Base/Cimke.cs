@@ -287,6 +287,7 @@ namespace Garmeno.Base
             if (kodTabla.Rows.Count > 0)
             {
                 bsTetel.AddNew();
+                bsTetel.Position = bsTetel.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                 var tetelRowView = bsTetel.Current as DataRowView;
                 tetelRowView.Row["ID"] = Program.Database.GetNextID("TETEL");
                 tetelRowView.Row["FEJ_ID"] = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
@@ -324,6 +325,7 @@ namespace Garmeno.Base
             {
                 BindingSource bsCim = new BindingSource(dbLogic.Ds, "FEJ");
                 bsCim.AddNew();
+                bsCim.Position = bsCim.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                 (bsCim.Current as DataRowView).Row["ID"] = Program.Database.GetNextID("FEJ");
                 (bsCim.Current as DataRowView).Row["NYITAS_DATUMA"] = DateTime.Now;
                 (bsCim.Current as DataRowView).Row["FEJAZONOSITO"] = Guid.NewGuid().ToString();
@@ -614,6 +616,7 @@ namespace Garmeno.Base
         /// </summary>
         public override void OnClose()
         {
+            bsTetel.Position = 0; // Mono fails to let go of a list whose position is past the first row
             bsTetel.DataMember = string.Empty;
         }
 

@@ -21,7 +21,9 @@ namespace Garmeno.Base
         public enum filetipus
         {
             UKRTXT,
-            ZALNOLIX
+            ZALNOLIX,
+            ARUTASITAS,
+            EGYEB
         }
 
         /// <summary>

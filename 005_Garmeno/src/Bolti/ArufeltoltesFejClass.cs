@@ -71,6 +71,7 @@ namespace Garmeno.Bolti
                 // AddNew must come before the field assignments, which all write into the new
                 // Current row.
                 VisualControl.bindingSource1.AddNew();
+                VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                 VisualControl.txtMegjegyzes.Text = string.Empty;
 
                 (VisualControl.bindingSource1.Current as DataRowView).Row["ID"] = Program.Database.GetNextID("FEJ");
@@ -125,7 +126,8 @@ namespace Garmeno.Bolti
         public override void Tovabb_Click(object sender, EventArgs e)
         {
             // The header is committed and saved before this screen closes and the item browser
-            // opens.
+            // opens. The note is written explicitly, as ending the edit does not take it on Mono.
+            VisualControl.txtMegjegyzes.DataBindings[0].WriteValue();
             VisualControl.bindingSource1.EndEdit();
             Program.Database.Update("FEJ");
             Program.ControlManager.CloseControl();

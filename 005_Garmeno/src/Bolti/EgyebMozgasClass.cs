@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using System.IO;
 using Microsoft.Win32;
 using XmlUtils;
-using Garmeno.Logger;
 
 namespace Garmeno.Bolti
 {
@@ -90,6 +89,7 @@ namespace Garmeno.Bolti
                     // BIZSZAM, BIZONYLATSZAM and ID all receive the same value from
                     // GetNextID("FEJ").
                     VisualControl.bindingSource1.AddNew();
+                    VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                     (VisualControl.bindingSource1.Current as DataRowView).Row["BIZSZAM"] =
                         (VisualControl.bindingSource1.Current as DataRowView).Row["BIZONYLATSZAM"] =
                         (VisualControl.bindingSource1.Current as DataRowView).Row["ID"] = Program.Database.GetNextID("FEJ");
@@ -208,6 +208,8 @@ namespace Garmeno.Bolti
             {
                 if (Statusz != statusz.MEGTEKINT)
                 {
+                    // The bound fields are written explicitly, as EndEdit does not take them on Mono.
+                    foreach (Control c in new Control[] { VisualControl.Rendelesszam, VisualControl.Raktar }) c.DataBindings[0].WriteValue();
                     VisualControl.bindingSource1.EndEdit();
                     Program.Database.Update("FEJ");
                     Statusz = statusz.MEGTEKINT;
@@ -351,6 +353,7 @@ namespace Garmeno.Bolti
             {
                 VisualControl.bindingSource1.CurrencyManager.Bindings[i].Control.DataBindings.Clear();
             }
+            VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
             VisualControl.bindingSource1.DataMember = string.Empty;
         }
     }

@@ -40,6 +40,8 @@ namespace Garmeno.Bolti
 
         public override void Tovabb_Click(object sender, EventArgs e)
         {
+            // Written explicitly, as ending the edit does not take the typed number on Mono.
+            VisualControl.Gyariszam.DataBindings[0].WriteValue();
             bs.EndEdit();
             Program.Database.Update("GYSZAMTALLOZO");
             Program.ControlManager.CloseControl();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using Garmeno.Base;
 using Garmeno.Database;
-using XmlProperties;
 
 namespace Garmeno.Bolti
 {
@@ -81,6 +80,7 @@ namespace Garmeno.Bolti
             {
                 Statusz = statusz.UJ;
                 VisualControl.bindingSource1.AddNew();
+                VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
 
                 // The ID is fetched first because the Nyugta number is built from it.
                 int id = Program.Database.GetNextID("FEJ");
@@ -200,7 +200,9 @@ namespace Garmeno.Bolti
             if (VisualControl.Csoportkod.Text != string.Empty ||
                 !Parameter.Instance.egyebbizkot)
             {
-                // EndEdit commits the bound field edits into the row before Update writes FEJ.
+                // EndEdit commits the bound field edits into the row before Update writes FEJ; on Mono
+                // it does not take them, so they are written explicitly.
+                foreach (Control c in new Control[] { VisualControl.Csoportkod, VisualControl.Bizonylatszam }) c.DataBindings[0].WriteValue();
                 VisualControl.bindingSource1.EndEdit();
                 Program.Database.Update("FEJ");
                 Program.ControlManager.AddControl("Garmeno.Bolti.KodBeolvasClass");
@@ -327,6 +329,7 @@ namespace Garmeno.Bolti
             {
                 VisualControl.bindingSource1.CurrencyManager.Bindings[i].Control.DataBindings.Clear();
             }
+            VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
             VisualControl.bindingSource1.DataMember = string.Empty;
         }
 

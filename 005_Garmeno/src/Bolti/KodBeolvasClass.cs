@@ -564,6 +564,7 @@ namespace Garmeno.Bolti
             int sor;
             int pr = Environment.TickCount;
             bsTetel.AddNew();
+            bsTetel.Position = bsTetel.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
             DataRowView drv = bsTetel.Current as DataRowView;
             drv.Row["ID"] = Program.Database.GetNextID("TETEL");
             drv.Row["FEJ_ID"] = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
@@ -603,6 +604,7 @@ namespace Garmeno.Bolti
         public override void OnClose()
         {
             // The binding is detached while the screen is closed and reattached in OnOpen.
+            bsTetel.Position = 0; // Mono fails to let go of a list whose position is past the first row
             bsTetel.DataMember = string.Empty;
         }
 

@@ -114,6 +114,7 @@ namespace Garmeno.Bolti
                 else
                 {
                     VisualControl.bindingSource1.AddNew();
+                    VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
 
                     DataRowView currentDataRow = VisualControl.bindingSource1.Current as DataRowView;
                     currentDataRow.Row["ID"] = Program.Database.GetNextID("TETEL");
@@ -314,6 +315,8 @@ namespace Garmeno.Bolti
                         }
                     }
 
+                    // The typed quantity is written explicitly, as ending the edit does not take it on Mono.
+                    VisualControl.Mennyiseg.DataBindings[0].WriteValue();
                     VisualControl.bindingSource1.EndEdit();
                     // A missing multiplier counts as 1. Base quantity = typed quantity × SZORZO,
                     // for example 4 × 6 = 24.
@@ -468,6 +471,7 @@ namespace Garmeno.Bolti
                 VisualControl.bindingSource1.CurrencyManager.Bindings[i].Control.DataBindings.Clear();
             }
 
+            VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
             VisualControl.bindingSource1.DataMember = String.Empty;
         }
     }

@@ -29,6 +29,7 @@ namespace Garmeno.Bolti
 			// AddNew appends a blank TETEL row and makes it Current, so the fields below fill the
 			// new line rather than whatever row was selected.
 			VisualControl.bindingSource1.AddNew();
+			VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
 			DataRowView dr = VisualControl.bindingSource1.Current as DataRowView;
             dr.Row["ID"] = Program.Database.GetNextID("TETEL");
             // The header is always taken from the first FEJ row; an empty FEJ table throws here
@@ -61,7 +62,9 @@ namespace Garmeno.Bolti
         public override void Tovabb_Click(object sender, EventArgs e)
         {
 			// EndEdit must come before Update, otherwise pending edits in the text boxes are not
-			// in the row that gets saved.
+			// in the row that gets saved; on Mono ending the edit does not take them, so they are
+			// written explicitly.
+			foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { VisualControl.Kod, VisualControl.Szoveg, VisualControl.Mennyiseg }) c.DataBindings[0].WriteValue();
 			VisualControl.bindingSource1.EndEdit();
 		    Program.Database.Update("TETEL");
 			Program.ControlManager.CloseControl();

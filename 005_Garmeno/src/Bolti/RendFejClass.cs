@@ -90,6 +90,7 @@ namespace Garmeno.Bolti
                    {
                        Statusz = statusz.UJ;
                        VisualControl.bindingSource1.AddNew();
+                       VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                        (VisualControl.bindingSource1.Current as DataRowView).Row["BIZONYLATSZAM"] = (VisualControl.bindingSource1.Current as DataRowView).Row["ID"] = Program.Database.GetNextID("FEJ");
                        // "REN" and "ERT" have no typed document number, so the internal number is
                        // copied in; only "BEV" asks the operator for one.
@@ -365,6 +366,7 @@ namespace Garmeno.Bolti
            }
            // Detaches the source from the shared dataset table so the disposed controls stop
            // receiving its changes.
+           VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
            VisualControl.bindingSource1.DataMember = string.Empty;
        }
     }

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using EB.Property.PropertyList;
 using Garmeno.Base;
 using Garmeno.Database;
 
@@ -57,7 +56,7 @@ namespace Garmeno.Bolti
 
                 index = VisualControl.bindingSource1.Find("CIKKSZAM", cikksz);
 
-                if (Parameter.Instance.modositas == Parameter.modositas_tipus.Igen && index >= 0)
+                if (Parameter.Instance.modositas == Parameter.modositas_kerdes.kerdez && index >= 0)
                 {
                     // Only a line with no ordered amount offers the choice; with Yes a new line is
                     // added and supplier data is copied from the existing one.
@@ -84,6 +83,7 @@ namespace Garmeno.Bolti
                 else
                 {
                     VisualControl.bindingSource1.AddNew();
+                    VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                     sor = (VisualControl.bindingSource1.Current as DataRowView);
                     sor.Row["ID"] = Program.Database.GetNextID("TETEL");
                     sor.Row["FEJ_ID"] = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
@@ -274,7 +274,9 @@ namespace Garmeno.Bolti
                 else
                     return;
 
-                // Commits the bound fields into the row before its values are read.
+                // Commits the bound fields into the row before its values are read; the typed
+                // quantity is written explicitly, as ending the edit does not take it on Mono.
+                VisualControl.Mennyiseg.DataBindings[0].WriteValue();
                 VisualControl.bindingSource1.EndEdit();
 
                 // A missing pack size counts as 1, so MENNYISEG equals the typed amount.
@@ -433,6 +435,7 @@ namespace Garmeno.Bolti
                 VisualControl.bindingSource1.CurrencyManager.Bindings[i].Control.DataBindings.Clear();
             }
             // Detaches the binding source from TETEL once the controls are unbound.
+            this.VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
             this.VisualControl.bindingSource1.DataMember = String.Empty;
         }
     }

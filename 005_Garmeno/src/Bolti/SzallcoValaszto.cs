@@ -79,6 +79,7 @@ namespace Garmeno.Bolti
 					(((bo.Business as RendTetelClass).VisualControl.bindingSource1.Current as DataRowView).Row)["SZALLCO_SZORZO"] = ((visualcontrol.bindingSource1.Current as DataRowView).Row)["szorzo"];
 					(bo.Business as RendTetelClass).VisualControl.bindingSource1.CurrencyManager.Refresh();
 					// Clearing DataMember unbinds the grid once the data has been handed over.
+					visualcontrol.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
 					visualcontrol.bindingSource1.DataMember = string.Empty;
 				}
 			}

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using Garmeno.Base;
 using Garmeno.Properties;
-using Garmeno.Controls;
 
 namespace Garmeno.Bolti
 {
@@ -190,7 +189,9 @@ namespace Garmeno.Bolti
             }
             else
             {
-                // EndEdit must run before Update so the pending edits reach the row being saved.
+                // EndEdit must run before Update so the pending edits reach the row being saved; the
+                // fields shown are written explicitly, as ending the edit does not take them on Mono.
+                foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { VisualControl.Datum, VisualControl.Egysegar, VisualControl.txtBeszar }) if (c.Visible) c.DataBindings[0].WriteValue();
                 bs.EndEdit();
                 Program.Database.Update("TETEL");
                 // Two controls are closed, the second with true; this order closes this page and

@@ -263,7 +263,7 @@ namespace Garmeno.Bolti
                 progressForm.progressBar1.Value = 12;
                 progressForm.Update();
 
-                Program.Database.CreateTable("GYSZAMTALLOZO", "SELECT * FROM tetel_sars WHERE tetel_id=@tetel_id ", new sqlpar[] { new sqlpar { nev = "@tetel_id", tipus = typeof(int) } }, false);
+                Program.Database.CreateTable("GYSZAMTALLOZO", "SELECT * FROM tetel_sars WHERE tetel_id=@tetel_id ", new sqlpar[] { new sqlpar { nev = "@tetel_id", tipus = typeof(int) } }, true);
                 
                 progressForm.titleButton.Text = "Anonym kódok...";
                 progressForm.progressBar1.Value = 13;

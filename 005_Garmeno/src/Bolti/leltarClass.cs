@@ -82,6 +82,7 @@ namespace Garmeno.Bolti
                     // fields for a new header.
                     Statusz = statusz.UJ;
                     VisualControl.bindingSource1.AddNew();
+                    VisualControl.bindingSource1.Position = VisualControl.bindingSource1.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                     (VisualControl.bindingSource1.Current as DataRowView).Row["ID"] = Program.Database.GetNextID("FEJ");
                     (VisualControl.bindingSource1.Current as DataRowView).Row["NYITAS_DATUMA"] = DateTime.Now;
                     (VisualControl.bindingSource1.Current as DataRowView).Row["TIPUS"] = "LEL";
@@ -255,7 +256,9 @@ namespace Garmeno.Bolti
                     return;
                 }
                 // EndEdit pushes the bound control values into the FEJ row. Without it, Update
-                // would save stale data.
+                // would save stale data. On Mono EndEdit does not take them, so they are written
+                // explicitly.
+                foreach (Control c in new Control[] { VisualControl.eiCombobox, VisualControl.Raktar, VisualControl.Dolgozo, VisualControl.Tarhely }) c.DataBindings[0].WriteValue();
                 VisualControl.bindingSource1.EndEdit();
 
                 Program.Database.Update("FEJ");
@@ -365,6 +368,7 @@ namespace Garmeno.Bolti
             {
                 VisualControl.bindingSource1.CurrencyManager.Bindings[n].Control.DataBindings.Clear();
             }
+            VisualControl.bindingSource1.Position = 0; // Mono fails to let go of a list whose position is past the first row
             VisualControl.bindingSource1.DataMember = string.Empty;
         }
         #endregion

@@ -247,6 +247,7 @@ namespace Garmeno.Database
                 {
                     if (parameters != null)
                     {
+                        // The parameters are named as the lowercased statement names them.
                         SACommand sac = new SACommand(sqlSelect.Replace(":", ":"), dbConn as SAConnection);
                         foreach (sqlpar par in parameters)
                         {
@@ -254,17 +255,17 @@ namespace Garmeno.Database
                             {
                                 // SourceColumn is the parameter name without its leading colon, so
                                 // ":raktar" binds to the DataTable column "raktar".
-                                sac.Parameters.Add(par.nev.Replace(":", ":"), SADbType.Int32).SourceColumn = par.nev.TrimStart(':');
+                                sac.Parameters.Add(par.nev.Replace("@", ":").ToLower(), SADbType.Int32).SourceColumn = par.nev.TrimStart(':');
                                 continue;
                             }
                             else if (par.tipus == typeof(long))
                             {
-                                sac.Parameters.Add(par.nev.Replace(":", ":"), SADbType.BigInt).SourceColumn = par.nev.TrimStart(':');
+                                sac.Parameters.Add(par.nev.Replace("@", ":").ToLower(), SADbType.BigInt).SourceColumn = par.nev.TrimStart(':');
                                 continue;
                             }
                             else if (par.tipus == typeof(string))
                             {
-                                sac.Parameters.Add(par.nev.Replace(":", ":"), SADbType.VarChar).SourceColumn = par.nev.TrimStart(':');
+                                sac.Parameters.Add(par.nev.Replace("@", ":").ToLower(), SADbType.VarChar).SourceColumn = par.nev.TrimStart(':');
                             }
                             else
                                 sac.Parameters.Add(par.nev, (object)par.tipus).SourceColumn = par.nev.TrimStart(':');

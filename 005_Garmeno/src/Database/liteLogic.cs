@@ -177,7 +177,13 @@ namespace Garmeno.Database
                     DataTable dt = Ds.Tables.Add(tablanev);
                     da.FillSchema(dt, SchemaType.Mapped);
                     foreach (DataColumn item in dt.Columns)
+                    {
                         item.ReadOnly = false;
+                        // Columns of outer-joined tables (partner_id of FEJ ...) are empty where no
+                        // row joins, whatever their own table allows.
+                        if (Array.IndexOf(dt.PrimaryKey, item) < 0)
+                            item.AllowDBNull = true;
+                    }
                     DtList.Add(tablanev, da);
                 }
                 finally

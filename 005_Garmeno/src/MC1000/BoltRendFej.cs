@@ -1,6 +1,5 @@
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using XmlUtils.Core;
 using XmlUtils.XmlControl;
 using XmlUtils.XmlControl.Controls;
 using Garmeno.Base;

@@ -4,7 +4,6 @@ using System.Drawing;
 
 
 using Garmeno.Base;
-using Garmeno.Controls;
 using Garmeno.PDACommon;
 
 namespace Garmeno.MC1000

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
-using Cornerstone.Base;
 using System.Drawing;
 using XmlUtils.XmlControl;
-using XmlUtils.XmlControl.Collections;
 using XmlUtils.XmlControl.Controls;
 using Garmeno.PDACommon;
 

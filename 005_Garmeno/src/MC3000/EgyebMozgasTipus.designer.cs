@@ -4,8 +4,6 @@ using System.Data.SqlServerCe;
 using Garmeno.Database;
 using Garmeno.Bolti;
 using Garmeno.PDACommon;
-using Garmeno.Dobozolas;
-using Garmeno.Wifi;
 
 namespace Garmeno.MC3000
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using OpusControls;
-using XmlUtils.XmlControl.Binding;
 using Garmeno.Base;
 using System.Drawing.Drawing2D;
 using Garmeno.Bolti;

@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using XmlUtils.XmlControl;
 using XmlUtils.XmlControl.Controls;
-using Garmeno.Hardwares.Hardware;
-using Garmeno.Helpers;
 
 namespace Garmeno.PDACommon
 {

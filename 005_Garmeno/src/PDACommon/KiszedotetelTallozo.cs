@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
-using Garmeno.Datamodules;
 using Garmeno.Base;
 using Garmeno;
 using System.Drawing;

@@ -125,8 +125,10 @@ namespace Garmeno.PDACommon
             // of the control that contains it
             sipFull = new SIPControl();
 
-            Bitmap img = new Bitmap(SettingsRW.GetCurrentDirectory() + (Screen.PrimaryScreen.Bounds.Height>400 ? "\\key60.bmp" : "\\key30.bmp"));
-            Bitmap img_dn = new Bitmap(SettingsRW.GetCurrentDirectory() + (Screen.PrimaryScreen.Bounds.Height > 400 ? "\\key_dn60.bmp" : "\\key_dn30.bmp"));
+            // The path is joined by the platform's separator: the image is opened by GDI+ itself,
+            // outside the file layer that maps backslashes on Mono.
+            Bitmap img = new Bitmap(System.IO.Path.Combine(SettingsRW.GetCurrentDirectory(), Screen.PrimaryScreen.Bounds.Height>400 ? "key60.bmp" : "key30.bmp"));
+            Bitmap img_dn = new Bitmap(System.IO.Path.Combine(SettingsRW.GetCurrentDirectory(), Screen.PrimaryScreen.Bounds.Height > 400 ? "key_dn60.bmp" : "key_dn30.bmp"));
 
             sipFull.Location = new Point(5, 0);
             sipFull.Size = new Size(Screen.PrimaryScreen.Bounds.Width, (img.Height+2) * 6);
@@ -451,6 +453,7 @@ namespace Garmeno.PDACommon
             this.txtKeres.Name = "txtKeres";
             this.txtKeres.Size = new System.Drawing.Size(231, 29);
             this.txtKeres.TabIndex = 0;
+            this.txtKeres.TextChanged += new System.EventHandler(this.txtKeres_TextChanged);
             // 
             // checkBox1
             // 

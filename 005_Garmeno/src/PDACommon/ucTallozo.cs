@@ -8,7 +8,6 @@ using Garmeno.Base;
 using System.Data;
 using System.Data.SqlServerCe;
 using System.Data.SQLite;
-using Garmeno.Ctrl;
 namespace Garmeno.PDACommon
 {
 	public partial class ucTallozo : BaseControl

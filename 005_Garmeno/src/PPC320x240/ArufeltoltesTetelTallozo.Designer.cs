@@ -1,11 +1,9 @@
 using System.Text;
 using Garmeno.PDACommon;
-using Cornerstone.Base;
 using System.Windows.Forms;
 using System.Data;
 using System.Drawing;
 using XmlUtils.XmlControl;
-using XmlUtils.XmlControl.Collections;
 using XmlUtils.XmlControl.Controls;
 using C1.Win.C1FlexGrid;
 

@@ -1,6 +1,5 @@
 using System;
 using Garmeno;
-using OpusPDA;
 
 namespace Garmeno.PPC320x240
 {

@@ -1,8 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
 using XmlUtils.XmlControl.Controls;
-using Garmeno.Hardwares.Hardware;
-using Garmeno.Helpers;
 
 namespace Garmeno.PPC480x640
 {

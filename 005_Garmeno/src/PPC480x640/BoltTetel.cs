@@ -1,7 +1,6 @@
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Windows.Forms;
-using XmlUtils.Core;
 using XmlUtils.XmlControl;
 using XmlUtils.XmlControl.Controls;
 using Garmeno.Base;

@@ -2,9 +2,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
 
-using Garmeno.TCPCommon;
-using Garmeno.Hardwares.Hardware;
-using Garmeno.Helpers;
 
 namespace Garmeno.PPC480x640
 {

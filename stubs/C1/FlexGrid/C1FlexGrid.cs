@@ -314,6 +314,49 @@ namespace C1.Win.C1FlexGrid
             if (e.StateChanged == DataGridViewElementStates.Visible) ApplyExtendLastCol();
         }
 
+        private IBindingList _forras;
+        private bool _ujrakotes;
+
+        /// <summary>
+        /// A C1 grid follows its data source's columns at once, also before it sits on a form;
+        /// DataGridView (on Mono) makes its columns only when it gets a parent or a new data source.
+        /// So the grid watches its source and binds again when the source's columns change.
+        /// </summary>
+        protected override void OnDataSourceChanged(EventArgs e)
+        {
+            base.OnDataSourceChanged(e);
+            if (_ujrakotes) return;
+            if (_forras != null) _forras.ListChanged -= Forras_ListChanged;
+            _forras = DataSource as IBindingList;
+            if (_forras != null) _forras.ListChanged += Forras_ListChanged;
+            Forras_ListChanged(_forras, new ListChangedEventArgs(ListChangedType.Reset, -1));
+        }
+
+        private void Forras_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            ITypedList typed = _forras as ITypedList;
+            if (_ujrakotes || typed == null || !AutoGenerateColumns) return;
+            if (e.ListChangedType != ListChangedType.Reset && e.ListChangedType != ListChangedType.PropertyDescriptorAdded
+                && e.ListChangedType != ListChangedType.PropertyDescriptorChanged && e.ListChangedType != ListChangedType.PropertyDescriptorDeleted)
+                return;
+            PropertyDescriptorCollection props = typed.GetItemProperties(null);
+            bool egyezik = props.Count == ColumnCount;
+            for (int i = 0; egyezik && i < props.Count; i++)
+                egyezik = Columns.Contains(props[i].Name);
+            if (egyezik) return;
+            _ujrakotes = true;
+            try
+            {
+                object ds = DataSource;
+                DataSource = null;
+                DataSource = ds;
+            }
+            finally
+            {
+                _ujrakotes = false;
+            }
+        }
+
         protected override void OnDataBindingComplete(DataGridViewBindingCompleteEventArgs e)
         {
             base.OnDataBindingComplete(e);
