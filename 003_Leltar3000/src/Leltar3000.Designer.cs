@@ -6,12 +6,6 @@ using C1.C1Zip;
 using Microsoft.VisualBasic.Devices;
 
 using Ascend;
-using Ascend.DataTab;
-using Ascend.DataTab.ExtData;
-using Ascend.Grid;
-using Ascend.DAO;
-using Ascend.Upgrade;
-using XmlResources;
 
 using ZaltaNix;
 using ZaltaNix.Inputs;

@@ -12,10 +12,7 @@ using Ascend.Windows.Forms;
 using C1.Win.C1Ribbon;
 using C1.Win.C1TrueDBGrid;
 
-using EDIOP;
 using ZaltaNix.Inputs;
-using FControl;
-using FormBasic;
 using MainTains;
 using Leltar3000.Database;
 using Leltar3000.Database.dsLeltarTableAdapters;

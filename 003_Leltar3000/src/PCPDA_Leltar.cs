@@ -8,7 +8,6 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using XmlUtils.XmlProperties;
-using XmlUtils.XmlTraceListener;
 using MainTains;
 
 using C1.Win.C1Ribbon;
@@ -19,7 +18,6 @@ using XmlUtils;
 using System.Data.SqlServerCe;
 using System.Diagnostics;
 using System.Globalization;
-using DatabaseHelper;
 using System.Security.Principal;
 
 namespace Leltar3000 {
@@ -343,13 +341,13 @@ namespace Leltar3000 {
                     " from tetel INNER JOIN CIKK ON TETEL.CIKKSZAM = CIKK.CIKKSZAM" +
                     " where " + sw);
             if (a != null) {
-                PDA_Cikkbeker.lmezoUtolsoCikk.TombText(
+                PDA_Cikkbeker.lmezoUtolsoCikk.TombText(new string[] {
                     a["CIKKSZAM"].ToString(),
                     a["NEV"].ToString(),
                     a["MENNYISEG"].ToString() + " " + a["ME"].ToString(),
                     a["NEV1"].ToString().Equals(a["NEV"].ToString()) ? "" : a["NEV1"].ToString(),
                     a["MEGJEGYZES"].ToString(),
-                    a["TARHELY"].ToString());
+                    a["TARHELY"].ToString() });
 
             } else PDA_Cikkbeker.lmezoUtolsoCikk.Text = "";
             // The row (or null) is stored in Tag so that F1 can show its details later.
@@ -545,15 +543,15 @@ namespace Leltar3000 {
                 " FROM CIKK" +
                 " WHERE CIKKSZAM ='{0}'", tetelsor["CIKKSZAM"].ToString().Replace("'", "''")));
 
-            PDA_Leltartetel.labelNev.TombText(
+            PDA_Leltartetel.labelNev.TombText(new string[] {
                 tetelsor["NEV"].ToString(),
                 cikkRow["NEV1"].ToString().Equals(tetelsor["NEV"].ToString()) ? "" : cikkRow["NEV1"].ToString(),
-                cikkRow["NEV2"].ToString());
+                cikkRow["NEV2"].ToString() });
 
 
-            PDA_Leltartetel.labelMegjegyzes.TombText(
+            PDA_Leltartetel.labelMegjegyzes.TombText(new string[] {
                  cikkRow["MEGJEGYZES"].ToString(),
-                cikkRow["TARHELY"].ToString());
+                cikkRow["TARHELY"].ToString() });
             PDA_Leltartetel.labelNev.Tag = cikkRow;
 
             if (current) {

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
 using System.IO;
-using C1.Win.C1List;
 
 namespace Leltar3000 {
    /// <summary>

@@ -7,6 +7,7 @@ using System.Net;
 using C1.Win.C1Ribbon;
 using C1.Win.C1TrueDBGrid;
 using XmlUtils;
+using XmlUtils.XmlControl.Utils;
 using System.IO;
 using System.Text;
 using System.Collections.Generic;

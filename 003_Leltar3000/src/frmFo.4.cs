@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
 using C1.Win.C1TrueDBGrid;
-using C1.Win.C1BarCode;
 using System.Reflection;
 using C1.Win.C1Ribbon;
-using C1.Win.C1TrueDBGrid.Design;
 using System.Linq;
 using System.IO;
 using System.Diagnostics;
@@ -718,6 +716,8 @@ namespace Leltar3000
         /// </summary>
         public void Lista(bool lista)
         {
+            tabListakezeles.Visible = lista;
+            if (lista) c1Ribbon1.SelectedTab = tabListakezeles;
             if (ActiveMdiChild != null)
             {
                 ActiveMdiChild.WindowState = FormWindowState.Normal;
@@ -727,6 +727,8 @@ namespace Leltar3000
 
         public void Adatkezeles(bool kezel)
         {
+            tabAdatkezeles.Enabled = tabAdatkezeles.Visible = kezel;
+            if (kezel) c1Ribbon1.SelectedTab = tabAdatkezeles;
         }
 
         private void ribbonCheckBox2_CheckedChanged(object sender, EventArgs e)

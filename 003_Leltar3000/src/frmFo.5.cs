@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using FWConnectionHelperPackage;
 using XmlUtils.XmlProperties;
 using System.Text;
 using DotNetDBF;
@@ -182,8 +181,8 @@ namespace Leltar3000
 
         private bool EICheck()
         {
-            dsLeltarTableAdapters.ELLENORZOTableAdapter adapter = new ELLENORZOTableAdapter();
-            dsLeltarTableAdapters.ELLENORZO_IKERTableAdapter ikerAdapter = new ELLENORZO_IKERTableAdapter();
+            ELLENORZOTableAdapter adapter = new ELLENORZOTableAdapter();
+            ELLENORZO_IKERTableAdapter ikerAdapter = new ELLENORZO_IKERTableAdapter();
             String strEgyezoseg = string.Empty;
             prop.GetParamValue((int)Prop.Property.ATADAS_FUGGETLENSEGI_ELLENOROZES, ref strEgyezoseg);
             // The setting value "1" turns the primary and second count comparison off and lets
@@ -681,7 +680,7 @@ namespace Leltar3000
             string utvonal = string.Empty;
             prop.GetParamValue(azonosito, ref fajlnev);
             prop.GetParamValue(23, ref utvonal);
-            if (!File.Exists(utvonal + "\\" + fajlnev)) { Valasztas("Nincs megjelenítendő adat!", "Rendben", ""); return; }
+            if (!File.Exists(Path.Combine(utvonal, fajlnev))) { Valasztas("Nincs megjelenítendő adat!", "Rendben", ""); return; }
             ucAlap alap = new ucTXTNezo(this,utvonal + "\\" + fajlnev,azonosito);
             alap.Dock = DockStyle.Fill;
             alap.panel1.Visible=false;
@@ -700,7 +699,7 @@ namespace Leltar3000
             string utvonal = string.Empty;
             prop.GetParamValue(azonosito, ref fajlnev);
             prop.GetParamValue(23, ref utvonal);
-            if (!File.Exists(utvonal + "\\" + fajlnev)) { Valasztas("Nincs megjelenítendő adat!", "Rendben", ""); return; }
+            if (!File.Exists(Path.Combine(utvonal, fajlnev))) { Valasztas("Nincs megjelenítendő adat!", "Rendben", ""); return; }
             ucAlap alap = new ucTXTNezo(this, utvonal + "\\" + fajlnev, azonosito, fejlec);
             alap.Dock = DockStyle.Fill;
             alap.panel1.Visible = false;
@@ -771,7 +770,7 @@ namespace Leltar3000
             prop.GetParamValue((int) Prop.Property.NEMLELTAROZOT_KODOK, ref fajlnev);
             // A backslash is added between folder and file name only if the folder does not
             // already end with one.
-            fajlnev = utvonal + (utvonal.EndsWith("\\")?"":"\\") + fajlnev;
+            fajlnev = Path.Combine(utvonal, fajlnev);
             if (File.Exists(fajlnev))
             {
                 if (Valasztas( string.Format("Tényleg törli a(z) {0} fájlt ?", fajlnev), "Igen", "Nem"))

@@ -8,6 +8,7 @@ using XmlUtils.XmlProperties;
 using Leltar3000.Database.dsLeltarTableAdapters;
 using System.IO;
 using System.Xml.Serialization;
+using PDAInterface;
 
 namespace Leltar3000
 {
@@ -108,7 +109,7 @@ namespace Leltar3000
         {
             string EXEPath = String.Empty;
             prop.GetParamValue(21, ref EXEPath);
-            if (File.Exists(EXEPath + "\\sarsklt.txt"))
+            if (File.Exists(Path.Combine(EXEPath, "sarsklt.txt")))
             {
                 if (Valasztas("Biztosan átveszi a készletet?", "Igen", "Nem"))
                 {
@@ -134,7 +135,7 @@ namespace Leltar3000
             }
             else
             {
-                EXEPath += "\\keszlet.txt";
+                EXEPath = Path.Combine(EXEPath, "keszlet.txt");
                 if (!File.Exists(EXEPath))
                 {
                     Valasztas(String.Format("Nincs fájl! ({0})", EXEPath), "OK", String.Empty);
@@ -337,11 +338,11 @@ namespace Leltar3000
             if (vTetRow == null)
                 sb.AppendFormat(" {0},", "null");
             else
-                sb.AppendFormat(" {0},", vTetRow["VOLT_AR"].ToString().Replace(",", "."));
+                sb.AppendFormat(" {0},", vTetRow["VOLT_AR"] == DBNull.Value ? "null" : vTetRow["VOLT_AR"].ToString().Replace(",", "."));
             if (aTetRow == null)
                 sb.AppendFormat(" {0},", "null");
             else
-                sb.AppendFormat(" {0},", aTetRow["UJ_AR"].ToString().Replace(",", "."));
+                sb.AppendFormat(" {0},", aTetRow["UJ_AR"] == DBNull.Value ? "null" : aTetRow["UJ_AR"].ToString().Replace(",", "."));
             sb.AppendFormat(" {0} ) ", "GETDATE()");
 
             string hibaUzenet = CH.ExecuteDDL_ErrMessage(sb.ToString());

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using C1.Win.C1Ribbon;
 using C1.Win.C1Input;
 using SocketClass;
-using IPAddressControlLib;
 using System.Threading;
 using System.IO.Ports;
 using Leltar3000;

@@ -354,6 +354,29 @@ namespace Leltar3000
         }
 
 
+        /// <summary>
+        /// The screens are maximized MDI children. Under Mono a docked MDI child and its maximized
+        /// state resize each other without end, so there the child is not docked (maximized, it
+        /// fills the MDI area all the same).
+        /// </summary>
+        public new DockStyle Dock
+        {
+            get { return base.Dock; }
+            set { if (Environment.OSVersion.Platform != PlatformID.Unix) base.Dock = value; }
+        }
+
+        /// <summary>
+        /// The grid shows its first row as current when the screen comes up. Under Mono the
+        /// position of a list filled after it was bound stays before the first row, and Current
+        /// then throws instead of giving a row.
+        /// </summary>
+        protected override void OnActivated(EventArgs e)
+        {
+            BindingSource bs = c1TrueDBGrid1.DataSource as BindingSource;
+            if (bs != null && bs.Position < 0 && bs.Count > 0) bs.Position = 0;
+            base.OnActivated(e);
+        }
+
         public FormTipusok Tipus
         {
             get { return _tipus; }

@@ -20,6 +20,7 @@ namespace Leltar3000.Tests
         private readonly string param = Path.Combine(XmlUtils.XmlProperties.XmlPropertiesManager.CurrentPath, "parameter.xml");
         private readonly string conn;
         private readonly frmFo fo;
+        private readonly bool logVolt;
 
         public ScreenTests()
         {
@@ -32,7 +33,12 @@ namespace Leltar3000.Tests
             File.WriteAllText(param, "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Properties><group name=\"Leltár\">" +
                 "<item id=\"5005\" name=\"Egységár\" value=\"1\" /><item id=\"120\" name=\"Többgépes\" value=\"2\" />" +
                 "<item id=\"121\" name=\"Főgép\" value=\"1\" /><item id=\"29\" name=\"Címke mappa\" value=\"cimke\" />" +
-                "<item id=\"30\" name=\"Címke fájl\" value=\"psicimke.txt\" /></group></Properties>");
+                "<item id=\"30\" name=\"Címke fájl\" value=\"psicimke.txt\" />" +
+                // the dates the main window shows (InitByProperty reads them as dates)
+                "<item id=\"1012\" name=\"Fordulónap\" value=\"2026-12-31\" /><item id=\"1013\" name=\"Érvényes\" value=\"2099-12-31\" /></group></Properties>");
+            // frmFo writes its log beside the program
+            logVolt = Directory.Exists(Path.Combine(XmlUtils.XmlProperties.XmlPropertiesManager.CurrentPath, "log"));
+            Directory.CreateDirectory(Path.Combine(XmlUtils.XmlProperties.XmlPropertiesManager.CurrentPath, "log"));
             Environment.CurrentDirectory = dir;
             Exec("INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó Egy')",
                  "INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Bolt')");
@@ -58,6 +64,13 @@ namespace Leltar3000.Tests
         {
             watchdog.Dispose();
             fo.Dispose();
+            // the log frmFo opened (one per program run)
+            foreach (var l in System.Diagnostics.Trace.Listeners.OfType<XmlUtils.XmlControl.Utils.TextWriterTraceListenerWithTime>().ToArray())
+            {
+                System.Diagnostics.Trace.Listeners.Remove(l);
+                l.Close();
+            }
+            if (!logVolt) Directory.Delete(Path.Combine(XmlUtils.XmlProperties.XmlPropertiesManager.CurrentPath, "log"), true);
             Assert.True(unexpected == "", "unanswered dialogs: " + unexpected);
             Environment.CurrentDirectory = oldDir;
             File.Delete(param);
