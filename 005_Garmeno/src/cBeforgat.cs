@@ -17,6 +17,14 @@ namespace Garmeno {
             foreach (DataColumn dc in dt.Columns) sb.Append(dc.ColumnName + ",");
             return sb.ToString().Substring(0,sb.Length-1) + " FROM ";
         }
+        // Runs a command inside the orders import's transaction (ExecSQL would close the connection
+        // and so end the transaction).
+        private static void ExecTran(IDbTransaction tran, string sql) {
+            using (IDbCommand cmd = Program.Database.CreateCommand(sql)) {
+                cmd.Transaction = tran;
+                cmd.ExecuteNonQuery();
+            }
+        }
         public int Beforgat() {            
             string sor;
 
@@ -393,8 +401,8 @@ namespace Garmeno {
                                         // from the file.
                                         object tet = Program.Database.ExecuteScalar("SELECT id FROM fej WHERE lezarva IS NULL AND nyitas_datuma IS NULL AND megrendeles='" + rince[1].Replace("'", "''") + "'");
                                         if (tet != null) {
-                                            Program.Database.ExecSQL("DELETE FROM Tetel WHERE fej_id=" + Convert.ToInt32(tet).ToString());
-                                            Program.Database.ExecSQL("DELETE FROM Fej WHERE id=" + Convert.ToInt32(tet).ToString());
+                                            ExecTran(dbtran, "DELETE FROM Tetel WHERE fej_id=" + Convert.ToInt32(tet).ToString());
+                                            ExecTran(dbtran, "DELETE FROM Fej WHERE id=" + Convert.ToInt32(tet).ToString());
                                         }
 
                                         // An order that has already been opened on the device is
@@ -408,11 +416,11 @@ namespace Garmeno {
                                             // Before starting a new head, the previous head
                                             // receives its final line count.
                                             if (tetsz != 0)
-                                                Program.Database.ExecSQL("UPDATE fej SET tetelszam=" + tetsz.ToString() + " WHERE id=" + fejid);
+                                                ExecTran(dbtran, "UPDATE fej SET tetelszam=" + tetsz.ToString() + " WHERE id=" + fejid);
                                             fejid++;
                                             // Text values are quoted with doubled apostrophes
                                             // because they are concatenated into the SQL.
-                                            Program.Database.ExecSQL("INSERT INTO fej (ID,TIPUS,TETELSZAM,PDA_KOD,MEGRENDELES,PARTNER,DATUM) VALUES (" + fejid.ToString() + ",'BEV',0,'','" + rince[1].Replace("'", "''") + "','" + rince[0].Replace("'", "''") + "','" + rince[5].Replace("'", "''") + "')");
+                                            ExecTran(dbtran, "INSERT INTO fej (ID,TIPUS,TETELSZAM,PDA_KOD,MEGRENDELES,PARTNER,DATUM) VALUES (" + fejid.ToString() + ",'BEV',0,'','" + rince[1].Replace("'", "''") + "','" + rince[0].Replace("'", "''") + "','" + rince[5].Replace("'", "''") + "')");
                                             System.GC.Collect();
                                             tetsz = 0;
                                         }
@@ -446,7 +454,7 @@ namespace Garmeno {
                             // The last head has no following order change, so its count is written
                             // here.
                             if (tetsz != 0) {
-                                Program.Database.ExecSQL("UPDATE fej SET tetelszam=" + tetsz.ToString() + " WHERE id=" + fejid);
+                                ExecTran(dbtran, "UPDATE fej SET tetelszam=" + tetsz.ToString() + " WHERE id=" + fejid);
                             }
                             // The file is deleted only after every line has been processed. On
                             // failure it stays, and the next run loads it again.

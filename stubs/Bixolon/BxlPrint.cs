@@ -1,7 +1,10 @@
 // Stand-in for BxlPrint, the Bixolon mobile printer SDK. No printer is attached here: the page built
-// in page mode is drawn onto an image and saved as a PNG file in the "print" folder beside the
-// program when PrintDataInPageMode is called.
+// in page mode is drawn onto an image and saved as a PNG file, with a text file of the same name
+// listing what was printed, when PrintDataInPageMode is called; the folder is the one the setting
+// "PrintFolder" (appSettings of the program's .config) names, else "print" beside the program.
 using System;
+using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 using System.Text;
@@ -14,6 +17,7 @@ namespace PrintLabel
         private static Bitmap page;
         private static Graphics graphics;
         private static int x, y;
+        private static readonly List<string> lines = new List<string>();
 
         /// <summary>Opens the printer on a serial port ("COMn:baud"); 0 means success.</summary>
         public static int PrinterOpen(string portName, int timeout)
@@ -83,6 +87,7 @@ namespace PrintLabel
                 sf.Alignment = alignment == 1 ? StringAlignment.Center : (alignment == 2 ? StringAlignment.Far : StringAlignment.Near);
                 graphics.DrawString(text, f, Brushes.Black, new RectangleF(x, y, page.Width - x, height * 2), sf);
             }
+            lines.Add(string.Format("text {0},{1}: {2}", x, y, text));
             return 0;
         }
 
@@ -106,19 +111,22 @@ namespace PrintLabel
             if (hri != 0)
                 using (Font f = new Font(FontFamily.GenericMonospace, 12, GraphicsUnit.Pixel))
                     graphics.DrawString(Encoding.ASCII.GetString(data), f, Brushes.Black, x, y + height);
+            lines.Add(string.Format("barcode {0} {1},{2}: {3}", symbology, x, y, Encoding.ASCII.GetString(data)));
             return 0;
         }
 
         public static int NextPrintPos() { return 0; }
 
-        /// <summary>Prints the page: saves it as print/bixolon-&lt;time&gt;.png.</summary>
+        /// <summary>Prints the page: saves it as bixolon-&lt;time&gt;.png and .txt in the print folder.</summary>
         public static int PrintDataInPageMode()
         {
             if (page == null)
                 return -1;
-            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PrintFolder"] ?? "print");
             Directory.CreateDirectory(dir);
-            page.Save(Path.Combine(dir, "bixolon-" + DateTime.Now.ToString("yyyyMMddHHmmssfff") + ".png"), System.Drawing.Imaging.ImageFormat.Png);
+            string name = Path.Combine(dir, "bixolon-" + DateTime.Now.ToString("yyyyMMddHHmmssfff"));
+            page.Save(name + ".png", System.Drawing.Imaging.ImageFormat.Png);
+            File.WriteAllLines(name + ".txt", lines.ToArray());
             ClosePage();
             return 0;
         }
@@ -129,6 +137,7 @@ namespace PrintLabel
             if (page != null) page.Dispose();
             graphics = null;
             page = null;
+            lines.Clear();
         }
     }
 }

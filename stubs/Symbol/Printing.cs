@@ -1,8 +1,10 @@
 // Stand-in for Symbol.Printing (the mobile printer of Symbol handhelds) and Symbol.Generic / Symbol.Win32.
-// No printer is attached here: each printed page is drawn onto an image and saved as a PNG file in
-// the "print" folder beside the program.
+// No printer is attached here: each printed page is drawn onto an image and saved as a PNG file, with
+// a text file of the same name listing what was drawn, in the folder the setting "PrintFolder"
+// (appSettings of the program's .config) names; without it, the "print" folder beside the program.
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Drawing;
 using System.IO;
 
@@ -103,6 +105,8 @@ namespace Symbol.Printing
     public class SymbolGraphics
     {
         private readonly Graphics g;
+        /// <summary>What was drawn, one line per element, for the page's text file.</summary>
+        internal readonly List<string> Lines = new List<string>();
 
         internal SymbolGraphics(Graphics g)
         {
@@ -112,18 +116,21 @@ namespace Symbol.Printing
         public void DrawString(string text, Font font, Brush brush, Rectangle rect)
         {
             g.DrawString(text, font, brush, rect);
+            Lines.Add(string.Format("text {0},{1}: {2}", rect.X, rect.Y, text));
         }
 
         public void DrawString(string text, SymbolFont font, Brush brush, Rectangle rect)
         {
             using (Font f = new Font(FontFamily.GenericMonospace, font.Height, GraphicsUnit.Pixel))
                 g.DrawString(text, f, brush, rect);
+            Lines.Add(string.Format("text {0},{1}: {2}", rect.X, rect.Y, text));
         }
 
         public void DrawPolygon(SymbolPen pen, Point[] points)
         {
             using (Pen p = new Pen(pen.Color, Math.Max(1, pen.Thickness)))
                 g.DrawPolygon(p, points);
+            Lines.Add("polygon: " + string.Join(" ", Array.ConvertAll(points, pt => pt.X + "," + pt.Y)));
         }
 
         /// <summary>Draws the code as bars (one wide or narrow bar per bit of each character) with the
@@ -145,6 +152,7 @@ namespace Symbol.Printing
                 }
             using (Font f = new Font(FontFamily.GenericMonospace, Math.Max(8, textRect.Height), GraphicsUnit.Pixel))
                 g.DrawString(text, f, Brushes.Black, textRect);
+            Lines.Add(string.Format("barcode {0} {1},{2}: {3}", type, barRect.X, barRect.Y, data));
         }
     }
 
@@ -171,10 +179,11 @@ namespace Symbol.Printing
         public string DocumentName { get; set; }
         public event PrintPageEventHandler PrintPage;
 
-        /// <summary>Prints every page to print/&lt;document&gt;-&lt;time&gt;-&lt;page&gt;.png (832 dots wide, 4 inch at 203 dpi).</summary>
+        /// <summary>Prints every page to &lt;document&gt;-&lt;time&gt;-&lt;page&gt;.png (832 dots wide, 4 inch at
+        /// 203 dpi) and .txt in the print folder.</summary>
         public void Print()
         {
-            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "print");
+            string dir = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["PrintFolder"] ?? "print");
             Directory.CreateDirectory(dir);
             string stamp = DateTime.Now.ToString("yyyyMMddHHmmssfff");
             int page = 1;
@@ -188,7 +197,9 @@ namespace Symbol.Printing
                     PrintPageEventArgs e = new PrintPageEventArgs(g);
                     if (PrintPage != null)
                         PrintPage(this, e);
-                    bmp.Save(Path.Combine(dir, string.Format("{0}-{1}-{2}.png", DocumentName, stamp, page)), System.Drawing.Imaging.ImageFormat.Png);
+                    string name = Path.Combine(dir, string.Format("{0}-{1}-{2}", DocumentName, stamp, page));
+                    bmp.Save(name + ".png", System.Drawing.Imaging.ImageFormat.Png);
+                    File.WriteAllLines(name + ".txt", e.SymbolGraphics.Lines.ToArray());
                     more = e.HasMorePages;
                 }
                 page++;

@@ -40,6 +40,9 @@ namespace Dravovik
     {
         public event DecodeEventHandler DecodeEvent;
 
+        /// <summary>The last error code the imager's driver reported.</summary>
+        public static uint Event_Error_Code;
+
         public void Start()
         {
         }

@@ -142,7 +142,9 @@ namespace Garmeno.MC1000
 
         private void frmBeforgat_Load(object sender, EventArgs e)
         {
-            this.ResizeForm();
+            // the window calls below are Windows CE's (coredll)
+            if (Environment.OSVersion.Platform == PlatformID.WinCE)
+                this.ResizeForm();
         }
 
         private void ResizeForm()

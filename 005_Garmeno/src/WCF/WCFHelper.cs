@@ -41,7 +41,8 @@ namespace Garmeno.WCF
                     tw.Write(param); // write inside
                     tw.Flush();
                 }
-                File.Copy("\\parameter.xml", @"\program files\garmeno\parameter.xml", true);
+                // the program's own parameter file, in the program folder
+                File.Copy("\\parameter.xml", Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.xml"), true);
                 if (File.Exists(@"\storage card\garmeno\parameter.xml")) File.Copy(@"\parameter.xml", @"\storage card\garmeno\parameter.xml", true);
                 if (File.Exists(@"\application\garmeno\garmeno\parameter.xml")) File.Copy(@"\parameter.xml", @"\application\garmeno\garmeno\parameter.xml", true);
                 File.Delete("\\parameter.xml");
