@@ -1512,8 +1512,10 @@ namespace XmlUtils.XmlControl
                 var result = new XmlControlInfoCollection(this);
                 result.Location = VisualParam.ControlStyleDefaults["XmlControls"].Location;
                 result.Size = VisualParam.ControlStyleDefaults["XmlControls"].Size;
-                while (reader.Read())
+                var next = false;
+                while (next || reader.Read())
                 {
+                    next = false;
                     // The collection takes its name from the first node that carries an a:name
                     // attribute.
                     if (result.Name.Length <= 0)
@@ -1551,6 +1553,8 @@ namespace XmlUtils.XmlControl
                                 Hide = Convert.ToBoolean(reader.GetAttribute("a:hide")),
                                 OuterXml = reader.ReadOuterXml()
                             };
+                            // ReadOuterXml already stands on the node after the control.
+                            next = !reader.EOF;
 
                             if (!item.Hide)
                             {

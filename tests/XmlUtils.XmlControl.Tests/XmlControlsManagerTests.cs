@@ -87,5 +87,21 @@ namespace XmlUtils.XmlControl.Tests
                 Assert.False(File.Exists(Path.Combine(dir, "T00001.bak")));
             }
         }
+
+        [Fact]
+        public void Manager_LoadsScreensWrittenWithoutWhitespace()
+        {
+            string file = PathManager.CompleteWithPath(layout);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("\n ", "").Replace("\n</XmlControls>", Screen("negyedik", "harmadik") + "</XmlControls>"));
+            using (Form parent = new Form())
+            using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "T00002.xml", Navigator = false })
+            {
+                parent.Show();
+                Assert.True(m.Load(parent, "T00002"));
+                Assert.Equal(4, m.ControlCount);
+                Assert.Equal("masodik", m.NextControl().Name);
+                Assert.Equal("negyedik", m.LastControl().Name);
+            }
+        }
     }
 }
