@@ -109,7 +109,7 @@ namespace XmlUtils.Tests
         /// <summary>
         /// Opens the editor dialog on the file; act runs once the form shows, then the form closes.
         /// </summary>
-        static int Edit(string file, Action<Form, XmlPropertyGrid> act)
+        static int Edit(string file, Action<Form, XmlPropertyGrid> act, bool admin = false)
         {
             Form form = new Form { Text = "Paraméterek" };
             form.Shown += (s, e) =>
@@ -117,7 +117,7 @@ namespace XmlUtils.Tests
                 try { act(form, Find<XmlPropertyGrid>(form).First()); }
                 finally { form.Close(); }
             };
-            return new XmlPropertiesManager().ShowDialog(false, file, form);
+            return new XmlPropertiesManager().ShowDialog(admin, file, form);
         }
 
         /// <summary>
@@ -148,6 +148,20 @@ namespace XmlUtils.Tests
             Assert.Equal(new[] { "Kapcsolat", "Nyomtatás" }, groups);
             Assert.Equal(new[] { "Server", "Port" }, items);
             Assert.Equal("localhost", ValueOf(file, "2001"));
+        }
+
+        [Fact]
+        public void Job4_AdminEditorOpensEncryptedFileWithHiddenGroups()
+        {
+            File.WriteAllText(Path.Combine(dir, "parameter.xml"), Parameters.Replace("name=\"Nyomtatás\"", "name=\"Nyomtatás\" visible=\"0\""));
+            string secret = Path.Combine(dir, "secret.xml");
+            Assert.True(Manager().Encrypt(secret));
+            Func<Form, string[]> groups = form => Find<TreeView>(form).First().Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+            string[] admin = null, user = null;
+            Assert.Equal(1, Edit(secret, (form, grid) => admin = groups(form), true));
+            Assert.Equal(1, Edit(secret, (form, grid) => user = groups(form)));
+            Assert.Equal(new[] { "Kapcsolat", "Nyomtatás" }, admin);
+            Assert.Equal(new[] { "Kapcsolat" }, user);
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using XmlUtils.XmlControl;
@@ -101,6 +102,32 @@ namespace XmlUtils.XmlControl.Tests
                 Assert.Equal(4, m.ControlCount);
                 Assert.Equal("masodik", m.NextControl().Name);
                 Assert.Equal("negyedik", m.LastControl().Name);
+            }
+        }
+
+        // Job 2: in navigator mode the screens are the items of a menu; leaving it writes the record.
+        [Fact]
+        public void Navigator_ListsTheScreens_AndWritesTheRecordOnExit()
+        {
+            using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "T00003.xml", Prefix = "T", Type = "leltar", Navigator = true })
+            {
+                string[] items = null;
+                Timer t = new Timer { Interval = 200 };
+                t.Tick += delegate
+                {
+                    XmlControlNavigation nav = Application.OpenForms.OfType<XmlControlNavigation>().FirstOrDefault(f => f.Visible);
+                    if (nav == null) return;
+                    t.Stop();
+                    items = nav.Items.Cast<XmlControlMenuItem>().Select(i => i.Name).ToArray();
+                    nav.Close();
+                };
+                t.Start();
+                Assert.True(m.Load(null, "T00003"));
+                t.Stop();
+                Assert.Equal(new[] { "elso", "masodik", "harmadik" }, items);
+                XmlDocument doc = new XmlDocument();
+                doc.Load(Path.Combine(dir, "T00003.xml"));
+                Assert.NotNull(doc.DocumentElement.SelectSingleNode("T00003/leltar"));
             }
         }
     }
