@@ -333,7 +333,7 @@ namespace C1.Win.C1Ribbon
                     foreach (RibbonItem i in g.Items)
                     {
                         ToolStripItem ti = i.Item;
-                        if (!g.Enabled) ti.Enabled = false;
+                        ti.Enabled = g.Enabled && i.Enabled;
                         _itemStrip.Items.Add(ti);
                     }
                 }

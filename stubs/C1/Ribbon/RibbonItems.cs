@@ -247,8 +247,8 @@ namespace C1.Win.C1Ribbon
                     // a menu shows its buttons as menu entries that click the button
                     RibbonItem ri = i;
                     ToolStripMenuItem mi = new ToolStripMenuItem(ti.Text, ti.Image);
-                    mi.Visible = ti.Visible;
-                    mi.Enabled = ti.Enabled;
+                    mi.Visible = i.Visible;
+                    mi.Enabled = i.Enabled;
                     mi.Click += delegate { RibbonButton rb = ri as RibbonButton; if (rb != null) rb.PerformClick(); };
                     b.DropDownItems.Add(mi);
                 }
