@@ -51,11 +51,14 @@ namespace C1.Win.C1TrueDBGrid
         private bool _allowUpdate = true, _allowFilter = true, _columnFooters;
         private bool _allowAddNew, _newPending, _newTouched;
         private bool _inBind;
+        private CurrencyManager _listened;
         private bool _extendRight, _allowSort = true;
         private DataViewEnum _dataView = DataViewEnum.Normal;
         private MarqueeEnum _marquee = MarqueeEnum.DottedCellBorder;
         private MultiSelectEnum _multi = MultiSelectEnum.Simple;
         private int _rowHeight = 16;
+        // rows are shown no lower than DataGridView's own row height: under Mono lower ones show no text
+        private static readonly int _minRowHeight = new DataGridViewRow().Height;
         private int _lastRow = -1, _lastCol = -1;
         private string _propBag;
         private Style _headingStyle;
@@ -90,7 +93,7 @@ namespace C1.Win.C1TrueDBGrid
             Dgv.BorderStyle = BorderStyle.Fixed3D;
             Dgv.Leave += delegate { if (AllowUpdateOnBlur) UpdateData(); };
             Dgv.BackgroundColor = SystemColors.AppWorkspace;
-            Dgv.RowTemplate.Height = _rowHeight;
+            Dgv.RowTemplate.Height = Math.Max(_rowHeight, _minRowHeight);
             Dgv.EditingControlShowing += Dgv_EditingControlShowing;
             Dgv.CellBeginEdit += Dgv_CellBeginEdit;
             Dgv.CellValidating += Dgv_CellValidating;
@@ -186,10 +189,20 @@ namespace C1.Win.C1TrueDBGrid
                 }
             }
             finally { _building = false; }
+            if (_listened != null) _listened.ListChanged -= Manager_ListChanged;
+            _listened = Manager;
+            if (_listened != null) _listened.ListChanged += Manager_ListChanged;
             ApplyRowHeight();
             ApplyFilter(false);
             RefreshFooter();
             Dgv_CurrentCellChanged(Dgv, EventArgs.Empty);
+        }
+
+        // Mono's DataGridView adds the row again when the list commits a row made by AddNew: the rows are shown anew
+        private void Manager_ListChanged(object sender, ListChangedEventArgs e)
+        {
+            if (e.ListChangedType == ListChangedType.ItemAdded && Dgv.Rows.Count > _listened.Count && IsHandleCreated)
+                BeginInvoke((MethodInvoker)_listened.Refresh);
         }
 
         private void GenerateColumns()
@@ -564,7 +577,7 @@ namespace C1.Win.C1TrueDBGrid
         public int RowHeight
         {
             get { return _rowHeight; }
-            set { _rowHeight = Math.Max(1, value); Dgv.RowTemplate.Height = _rowHeight; ApplyRowHeight(); }
+            set { _rowHeight = Math.Max(1, value); Dgv.RowTemplate.Height = Math.Max(_rowHeight, _minRowHeight); ApplyRowHeight(); }
         }
 
         public int RecordSelectorWidth
@@ -704,7 +717,7 @@ namespace C1.Win.C1TrueDBGrid
 
         private void ApplyRowHeight()
         {
-            foreach (DataGridViewRow r in Dgv.Rows) r.Height = _rowHeight;
+            foreach (DataGridViewRow r in Dgv.Rows) r.Height = Dgv.RowTemplate.Height;
         }
 
         internal void SyncScrollBars()
