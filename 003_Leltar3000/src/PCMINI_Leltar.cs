@@ -897,6 +897,7 @@ namespace Leltar3000
             if (iMax > 0)
             {
                 TETEL_Bsrc.AddNew();
+                TETEL_Bsrc.Position = TETEL_Bsrc.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                 DataRowView aktView = (DataRowView)TETEL_Bsrc.Current;
                 aktView["ID"] = iMax;
                 // _fej_id must already point to the current package.
@@ -915,6 +916,7 @@ namespace Leltar3000
             if (iMax > 0)
             {
                 FEJ_Bsrc.AddNew();
+                FEJ_Bsrc.Position = FEJ_Bsrc.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                 DataRowView aktView = (DataRowView)FEJ_Bsrc.Current;
                 aktView["ID"] = iMax;
                 aktView["NYITAS_DATUMA"] = DateTime.Now;

@@ -665,6 +665,7 @@ namespace Leltar3000
                     // Parameter 53 is the next item number. A new row takes it as its item number
                     // and code, and the ID comes from the table adapter.
                     cikkAlapForm.cIKKEKBindingSource.AddNew();
+                    cikkAlapForm.cIKKEKBindingSource.Position = cikkAlapForm.cIKKEKBindingSource.Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                     string s53 = string.Empty;
                     prop.GetParamValue(53, ref s53);
 
@@ -701,6 +702,7 @@ namespace Leltar3000
                     ucAlap frm = (ucAlap)ActiveMdiChild;
                     frm.panel1.Visible = true;
                     (frm.c1TrueDBGrid1.DataSource as System.Windows.Forms.BindingSource).AddNew();
+                    (frm.c1TrueDBGrid1.DataSource as System.Windows.Forms.BindingSource).Position = (frm.c1TrueDBGrid1.DataSource as System.Windows.Forms.BindingSource).Count - 1; // the new row; Mono's AddNew leaves the position on the old one
                     frm.Uj();
                     grpManipulal.Enabled = false;
                 }
@@ -763,6 +765,7 @@ namespace Leltar3000
             ucLeltar frm = (ucLeltar)ActiveMdiChild;
             frm.panel1.Visible = true;
             (frm.c1TrueDBGrid1.DataSource as BindingSource).AddNew();
+            (frm.c1TrueDBGrid1.DataSource as BindingSource).Position = (frm.c1TrueDBGrid1.DataSource as BindingSource).Count - 1; // the new row; Mono's AddNew leaves the position on the old one
             // The flag must be set before Uj, because Uj runs in storage place generation mode
             // only when the flag is already on.
             frm.generalas = true;

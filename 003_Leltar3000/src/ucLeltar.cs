@@ -55,6 +55,8 @@ namespace Leltar3000
         public ucLeltar(frmFo fomenu) : base(fomenu)
         {
             InitializeComponent();
+            // a new package's empty ZAROLVA shows unchecked, as on .NET (Mono's binding throws on it)
+            checkBox1.DataBindings["Checked"].NullValue = false;
             generalas = false;
 
             txtTarhelyig.Visible = lblTarhelyig.Visible = false;            
@@ -162,6 +164,8 @@ namespace Leltar3000
         /// </summary>
         public override void Megoriz()
         {
+            // the field still being typed in goes to the row too (Mono's EndEdit doesn't pull it)
+            if (ActiveControl != null) foreach (Binding b in ActiveControl.DataBindings) b.WriteValue();
             dsLeltar.FEJRow row = ((dsLeltar.FEJRow)(fEJBindingSource.Current as DataRowView).Row);
 
             // A row counts as a duplicate when TARHELY and EI match and the ID differs. The user

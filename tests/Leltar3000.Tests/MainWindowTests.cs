@@ -170,6 +170,7 @@ namespace Leltar3000.Tests
         [Fact]
         public void Job2_MasterData_ArticleWithBarcodeAndPartnerAddChangeDelete()
         {
+            Cikk(1, "A1", "111");
             Fo();
             Kattint("btnCikk");
             valaszolo = f =>
@@ -184,9 +185,9 @@ namespace Leltar3000.Tests
                 return true;
             };
             Kattint("btnUj");
-            Assert.Equal("Szög", Scalar("SELECT NEV FROM CIKK WHERE CIKKSZAM = '0000000041'"));
+            // the new article goes beside the one there was
+            Assert.Equal("A1 Cikk A1 111, 0000000041 Szög 5991234", Scalar("SELECT GROUP_CONCAT(CIKKSZAM || ' ' || NEV || ' ' || KOD, ', ') FROM (SELECT * FROM CIKK INNER JOIN CIKK_KOD ON CIKK_KOD.CIKK_ID = CIKK.ID AND CIKK_KOD.TIPUS = 'V' ORDER BY CIKK.ID)"));
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
-            Assert.Equal("5991234", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'V'"));
             Assert.Equal("0000000042", fo.prop.GetParamValue<string>(53, ""));
             fo.ActiveMdiChild.Close();
 
@@ -204,6 +205,39 @@ namespace Leltar3000.Tests
             Assert.Equal("Átnevezett", Scalar("SELECT NEV FROM PARTNER WHERE KOD = 'P1'"));
             Kattint("btnTorol");
             Assert.Equal(0L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM PARTNER")));
+        }
+
+        [Fact]
+        public void Job2_NewRowsGoBesideTheExistingOnesAndTheButtonsComeBack()
+        {
+            Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO PARTNER (ID, KOD, NEV, TIPUS) VALUES (1, 'P1', 'Első', 'S')",
+                 "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
+            Csomag(5, "E", "T01");
+            Fo();
+            Kattint("btnKarbantartas");
+            Kattint("btnUj");
+            foreach (string[] m in new[] { new[] { "cbxDolgozo", "D1" }, new[] { "cbxRaktar", "R1" }, new[] { "txtTarhely", "T02" } })
+            {
+                Control c = ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find(m[0], true)[0];
+                c.Focus();
+                if (c is ComboBox) ((ComboBox)c).SelectedValue = m[1]; else c.Text = m[1];
+            }
+            Kattint("ribbonButton34");
+            Assert.Equal("T01 E, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
+            fo.ActiveMdiChild.Close();
+            foreach (string gomb in new[] { "btnRaktar", "btnPartner" })
+            {
+                Kattint(gomb);
+                Kattint("btnUj");
+                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
+                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
+                Kattint("ribbonButton34");
+                // F2, F3 and Töröl can be clicked again
+                Assert.True(fo.c1Ribbon1.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == "F2-Új").Enabled);
+                fo.ActiveMdiChild.Close();
+            }
+            Assert.Equal("R1 Első, K2 Második", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV, ', ') FROM (SELECT KOD, NEV FROM RAKTAR ORDER BY ID)"));
+            Assert.Equal("P1 Első S, K2 Második S", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV || ' ' || TIPUS, ', ') FROM (SELECT * FROM PARTNER ORDER BY ID)"));
         }
 
         [Fact]
