@@ -66,7 +66,12 @@ namespace Leltar3000
         {
             if (c1TrueDBGrid1.AllowUpdate && e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged
                 && dsLeltar.CIKKEK.GetChanges(DataRowState.Modified) != null)
+            {
+                // the save changes the row again (the adapter clears its error): no re-entry
+                cIKKEKBindingSource.ListChanged -= cIKKEKBindingSource_ListChanged;
                 cIKKEKTableAdapter.Update(dsLeltar.CIKKEK);
+                cIKKEKBindingSource.ListChanged += cIKKEKBindingSource_ListChanged;
+            }
         }
 
         public override void PreTorol()

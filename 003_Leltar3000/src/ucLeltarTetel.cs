@@ -44,7 +44,7 @@ namespace Leltar3000
             c1TrueDBGrid1.DataSource = tETELBindingSource;
             tETELBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.tETELBindingSource_ListChanged);
             Gyorsrogzites(true);
-            _fomenu.btnTetelgeneralas.Visible = true;
+            _fomenu.btnTetelgeneralas.Visible = _fomenu.btnGyorsrogzites.Visible = true;
         }
 
         public override void Uj()
@@ -148,7 +148,12 @@ namespace Leltar3000
         {
             if (c1TrueDBGrid1.AllowUpdate && !panel1.Visible && e.ListChangedType == System.ComponentModel.ListChangedType.ItemChanged
                 && dsLeltar.TETEL.GetChanges(DataRowState.Modified) != null)
+            {
+                // the save changes the row again (the adapter clears its error): no re-entry
+                tETELBindingSource.ListChanged -= tETELBindingSource_ListChanged;
                 Mentes();
+                tETELBindingSource.ListChanged += tETELBindingSource_ListChanged;
+            }
         }
     }
 }

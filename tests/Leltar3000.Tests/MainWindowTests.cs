@@ -259,6 +259,26 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
+        public void Job3_QuickEntrySavesTheQuantityChangedInTheGrid()
+        {
+            Cikk(1, "A1", "111");
+            Csomag(5, "E", "T01", "A1", 2, "A1", 3);
+            Fo();
+            Kattint("btnKarbantartas");
+            Kattint("btnTetelek");
+            ucLeltarTetel t = (ucLeltarTetel)fo.ActiveMdiChild;
+            fo.btnGyorsrogzites.Pressed = true;
+            t.c1TrueDBGrid1[1, "MENNYISEG"] = 4m;
+            Assert.Equal(4m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 502")));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 500")));
+            t.Close();
+            Kattint("btnCikk");
+            fo.btnGyorsrogzites.Pressed = true;
+            ((ucAlap)fo.ActiveMdiChild).c1TrueDBGrid1[0, "NEV"] = "Csavar";
+            Assert.Equal("Csavar", Scalar("SELECT NEV FROM CIKK WHERE ID = 1"));
+        }
+
+        [Fact]
         public void Job4_HandheldEmulationCountsAPackageAndExportsItOnClose()
         {
             Exec("INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')", "INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Raktár')");
