@@ -261,9 +261,7 @@ namespace Leltar3000.Tests
             {
                 Open(uc);
                 uc.cbTarhely.Text = "B01";
-                // price kinds picked: the first, and the second where two are asked (Mono's combo
-                // drops its selection when the screen adds the further kinds to the bound table)
-                if (uc.cbEar1.Visible) uc.cbEar1.SelectedIndex = 0;
+                // price kinds: the first as the screen selects it, and the second where two are asked
                 if (uc.cbEar2.Visible) uc.cbEar2.SelectedIndex = 1;
                 uc.button1.PerformClick();
                 Assert.True(Source(uc).Count > 0, uc.Name);

@@ -28,6 +28,16 @@ namespace ZaltaNix.Inputs
         }
 
         /// <summary>
+        /// A kötött lista változása után is a forrás aktuális eleme marad kiválasztva, ahogy a
+        /// WinForms ComboBox-ban (a Mono-é ilyenkor elejti a kiválasztást).
+        /// </summary>
+        protected override void SetItemsCore(System.Collections.IList value)
+        {
+            base.SetItemsCore(value);
+            if (SelectedIndex < 0 && DataManager != null && DataManager.Position < Items.Count) SelectedIndex = DataManager.Position;
+        }
+
+        /// <summary>
         /// A kiválasztott elem sora; null, ha nincs kiválasztás, vagy a lista nem táblához kötött.
         /// </summary>
         public DataRow SelectedDataRow()
