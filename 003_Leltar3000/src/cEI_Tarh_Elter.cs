@@ -28,7 +28,7 @@ namespace Leltar3000
 
             DataTable dt = new DataTable();
             using (SqlCeConnection conn = new SqlCeConnection(Leltar3000.Properties.Settings.Default.garmenoConnectionString))
-            using (SqlCeCommand cmd = new SqlCeCommand("SELECT FEJ.TARHELY, FEJ.EI, COUNT(DISTINCT FEJ.ID) AS CSOMAG, SUM(CASE WHEN COALESCE(FEJ.ZAROLVA, 0) = 0 THEN 1 ELSE 0 END) AS NYITOTT, COUNT(TETEL.ID) AS TETEL, SUM(COALESCE(TETEL.MENNYISEG, 0)) AS MENNYISEG FROM FEJ LEFT OUTER JOIN TETEL ON TETEL.FEJ_ID = FEJ.ID GROUP BY FEJ.TARHELY, FEJ.EI ORDER BY FEJ.TARHELY, FEJ.EI", conn))
+            using (SqlCeCommand cmd = new SqlCeCommand("SELECT FEJ.TARHELY, FEJ.EI, COUNT(DISTINCT FEJ.ID) AS CSOMAG, COUNT(DISTINCT CASE WHEN COALESCE(FEJ.ZAROLVA, 0) = 0 THEN FEJ.ID END) AS NYITOTT, COUNT(TETEL.ID) AS TETEL, SUM(COALESCE(TETEL.MENNYISEG, 0)) AS MENNYISEG FROM FEJ LEFT OUTER JOIN TETEL ON TETEL.FEJ_ID = FEJ.ID GROUP BY FEJ.TARHELY, FEJ.EI ORDER BY FEJ.TARHELY, FEJ.EI", conn))
                 new SqlCeDataAdapter(cmd).Fill(dt);
 
             int hibak = 0;

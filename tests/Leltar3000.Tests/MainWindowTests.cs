@@ -337,17 +337,19 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
-        public void Job5_CompletenessCheckNamesTheLocationWithoutTwinCount()
+        public void Job5_CompletenessCheckNamesTheLocationWithoutTwinCountAndCountsOpenPackages()
         {
             Csomag(1, "E", "T01", "A1", 5);
-            Csomag(2, "E", "T02", "A1", 1);
-            Csomag(3, "I", "T02", "A1", 1);
+            Csomag(2, "E", "T02", "A1", 1, "B2", 2);
+            Csomag(3, "I", "T02", "A1", 1, "B2", 2);
+            Exec("UPDATE FEJ SET ZAROLVA = 0 WHERE ID = 2");
             Fo();
             Kattint("ElteresekTarhelyekInfo");
             frmJegyzek j = Application.OpenForms.OfType<frmJegyzek>().Single();
             string lista = Mezo<TextBox>(j, "tbFiles").Text;
             Assert.Contains("T01: nincs iker leltár", lista);
-            Assert.DoesNotContain("T02", lista);
+            Assert.Contains("T02 (E): 1 nyitott csomag", lista);
+            Assert.DoesNotContain("T02:", lista);
             j.Kilep();
         }
 
