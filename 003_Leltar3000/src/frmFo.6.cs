@@ -504,10 +504,9 @@ namespace Leltar3000
                             tdrv.Row["FEJ_ID"] = dsLeltar1.FEJ.DefaultView[0].Row["ID"];
                             tdrv.Row["AZON_KOD"] = adat[5];
                             tdrv.Row["CIKKSZAM"] = adat[8];
-                            // The decimal point is swapped for a comma, so the conversion relies
-                            // on a culture that uses a comma as its decimal separator.
-                            tdrv.Row["MENNYISEG"] = Convert.ToDecimal(adat[6].Replace('.', ','));
-                            tdrv.Row["AZON_MENNYISEG"] = Convert.ToDecimal(adat[6].Replace('.', ','));
+                            // The file writes its quantities with a decimal point, read alike on any machine.
+                            tdrv.Row["MENNYISEG"] = Convert.ToDecimal(adat[6], System.Globalization.CultureInfo.InvariantCulture);
+                            tdrv.Row["AZON_MENNYISEG"] = Convert.ToDecimal(adat[6], System.Globalization.CultureInfo.InvariantCulture);
                             tdrv.Row["SZORZO"] = 1;
                             tdrv.Row["AZON_KOD_TIPUS"] = adat[0];
                             // Unit, prices and discount price are only copied when the item number

@@ -408,6 +408,15 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
+        public void Job7_PsionImportReadsTheQuantitiesWithTheirDecimalPoint()
+        {
+            File.WriteAllLines(Path.Combine(dir, "be", "psilel.txt"), new[] { "1,D1,R1,T01,x,111,2.5,E,A1", "1,D1,R1,T01,x,222,1.25,E,B2" });
+            Fo();
+            Kattint("btnPsionAtvetel");
+            Assert.Equal(3.75m, Convert.ToDecimal(Scalar("SELECT SUM(MENNYISEG) FROM TETEL")));
+        }
+
+        [Fact]
         public void Job7_OpeningACountStoresItsDates()
         {
             Fo();
