@@ -170,6 +170,7 @@ namespace Leltar3000.Tests
         [Fact]
         public void Job2_MasterData_ArticleWithBarcodeAndPartnerAddChangeDelete()
         {
+            Cikk(1, "A1", "111");
             Fo();
             Kattint("btnCikk");
             valaszolo = f =>
@@ -184,9 +185,9 @@ namespace Leltar3000.Tests
                 return true;
             };
             Kattint("btnUj");
-            Assert.Equal("Szög", Scalar("SELECT NEV FROM CIKK WHERE CIKKSZAM = '0000000041'"));
+            // the new article goes beside the one there was
+            Assert.Equal("A1 Cikk A1 111, 0000000041 Szög 5991234", Scalar("SELECT GROUP_CONCAT(CIKKSZAM || ' ' || NEV || ' ' || KOD, ', ') FROM (SELECT * FROM CIKK INNER JOIN CIKK_KOD ON CIKK_KOD.CIKK_ID = CIKK.ID AND CIKK_KOD.TIPUS = 'V' ORDER BY CIKK.ID)"));
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
-            Assert.Equal("5991234", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'V'"));
             Assert.Equal("0000000042", fo.prop.GetParamValue<string>(53, ""));
             fo.ActiveMdiChild.Close();
 
@@ -207,6 +208,39 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
+        public void Job2_NewRowsGoBesideTheExistingOnesAndTheButtonsComeBack()
+        {
+            Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO PARTNER (ID, KOD, NEV, TIPUS) VALUES (1, 'P1', 'Első', 'S')",
+                 "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
+            Csomag(5, "E", "T01");
+            Fo();
+            Kattint("btnKarbantartas");
+            Kattint("btnUj");
+            foreach (string[] m in new[] { new[] { "cbxDolgozo", "D1" }, new[] { "cbxRaktar", "R1" }, new[] { "txtTarhely", "T02" } })
+            {
+                Control c = ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find(m[0], true)[0];
+                c.Focus();
+                if (c is ComboBox) ((ComboBox)c).SelectedValue = m[1]; else c.Text = m[1];
+            }
+            Kattint("ribbonButton34");
+            Assert.Equal("T01 E, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
+            fo.ActiveMdiChild.Close();
+            foreach (string gomb in new[] { "btnRaktar", "btnPartner" })
+            {
+                Kattint(gomb);
+                Kattint("btnUj");
+                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
+                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
+                Kattint("ribbonButton34");
+                // F2, F3 and Töröl can be clicked again
+                Assert.True(fo.c1Ribbon1.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == "F2-Új").Enabled);
+                fo.ActiveMdiChild.Close();
+            }
+            Assert.Equal("R1 Első, K2 Második", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV, ', ') FROM (SELECT KOD, NEV FROM RAKTAR ORDER BY ID)"));
+            Assert.Equal("P1 Első S, K2 Második S", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV || ' ' || TIPUS, ', ') FROM (SELECT * FROM PARTNER ORDER BY ID)"));
+        }
+
+        [Fact]
         public void Job3_PackageItemsAreAddedFromTheArticleAndCounted()
         {
             Cikk(1, "A1", "111");
@@ -222,6 +256,26 @@ namespace Leltar3000.Tests
             Assert.Equal("Cikk A1", Scalar("SELECT NEV FROM TETEL WHERE FEJ_ID = 5"));
             Assert.Equal(7m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE FEJ_ID = 5")));
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT TETELSZAM FROM FEJ WHERE ID = 5")));
+        }
+
+        [Fact]
+        public void Job3_QuickEntrySavesTheQuantityChangedInTheGrid()
+        {
+            Cikk(1, "A1", "111");
+            Csomag(5, "E", "T01", "A1", 2, "A1", 3);
+            Fo();
+            Kattint("btnKarbantartas");
+            Kattint("btnTetelek");
+            ucLeltarTetel t = (ucLeltarTetel)fo.ActiveMdiChild;
+            fo.btnGyorsrogzites.Pressed = true;
+            t.c1TrueDBGrid1[1, "MENNYISEG"] = 4m;
+            Assert.Equal(4m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 502")));
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 500")));
+            t.Close();
+            Kattint("btnCikk");
+            fo.btnGyorsrogzites.Pressed = true;
+            ((ucAlap)fo.ActiveMdiChild).c1TrueDBGrid1[0, "NEV"] = "Csavar";
+            Assert.Equal("Csavar", Scalar("SELECT NEV FROM CIKK WHERE ID = 1"));
         }
 
         [Fact]
@@ -283,17 +337,19 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
-        public void Job5_CompletenessCheckNamesTheLocationWithoutTwinCount()
+        public void Job5_CompletenessCheckNamesTheLocationWithoutTwinCountAndCountsOpenPackages()
         {
             Csomag(1, "E", "T01", "A1", 5);
-            Csomag(2, "E", "T02", "A1", 1);
-            Csomag(3, "I", "T02", "A1", 1);
+            Csomag(2, "E", "T02", "A1", 1, "B2", 2);
+            Csomag(3, "I", "T02", "A1", 1, "B2", 2);
+            Exec("UPDATE FEJ SET ZAROLVA = 0 WHERE ID = 2");
             Fo();
             Kattint("ElteresekTarhelyekInfo");
             frmJegyzek j = Application.OpenForms.OfType<frmJegyzek>().Single();
             string lista = Mezo<TextBox>(j, "tbFiles").Text;
             Assert.Contains("T01: nincs iker leltár", lista);
-            Assert.DoesNotContain("T02", lista);
+            Assert.Contains("T02 (E): 1 nyitott csomag", lista);
+            Assert.DoesNotContain("T02:", lista);
             j.Kilep();
         }
 
@@ -349,6 +405,15 @@ namespace Leltar3000.Tests
             Assert.Single(sorok);
             Assert.StartsWith("ED1  R1T01  1A1", sorok[0]);
             Assert.EndsWith("5.000", sorok[0]);
+        }
+
+        [Fact]
+        public void Job7_PsionImportReadsTheQuantitiesWithTheirDecimalPoint()
+        {
+            File.WriteAllLines(Path.Combine(dir, "be", "psilel.txt"), new[] { "1,D1,R1,T01,x,111,2.5,E,A1", "1,D1,R1,T01,x,222,1.25,E,B2" });
+            Fo();
+            Kattint("btnPsionAtvetel");
+            Assert.Equal(3.75m, Convert.ToDecimal(Scalar("SELECT SUM(MENNYISEG) FROM TETEL")));
         }
 
         [Fact]
