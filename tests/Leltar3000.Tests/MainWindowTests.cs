@@ -4,8 +4,13 @@ using System.Data;
 using System.Data.SqlServerCe;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
+using System.Xml;
+using C1.C1Zip;
 using Xunit;
 
 namespace Leltar3000.Tests
@@ -26,6 +31,9 @@ namespace Leltar3000.Tests
         private readonly List<string> kerdesek = new List<string>();
         private Func<Form, bool> valaszolo;
         private frmFo fo;
+        // the main PC's program (Job11) and the folder where 008 keeps its files beside its dll
+        private System.Diagnostics.Process fogep;
+        private readonly string socketDir = PDAInterface.SettingsRW.GetCurrentDirectory();
 
         private const string Parameterek = "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Properties><group name=\"Teszt\">"
             + "<item id=\"11\" name=\"Bolt\" value=\"Teszt\" /><item id=\"1015\" name=\"Boltkód\" value=\"12\" /><item id=\"12\" name=\"Átvétel\" value=\"1\" />"
@@ -58,6 +66,14 @@ namespace Leltar3000.Tests
         public void Dispose()
         {
             foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+            if (fogep != null)
+            {
+                fogep.Kill();
+                fogep.WaitForExit();
+                frmFo.sclient = null;
+                foreach (string f in new[] { "pdaiface.xml", "skin2.bmp", "close2.bmp", "garmeno.zip" }) File.Delete(Path.Combine(socketDir, f));
+                Directory.Delete(Path.Combine(socketDir, "database"), true);
+            }
             // the log frmFo opened (one per program run)
             foreach (var l in System.Diagnostics.Trace.Listeners.OfType<XmlUtils.XmlControl.Utils.TextWriterTraceListenerWithTime>().ToArray())
             {
@@ -73,9 +89,9 @@ namespace Leltar3000.Tests
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
-        private object Scalar(string sql)
+        private object Scalar(string sql, string db = null)
         {
-            using (SqlCeConnection c = new SqlCeConnection(conn))
+            using (SqlCeConnection c = new SqlCeConnection(db == null ? conn : "Data Source=" + db))
             {
                 c.Open();
                 return new SqlCeCommand(sql, c).ExecuteScalar();
@@ -111,6 +127,62 @@ namespace Leltar3000.Tests
             fo.Show();
             Application.DoEvents();
             return fo;
+        }
+
+        /// <summary>
+        /// Two PCs as parameters 120/121 make them, on a free port. The main PC is a copy of the
+        /// program's output folder started as a program, with its shipped settings and 126 = 1
+        /// (closed packages are sent to it); elokeszit gets its folder first. This process is the
+        /// secondary PC (121 = 2), its database beside SocketClass.dll as the program keeps it: its
+        /// frmFo starts the client, and its open package T01 with two items is closed (F5) on the
+        /// handheld screen, which starts the session with the main PC.
+        /// </summary>
+        private string KetGep(Action<string> elokeszit)
+        {
+            // xunit's shadow copy gives SocketClass.dll a folder of its own
+            Assert.NotEqual(AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/'), socketDir);
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "003_Leltar3000"))) root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string bin = Path.Combine(root, "003_Leltar3000", "bin", "Debug", "net48"), fo = Path.Combine(dir, "fogep");
+            foreach (string d in Directory.GetDirectories(bin, "*", SearchOption.AllDirectories)) Directory.CreateDirectory(fo + d.Substring(bin.Length));
+            foreach (string f in Directory.GetFiles(bin, "*", SearchOption.AllDirectories)) File.Copy(f, fo + f.Substring(bin.Length));
+            TcpListener l = new TcpListener(IPAddress.Loopback, 0);
+            l.Start();
+            int port = ((IPEndPoint)l.LocalEndpoint).Port;
+            l.Stop();
+            Parameter(Path.Combine(fo, "parameter.xml"), 124, port.ToString(), 126, "1");
+            File.Copy(Path.Combine(fo, "parameter.xml"), Path.Combine(startup, "parameter.xml"), true);
+            Parameter(Path.Combine(startup, "parameter.xml"), 121, "2");
+            elokeszit(fo);
+            fogep = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("mono", "Leltar3000.exe") { WorkingDirectory = fo, UseShellExecute = false });
+            for (DateTime ig = DateTime.Now.AddSeconds(60); DateTime.Now < ig && !IPGlobalProperties.GetIPGlobalProperties().GetActiveTcpListeners().Any(e => e.Port == port);)
+                System.Threading.Thread.Sleep(200);
+
+            Csomag(1, "E", "T01", "A1", 3, "B2", 2.5);
+            Exec("UPDATE FEJ SET ZAROLVA = 0, LEZARVA = NULL");     // still open on the secondary PC
+            Directory.CreateDirectory(Path.Combine(socketDir, "database"));
+            File.Copy(Path.Combine(dir, "database", "garmeno.sdf"), Path.Combine(socketDir, "database", "garmeno.sdf"));
+            foreach (string f in new[] { "pdaiface.xml", "skin2.bmp", "close2.bmp" }) File.Copy(Path.Combine(bin, f), Path.Combine(socketDir, f));
+            AppDomain.CurrentDomain.SetData("DataDirectory", socketDir);
+            Directory.CreateDirectory(Path.Combine(dir, "export", "csomag"));
+            Valaszolva(() => Fo());
+            Kattint("btnPDAMenu");
+            PCMINI_Leltar pda = Application.OpenForms.OfType<PCMINI_Leltar>().Single();
+            Valaszolva(() =>
+            {
+                pda.PDA_Fomenu.ucPDA_Fomenu_KeyDown(pda, new KeyEventArgs(Keys.D1));
+                pda.PDA_LeltarFej.ucPDA_LeltarFej_KeyDown(pda, new KeyEventArgs(Keys.F5));
+            });
+            return fo;
+        }
+
+        private static void Parameter(string fajl, params object[] idErtek)
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(fajl);
+            for (int i = 0; i < idErtek.Length; i += 2)
+                ((XmlElement)doc.SelectSingleNode("//item[@id='" + idErtek[i] + "']")).SetAttribute("value", (string)idErtek[i + 1]);
+            doc.Save(fajl);
         }
 
         private T Mezo<T>(object o, string nev)
@@ -403,6 +475,41 @@ namespace Leltar3000.Tests
             Fo();
             Kattint("Elszamoltato");
             Assert.Contains(kerdesek, k => k.Contains("Nem sikerült csatlakozni a Visma szerverhez!"));
+        }
+
+        [Fact]
+        public void Job11_PackageClosedOnTheSecondaryPcLandsInTheMainPcsDatabase()
+        {
+            string fodb = Path.Combine(KetGep(delegate { }), "database", "garmeno.sdf");
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM FEJ WHERE TARHELY = 'T01' AND ZAROLVA = 1 AND TETELSZAM = 2 AND BEERKEZETT IS NOT NULL", fodb)));
+            Assert.Equal(5.5m, Convert.ToDecimal(Scalar("SELECT SUM(MENNYISEG) FROM TETEL", fodb)));
+            // the main PC took the package, so the secondary PC dropped its files
+            Assert.Empty(Directory.GetFiles(Path.Combine(dir, "export", "csomag"), "*.XML"));
+        }
+
+        [Fact]
+        public void Job11_DatabaseUpgradeGivesTheSecondaryPcTheMainPcsArticles()
+        {
+            Cikk(1, "REGI", "111");
+            string crc = null;
+            KetGep(fo =>
+            {
+                // an article added on the main PC, packed as "PDA-ra alakít" packs the database
+                string tmp = Path.Combine(fo, "garmeno_tmp.sdf");
+                File.Copy(Path.Combine(fo, "database", "garmeno.sdf"), tmp);
+                Scalar("INSERT INTO CIKK (ID, CIKKSZAM, NEV) VALUES (1, 'UJ', 'Új cikk')", tmp);
+                C1ZipFile z = new C1ZipFile(Path.Combine(fo, "garmeno.zip"), true);
+                z.Entries.Add(tmp);
+                crc = z.Entries["garmeno_tmp.sdf"].CRC32.ToString("X");
+                z.Close();
+                File.WriteAllText(Path.Combine(fo, "pdaiface.xml"), "<pdaiface><zipcrc32>" + crc + "</zipcrc32></pdaiface>");
+            });
+            string db = Path.Combine(socketDir, "database", "garmeno.sdf");
+            Assert.Equal("UJ", Scalar("SELECT CIKKSZAM FROM CIKK", db));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM CIKK", db)));
+            // the secondary PC's own package went over into the new database
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = 1", db)));
+            Assert.Contains("<zipcrc32>" + crc + "</zipcrc32>", File.ReadAllText(Path.Combine(socketDir, "pdaiface.xml")));
         }
     }
 }

@@ -16,7 +16,7 @@ namespace SocketClass.Tests
     /// <summary>
     /// Two stations on loopback through 008's own classes: a ServerClass (main station) and a
     /// ClientClass, each with its own database. SocketClass keeps pdaiface.xml, garmeno.zip and
-    /// Database\ in the folder of its dll, which both stations share here.
+    /// database\ in the folder of its dll, which both stations share here.
     /// </summary>
     public class SocketJobsTests : IDisposable
     {
@@ -41,7 +41,7 @@ namespace SocketClass.Tests
             Directory.CreateDirectory(import);
             oldCwd = Directory.GetCurrentDirectory();
             Directory.SetCurrentDirectory(tmp);     // the server moves stored packages to .\input
-            string db = Path.Combine(Bin, "Database");
+            string db = Path.Combine(Bin, "database");
             if (Directory.Exists(db)) Directory.Delete(db, true);
             Directory.CreateDirectory(db);
             pdaiface = Path.Combine(Bin, "pdaiface.xml");
@@ -90,7 +90,7 @@ namespace SocketClass.Tests
             string crc = z.Entries["garmeno_tmp.sdf"].CRC32.ToString("X");
             z.Close();
             // Client: its database with old master data and its own counts.
-            string local = Path.Combine(Bin, "Database", "garmeno.sdf");
+            string local = Path.Combine(Bin, "database", "garmeno.sdf");
             using (SqlCeConnection c = NewDb(local))
             {
                 Exec(c, "INSERT INTO CIKK (ID, CIKKSZAM) VALUES (1, 'REGI')");
@@ -109,7 +109,7 @@ namespace SocketClass.Tests
                 Assert.Equal("UJ", Scalar(c, "SELECT CIKKSZAM FROM CIKK"));
                 Assert.Equal(3L, Scalar(c, "SELECT (SELECT COUNT(*) FROM FEJ WHERE ID = 5) + (SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = 5) + (SELECT COUNT(*) FROM TETEL_SARS WHERE TETEL_ID = 7)"));
             }
-            using (SqlCeConnection c = Open(Path.Combine(Bin, "Database", "garmeno.bck")))
+            using (SqlCeConnection c = Open(Path.Combine(Bin, "database", "garmeno.bck")))
                 Assert.Equal("REGI", Scalar(c, "SELECT CIKKSZAM FROM CIKK"));
             Assert.Contains("<zipcrc32>" + crc + "</zipcrc32>", File.ReadAllText(pdaiface));
         }

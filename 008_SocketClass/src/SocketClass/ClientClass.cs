@@ -199,7 +199,7 @@ namespace SocketClass
 
             // A megérkezett állományból létrehozunk egy temp adatbázist alkonverzióhoz
             C1ZipFile file = new C1ZipFile(sdfzip);
-            file.Entries.Extract("garmeno_tmp.sdf", SettingsRW.GetCurrentDirectory() +"\\Database\\garmeno_tmp.sdf");
+            file.Entries.Extract("garmeno_tmp.sdf", SettingsRW.GetCurrentDirectory() +"\\database\\garmeno_tmp.sdf");
             // The checksum is saved as uppercase hex. It is written to the settings file only
             // after the commit and the file swap succeed.
             iparm.zipcrc32 = file.Entries["garmeno_tmp.sdf"].CRC32.ToString("X");
@@ -236,7 +236,7 @@ namespace SocketClass
             DataSet dataSet2 = new DataSet();
             try
             {
-                connection1 = new SqlCeConnection("Data Source ='" + SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno_tmp.sdf';max database size=512");
+                connection1 = new SqlCeConnection("Data Source ='" + SettingsRW.GetCurrentDirectory() + "\\database\\garmeno_tmp.sdf';max database size=512");
                 connection1.Open();
                 SqlCeTransaction trans = connection1.BeginTransaction();
                 // The column list is built from the local table. The new database must therefore
@@ -288,12 +288,12 @@ namespace SocketClass
                 connection1.Close();
                 // The swap happens only if the current database exists. Otherwise the temporary
                 // file stays in place under its temp name.
-                if (File.Exists(SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.sdf"))
+                if (File.Exists(SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.sdf"))
                 {
-                    if (File.Exists(SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.bck")) 
-                        File.Delete(SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.bck");
-                    File.Move(SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.sdf", SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.bck");
-                    File.Move(SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno_tmp.sdf", SettingsRW.GetCurrentDirectory() + "\\Database\\garmeno.sdf");
+                    if (File.Exists(SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.bck")) 
+                        File.Delete(SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.bck");
+                    File.Move(SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.sdf", SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.bck");
+                    File.Move(SettingsRW.GetCurrentDirectory() + "\\database\\garmeno_tmp.sdf", SettingsRW.GetCurrentDirectory() + "\\database\\garmeno.sdf");
                 }
                 SettingsRW.Save(SettingsRW.GetCurrentDirectory() + "\\pdaiface.xml", iparm);
             }
@@ -354,7 +354,7 @@ namespace SocketClass
             else
             {
                 string[] sTetFilelist = Directory.GetFiles(sWorkingDir, "*TET.XML");
-                sZipName = sWorkingDir + "\\tmp.zip";
+                sZipName = Path.Combine(sWorkingDir, "tmp.zip");
                 // Removes any tmp.zip left over from an earlier run that never got an "OK", so the
                 // zip only holds the current files.
                 if(File.Exists(sZipName)) File.Delete(sZipName);
@@ -370,11 +370,11 @@ namespace SocketClass
                 {
                     string sBackDir = string.Empty;
 
-                    sBackDir = sWorkingDir + "\\csomagbackup";
+                    sBackDir = Path.Combine(sWorkingDir, "csomagbackup");
 
                     if (!Directory.Exists(sBackDir)) Directory.CreateDirectory(sBackDir);
                     // A failed backup copy is ignored and does not stop the send.
-                    File.Copy(sZipName, sBackDir + "\\" + DateTime.Now.ToString("yyyyMMdd HHmmss") + ".zip");
+                    File.Copy(sZipName, Path.Combine(sBackDir, DateTime.Now.ToString("yyyyMMdd HHmmss") + ".zip"));
                 }
                 catch
                 { }

@@ -90,8 +90,8 @@ namespace SocketClass
             {
                 try
                 {
-                    GetFile(m_socWorker, fogep_utvonal + "\\tmp.zip");
-                    C1ZipFile z1 = new C1ZipFile(fogep_utvonal + "\\tmp.zip");
+                    GetFile(m_socWorker, Path.Combine(fogep_utvonal, "tmp.zip"));
+                    C1ZipFile z1 = new C1ZipFile(Path.Combine(fogep_utvonal, "tmp.zip"));
 
                     string[] targets = new string[z1.Entries.Count];
                     for (int i = 0; i < z1.Entries.Count; i++)

@@ -102,7 +102,7 @@ namespace SocketClass
 			//Elküldi csak a fájl hosszát
 			sworker.Send(toBytes);
 			//elküldi a fájlt
-			IAsyncResult result = sworker.BeginSendFile(filename, new AsyncCallback(FileSendCallback), sworker);
+			IAsyncResult result = sworker.BeginSend(File.ReadAllBytes(filename), 0, (int)file.Length, SocketFlags.None, new AsyncCallback(SendCallback), sworker);
 			sendDone.WaitOne();
 			sendDone.Reset();
 		}
