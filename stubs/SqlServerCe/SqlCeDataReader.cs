@@ -2,6 +2,7 @@
 // SQLite reader; errors come out as SqlCeException.
 using System;
 using System.Collections;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
@@ -43,15 +44,18 @@ namespace System.Data.SqlServerCe
             base.Dispose(disposing);
         }
 
-        /// <summary>SQL CE knows no catalogs or schemas: built commands name the table alone.</summary>
+        /// <summary>SQL CE knows no catalogs or schemas: built commands name the table alone. A column
+        /// of an outer-joined table allows nulls, as SQL CE reports it (SQLite gives its table's flag).</summary>
         public override DataTable GetSchemaTable()
         {
             DataTable t = r.GetSchemaTable();
             if (t == null) return null;
+            HashSet<string> outerJoined = SqlCeDialect.OuterJoined(command.CommandText);
             foreach (DataRow row in t.Rows)
             {
                 if (t.Columns.Contains(SchemaTableOptionalColumn.BaseCatalogName)) row[SchemaTableOptionalColumn.BaseCatalogName] = DBNull.Value;
                 if (t.Columns.Contains(SchemaTableColumn.BaseSchemaName)) row[SchemaTableColumn.BaseSchemaName] = DBNull.Value;
+                if (outerJoined.Contains(Convert.ToString(row[SchemaTableColumn.BaseTableName]))) row[SchemaTableColumn.AllowDBNull] = true;
             }
             return t;
         }

@@ -118,6 +118,24 @@ namespace System.Data.SqlServerCe
             return body + " LIMIT " + limit + (semi ? ";" : "");
         }
 
+        /// <summary>Tables joined by LEFT [OUTER] JOIN: their columns are empty where no row joins,
+        /// so the result allows nulls in them whatever their own table says.</summary>
+        public static HashSet<string> OuterJoined(string sql)
+        {
+            HashSet<string> r = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            List<T> t = Tokenize(sql ?? string.Empty);
+            for (int i = 0; i < t.Count; i++)
+            {
+                if (!Is(t[i], "LEFT")) continue;
+                int j = Next(t, i + 1);
+                if (j < t.Count && Is(t[j], "OUTER")) j = Next(t, j + 1);
+                if (j >= t.Count || !Is(t[j], "JOIN")) continue;
+                j = Next(t, j + 1);
+                if (j < t.Count && t[j].k == K.Ident) r.Add(t[j].s.Trim('[', ']', '"'));
+            }
+            return r;
+        }
+
         // CONVERT ( type [(n[,s])] , expr [, style] )
         private static void ConvertCall(List<T> t, int name, int lp)
         {

@@ -55,12 +55,13 @@ namespace Garmeno.Tests
         internal static void Program_(Dictionary<int, string> parameterek, string fomenu, Action<string> body)
         {
             string dir = Helper.FreshDbDir();
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(dir, "garmeno.sqlite")))
-            {
-                c.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(Torzs, c))
-                    cmd.ExecuteNonQuery();
-            }
+            foreach (string f in new[] { "garmeno.sdf", "garmeno.sqlite" })
+                using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(dir, f)))
+                {
+                    c.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(Torzs, c))
+                        cmd.ExecuteNonQuery();
+                }
             RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Garmeno");
             object oldDir = key.GetValue("dbDir");
             key.SetValue("dbDir", dir);
@@ -119,13 +120,14 @@ namespace Garmeno.Tests
             }
         }
 
-        /// <summary>Job 1: goods receipt and order, from header to the exported document.</summary>
+        /// <summary>Job 1: goods receipt and order, from header to the exported document, on the
+        /// shipped database (garmeno.sdf).</summary>
         [Theory]
         [InlineData("BEV", "1")]
         [InlineData("REN", "10")]
         public void GoodsReceiptAndOrderAreRecordedClosedAndExported(string tipus, string atvetel)
         {
-            Program_(new Dictionary<int, string> { { 12, atvetel }, { 5014, "1" }, { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            Program_(new Dictionary<int, string> { { 6006, "1" }, { 12, atvetel }, { 5014, "1" }, { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
             {
                 FomenuClass menu = Cur<FomenuClass>();
                 if (tipus == "BEV") menu.Bevetelezes_Click(null, null); else menu.Rendeles_Click(null, null);
