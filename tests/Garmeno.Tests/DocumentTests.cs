@@ -319,6 +319,23 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>The stock count's first opening on the shipped settings (one-sided count): the
+        /// locked E/I box holds "E" and Tovább saves the header.</summary>
+        [Fact]
+        public void FirstStockCountOpeningSavesItsHeader()
+        {
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Key(Keys.D3);
+                LeltarClass lel = Cur<LeltarClass>();
+                Assert.Equal("E", lel.VisualControl.eiCombobox.Text);
+                lel.VisualControl.Tarhely.Text = "A12";
+                lel.Tovabb_Click(null, null);
+                Assert.IsType<KodBeolvasClass>(Program.ControlManager.CurrentControl.Business);
+                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE tipus='LEL' AND ei='E' AND tarhely='A12'"));
+            });
+        }
+
         /// <summary>Job 4: every other-movement type, and the IF recording of other items and reassignment.</summary>
         [Fact]
         public void OtherMovementsOfEachTypeAndIfRecordingAreClosed()

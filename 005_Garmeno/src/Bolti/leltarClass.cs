@@ -90,10 +90,10 @@ namespace Garmeno.Bolti
                     (VisualControl.bindingSource1.Current as DataRowView).Row["FEJAZONOSITO"] = Guid.NewGuid().ToString();
 
                     // Without ikerleltar the combo stays locked, so "E" is forced as the only
-                    // value.
+                    // value, into the row as well, which the bound combo shows.
                     if (VisualControl.eiCombobox.Enabled == false)
                     {
-                        VisualControl.eiCombobox.SelectedItem = "E";
+                        (VisualControl.bindingSource1.Current as DataRowView).Row["EI"] = VisualControl.eiCombobox.SelectedItem = "E";
                     }
 
                     // When exactly one worker or warehouse exists, it is preselected. This fills
