@@ -385,11 +385,12 @@ namespace Garmeno.Tests
             });
         }
 
-        /// <summary>Job 5: restocking header, item browser and items; deleting a restocking document.</summary>
+        /// <summary>Job 5: restocking header, item browser and items, with their count in the list;
+        /// deleting a restocking document (shipped settings).</summary>
         [Fact]
         public void RestockingDocumentIsRecordedBrowsedAndDeleted()
         {
-            Program_(new Dictionary<int, string> { { 6014, "I" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
             {
                 Cur<FomenuClass>().Arufeltoltes();
                 ArufeltoltesTallozoClass tallozo = Cur<ArufeltoltesTallozoClass>();
@@ -412,6 +413,7 @@ namespace Garmeno.Tests
                 Assert.Equal(1, tallozo.VisualControl.bindingSource1.Count);
                 DataRowView doc = tallozo.VisualControl.bindingSource1[0] as DataRowView;
                 Assert.Equal("Reggeli", doc["MEGJEGYZES"]);
+                Assert.Contains("2 tétel", Convert.ToString(doc["GRIDOSZLOP"]));
                 Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=" + doc["ID"]));
                 tallozo.Egyeb2_Click(null, null);
                 Assert.Equal(0, tallozo.VisualControl.bindingSource1.Count);

@@ -64,6 +64,14 @@ namespace Garmeno.Bolti
         {
             if (visible && VisualControl != null)
                 SetGridColumns();
+            // The header screen closes before this list opens, so the item count is stored here,
+            // as the header screen stores it.
+            DataTable fejTable = dbLogic.Ds.Tables["FEJ"];
+            if (fejTable.Rows.Count > 0)
+            {
+                fejTable.Rows[0]["TETELSZAM"] = dbLogic.Ds.Tables["TETEL"].Rows.Count;
+                Program.Database.Update("FEJ");
+            }
             base.VisibleChange(visible);
         }
 
