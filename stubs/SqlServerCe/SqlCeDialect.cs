@@ -10,7 +10,12 @@
 //   'a' + b (text joined with +)          -> 'a' || b
 using System;
 using System.Collections.Generic;
+using System.Runtime.CompilerServices;
 using System.Text;
+
+// The SQL Anywhere stand-in rewrites its SQL here too; Garmeno's SQLite layer joins text through JoinText.
+[assembly: InternalsVisibleTo("iAnywhere.Data.SQLAnywhere")]
+[assembly: InternalsVisibleTo("Garmeno")]
 
 namespace System.Data.SqlServerCe
 {
@@ -116,6 +121,17 @@ namespace System.Data.SqlServerCe
             bool semi = body.EndsWith(";");
             if (semi) body = body.Substring(0, body.Length - 1);
             return body + " LIMIT " + limit + (semi ? ";" : "");
+        }
+
+        /// <summary>Only the '+' between text, for SQL that its caller hands to SQLite itself.</summary>
+        public static string JoinText(string sql)
+        {
+            if (string.IsNullOrEmpty(sql)) return sql;
+            List<T> t = Tokenize(sql);
+            new Concat(t).Level(0, t.Count);
+            StringBuilder sb = new StringBuilder();
+            foreach (T x in t) sb.Append(x.s);
+            return sb.ToString();
         }
 
         /// <summary>Tables joined by LEFT [OUTER] JOIN: their columns are empty where no row joins,

@@ -456,14 +456,15 @@ namespace Garmeno.Tests
         {
             Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
             {
-                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,bizszam,partner,nyitas_datuma,lezarva,filenev,tetelszam) VALUES (10,'BEV','B-10','P1','2024-01-02','2024-01-03','psibev10.txt',1),(11,'LEL',NULL,NULL,'2024-01-04','2024-01-05','fej11.xml',1)");
+                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,bizszam,partner,nyitas_datuma,lezarva,filenev,tetelszam,tarhely,ei,raktar) VALUES (10,'BEV','B-10','P1','2024-01-02','2024-01-03','psibev10.txt',1,NULL,NULL,NULL),(11,'LEL',NULL,NULL,'2024-01-04','2024-01-05','fej11.xml',1,'B12','E','R1')");
                 Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam,mennyiseg,azon_mennyiseg,szorzo) VALUES (10,10,'C1',2,2,1),(11,11,'C2',1,1,1)");
                 Key(Keys.D0);
                 BiztallozoClass biz = Cur<BiztallozoClass>();
                 Assert.Equal(2, biz.VisualControl.bindingSource1.Count);
 
-                // delete the stock count
+                // the stock count shows its location, then is deleted
                 biz.VisualControl.bindingSource1.Position = biz.VisualControl.bindingSource1.Find("ID", 11);
+                Assert.StartsWith("Tárhely : B12 E Raktár:R1", Convert.ToString((biz.VisualControl.bindingSource1.Current as DataRowView)["GRIDOSZLOP"]));
                 Key(Keys.D0);
                 Assert.Equal(0L, Szam("SELECT COUNT(*) FROM fej WHERE id=11") + Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=11"));
 

@@ -153,7 +153,8 @@ namespace Garmeno.Database
                 if (!opened) Open();
                 try
                 {
-                    SQLiteCommand cmd = new SQLiteCommand(sqlSelect, Conn);
+                    // The templates join text with '+' as SQL CE does; SQLite joins it with '||'.
+                    SQLiteCommand cmd = new SQLiteCommand(System.Data.SqlServerCe.SqlCeDialect.JoinText(sqlSelect), Conn);
                     if (parameters != null)
                         foreach (sqlpar item in parameters)
                         {
