@@ -657,6 +657,18 @@ namespace Garmeno.Tests
             }
         }
 
+        /// <summary>Picking on the shipped local database, which has no picking tables: an empty list.</summary>
+        [Fact]
+        public void PickingOnALocalDatabaseShowsAnEmptyList()
+        {
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.S3000FomenuClass", dir =>
+            {
+                Cur<S3000FomenuClass>().Kiszedo_Click(null, null);
+                Enter();
+                Assert.Equal(0, Cur<KiszedoTallozoClass>().VisualControl.bindingSource1.Count);
+            });
+        }
+
         /// <summary>Job 12: each main-menu variant opens its documents.</summary>
         [Theory]
         [InlineData("Garmeno.Bolti.FomenuClass", Keys.D1, "Garmeno.Bolti.RendFejClass", "BEV")]

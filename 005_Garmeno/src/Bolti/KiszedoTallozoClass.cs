@@ -33,6 +33,12 @@ namespace Garmeno.Bolti
 
         public override void Init(BaseControl bc, object[] initparm)
         {
+            // The picking tables exist only on SQL Anywhere (initClass): elsewhere the list stays empty.
+            if (dbLogic.Ds.Tables["KISZEDOFEJ"] == null)
+            {
+                base.Init(bc, initparm);
+                return;
+            }
             VisualControl.bindingSource1.DataSource = dbLogic.Ds;
             VisualControl.bindingSource1.DataMember = "KISZEDOFEJ";
             Program.Database.Fill("KISZEDOFEJ");
