@@ -55,12 +55,13 @@ namespace Garmeno.Tests
         internal static void Program_(Dictionary<int, string> parameterek, string fomenu, Action<string> body)
         {
             string dir = Helper.FreshDbDir();
-            using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(dir, "garmeno.sqlite")))
-            {
-                c.Open();
-                using (SQLiteCommand cmd = new SQLiteCommand(Torzs, c))
-                    cmd.ExecuteNonQuery();
-            }
+            foreach (string f in new[] { "garmeno.sdf", "garmeno.sqlite" })
+                using (SQLiteConnection c = new SQLiteConnection("Data Source=" + Path.Combine(dir, f)))
+                {
+                    c.Open();
+                    using (SQLiteCommand cmd = new SQLiteCommand(Torzs, c))
+                        cmd.ExecuteNonQuery();
+                }
             RegistryKey key = Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Garmeno");
             object oldDir = key.GetValue("dbDir");
             key.SetValue("dbDir", dir);
@@ -119,13 +120,14 @@ namespace Garmeno.Tests
             }
         }
 
-        /// <summary>Job 1: goods receipt and order, from header to the exported document.</summary>
+        /// <summary>Job 1: goods receipt and order, from header to the exported document, on the
+        /// shipped database (garmeno.sdf).</summary>
         [Theory]
         [InlineData("BEV", "1")]
         [InlineData("REN", "10")]
         public void GoodsReceiptAndOrderAreRecordedClosedAndExported(string tipus, string atvetel)
         {
-            Program_(new Dictionary<int, string> { { 12, atvetel }, { 5014, "1" }, { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            Program_(new Dictionary<int, string> { { 6006, "1" }, { 12, atvetel }, { 5014, "1" }, { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
             {
                 FomenuClass menu = Cur<FomenuClass>();
                 if (tipus == "BEV") menu.Bevetelezes_Click(null, null); else menu.Rendeles_Click(null, null);
@@ -317,6 +319,23 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>The stock count's first opening on the shipped settings (one-sided count): the
+        /// locked E/I box holds "E" and Tovább saves the header.</summary>
+        [Fact]
+        public void FirstStockCountOpeningSavesItsHeader()
+        {
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Key(Keys.D3);
+                LeltarClass lel = Cur<LeltarClass>();
+                Assert.Equal("E", lel.VisualControl.eiCombobox.Text);
+                lel.VisualControl.Tarhely.Text = "A12";
+                lel.Tovabb_Click(null, null);
+                Assert.IsType<KodBeolvasClass>(Program.ControlManager.CurrentControl.Business);
+                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE tipus='LEL' AND ei='E' AND tarhely='A12'"));
+            });
+        }
+
         /// <summary>Job 4: every other-movement type, and the IF recording of other items and reassignment.</summary>
         [Fact]
         public void OtherMovementsOfEachTypeAndIfRecordingAreClosed()
@@ -366,11 +385,12 @@ namespace Garmeno.Tests
             });
         }
 
-        /// <summary>Job 5: restocking header, item browser and items; deleting a restocking document.</summary>
+        /// <summary>Job 5: restocking header, item browser and items, with their count in the list;
+        /// deleting a restocking document (shipped settings).</summary>
         [Fact]
         public void RestockingDocumentIsRecordedBrowsedAndDeleted()
         {
-            Program_(new Dictionary<int, string> { { 6014, "I" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
             {
                 Cur<FomenuClass>().Arufeltoltes();
                 ArufeltoltesTallozoClass tallozo = Cur<ArufeltoltesTallozoClass>();
@@ -393,6 +413,7 @@ namespace Garmeno.Tests
                 Assert.Equal(1, tallozo.VisualControl.bindingSource1.Count);
                 DataRowView doc = tallozo.VisualControl.bindingSource1[0] as DataRowView;
                 Assert.Equal("Reggeli", doc["MEGJEGYZES"]);
+                Assert.Contains("2 tétel", Convert.ToString(doc["GRIDOSZLOP"]));
                 Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=" + doc["ID"]));
                 tallozo.Egyeb2_Click(null, null);
                 Assert.Equal(0, tallozo.VisualControl.bindingSource1.Count);
@@ -435,14 +456,15 @@ namespace Garmeno.Tests
         {
             Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
             {
-                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,bizszam,partner,nyitas_datuma,lezarva,filenev,tetelszam) VALUES (10,'BEV','B-10','P1','2024-01-02','2024-01-03','psibev10.txt',1),(11,'LEL',NULL,NULL,'2024-01-04','2024-01-05','fej11.xml',1)");
+                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,bizszam,partner,nyitas_datuma,lezarva,filenev,tetelszam,tarhely,ei,raktar) VALUES (10,'BEV','B-10','P1','2024-01-02','2024-01-03','psibev10.txt',1,NULL,NULL,NULL),(11,'LEL',NULL,NULL,'2024-01-04','2024-01-05','fej11.xml',1,'B12','E','R1')");
                 Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam,mennyiseg,azon_mennyiseg,szorzo) VALUES (10,10,'C1',2,2,1),(11,11,'C2',1,1,1)");
                 Key(Keys.D0);
                 BiztallozoClass biz = Cur<BiztallozoClass>();
                 Assert.Equal(2, biz.VisualControl.bindingSource1.Count);
 
-                // delete the stock count
+                // the stock count shows its location, then is deleted
                 biz.VisualControl.bindingSource1.Position = biz.VisualControl.bindingSource1.Find("ID", 11);
+                Assert.StartsWith("Tárhely : B12 E Raktár:R1", Convert.ToString((biz.VisualControl.bindingSource1.Current as DataRowView)["GRIDOSZLOP"]));
                 Key(Keys.D0);
                 Assert.Equal(0L, Szam("SELECT COUNT(*) FROM fej WHERE id=11") + Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=11"));
 
@@ -633,6 +655,18 @@ namespace Garmeno.Tests
                 SQLiteConnection.ClearAllPools();
                 File.Delete(asa);
             }
+        }
+
+        /// <summary>Picking on the shipped local database, which has no picking tables: an empty list.</summary>
+        [Fact]
+        public void PickingOnALocalDatabaseShowsAnEmptyList()
+        {
+            Program_(new Dictionary<int, string> { { 6006, "1" } }, "Garmeno.Bolti.S3000FomenuClass", dir =>
+            {
+                Cur<S3000FomenuClass>().Kiszedo_Click(null, null);
+                Enter();
+                Assert.Equal(0, Cur<KiszedoTallozoClass>().VisualControl.bindingSource1.Count);
+            });
         }
 
         /// <summary>Job 12: each main-menu variant opens its documents.</summary>
