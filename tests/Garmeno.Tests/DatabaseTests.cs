@@ -38,7 +38,7 @@ namespace Garmeno.Tests
                 }
                 else if (mod == "2")
                 {
-                    // the Firebird server is not reachable: the message is shown and the start fails
+                    // no Firebird database at the shipped 5009 (garmeno.fdb), or no server: the message is shown and the start fails
                     Assert.IsType(vart, Program.Database);
                     Assert.NotNull(hiba);
                     Assert.NotEmpty(uzenetek);

@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using FirebirdSql.Data.FirebirdClient;
+using FirebirdSql.Data.Isql;
 using Garmeno.Base;
 using Garmeno.Bolti;
 using Garmeno.Database;
@@ -588,22 +591,72 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>Firebird mode (6001 = 2) on the server that .ci/run starts: a goods receipt with
+        /// two items, closed, is in a fresh database made from garmeno.fb.sql.</summary>
+        [Fact]
+        public void GoodsReceiptOnFirebird()
+        {
+            string fdb = Path.Combine(Path.GetTempPath(), "garmeno-fb-" + Guid.NewGuid().ToString("N") + ".fdb");
+            // the server and SYSDBA's password as .ci/run sets them (and parameter.xml, 5010-5013, names them)
+            string cs = "DataSource=127.0.0.1;Database=" + fdb + ";User=SYSDBA;Password=masterkey;Charset=UTF8";
+            FbConnection.CreateDatabase(cs);
+            try
+            {
+                using (FbConnection c = new FbConnection(cs))
+                {
+                    c.Open();
+                    FbScript sema = new FbScript(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "garmeno.fb.sql")));
+                    sema.Parse();
+                    FbBatchExecution futtat = new FbBatchExecution(c);
+                    futtat.AppendSqlStatements(sema);
+                    futtat.Execute();
+                    // the master data one row to an INSERT (Firebird takes no list of rows); no afa table in this mode
+                    foreach (Match m in Regex.Matches(Torzs, @"(INSERT INTO (\w+) [^;]* VALUES )\((.*?)\);"))
+                        foreach (string sor in m.Groups[2].Value == "afa" ? new string[0] : m.Groups[3].Value.Split(new[] { "),(" }, StringSplitOptions.None))
+                            using (FbCommand cmd = new FbCommand(m.Groups[1].Value + "(" + sor + ")", c))
+                                cmd.ExecuteNonQuery();
+                }
+                Program_(new Dictionary<int, string> { { 6001, "2" }, { 5009, fdb } }, "Garmeno.Bolti.FomenuClass", dir =>
+                {
+                    Assert.IsType<fbLogic>(Program.Database);
+                    Cur<FomenuClass>().Bevetelezes_Click(null, null);
+                    RendFejClass fej = Cur<RendFejClass>();
+                    fej.VisualControl.Rendelesszam.Text = "SZ-1";
+                    fej.VisualControl.PartnerKod.Text = "P1";
+                    fej.Tovabb_Click(null, null);
+                    foreach (string kod in new[] { "5990001", "5990002" })
+                    {
+                        Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = kod;
+                        Cur<KodBeolvasClass>().Kodbeolvas();
+                        Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "2";
+                        Cur<RendTetelClass>().Tovabb_Click(null, null);
+                    }
+                    Program.ControlManager.CloseControl();
+                    int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
+                    fej.Egyeb_Click(null, null);
+                    Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
+                    Assert.Equal(4m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=" + id)));
+                    Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=" + id));
+                });
+            }
+            finally
+            {
+                FbConnection.ClearAllPools();
+                FbConnection.DropDatabase(cs);
+            }
+        }
+
         /// <summary>Job 11: picking on the SQL Anywhere stand-in: orders, items, recipes, closing the order.</summary>
         [Fact]
         public void PickingOnSqlAnywhere()
         {
             string asa = Path.Combine(Path.GetTempPath(), "garmeno-asa-" + Guid.NewGuid().ToString("N") + ".db");
-            string sema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "garmeno.sql"));
-            foreach (string t in new[] { "afa", "dolgozo", "raktar", "partner", "cikk", "cikk_kod" })
-                sema = sema.Replace("CREATE TABLE " + t + " (", "CREATE TABLE pda_" + t + " (");
+            // the server's database as stubs/SQLAnywhere/garmeno.sql makes it
+            string sema = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "sqlanywhere.sql"));
             using (SQLiteConnection c = new SQLiteConnection("Data Source=" + asa))
             {
                 c.Open();
                 using (SQLiteCommand cmd = new SQLiteCommand(sema + Torzs.Replace("INSERT INTO ", "INSERT INTO pda_") +
-                    "CREATE TABLE yam_bmrendfej (sorszam INT PRIMARY KEY, szallito INT, iktatoszam INT, bizdatum DATETIME, kiszedes VARCHAR(1), kiszedo_dolgozo INT, kiszedo_status VARCHAR(1), kiszedo_datum DATETIME);" +
-                    "CREATE TABLE yam_bmrendtet (sorszam INT PRIMARY KEY, fejsorszam INT, cikkszam INT, mennyiseg NUMERIC, kiszedo NUMERIC);" +
-                    "CREATE TABLE re_fej (sorszam INT PRIMARY KEY, megjegyzes VARCHAR(10));" +
-                    "CREATE TABLE yam_bmrendtet_recept (sorszam INT PRIMARY KEY, yam_bmrendtet INT, cikk INT, mennyiseg NUMERIC, re_fej INT);" +
                     "INSERT INTO yam_bmrendfej VALUES (1,1,501,'2024-03-01','A',NULL,'1',NULL),(2,2,502,'2024-03-02','F',NULL,'1',NULL);" +
                     "INSERT INTO yam_bmrendtet VALUES (11,1,1,3,NULL),(12,1,2,2,NULL);" +
                     // SQL Anywhere compares text without case, the SQLite file of the stand-in with it;

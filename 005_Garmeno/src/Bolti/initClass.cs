@@ -240,10 +240,13 @@ namespace Garmeno.Bolti
                 progressForm.titleButton.Text = "Árufeltöltés...";
                 progressForm.progressBar1.Value = 10;
 
-                // The date is formatted per engine, with strftime on SQLite and style 120
-                // (yyyy-mm-dd hh:mi:ss) elsewhere. Upload lists run oldest first.
+                // The date is formatted per engine, with strftime on SQLite, a cast on Firebird
+                // (which has no CONVERT) and style 120 (yyyy-mm-dd hh:mi:ss) elsewhere. Upload
+                // lists run oldest first.
                 if (Program.Database is liteLogic)
                     tbl = Program.Database.CreateTable("FELTOLTTALLOZO", "SELECT fej.id, strftime('%Y-%m-%d  %H:%M',fej.DATUM) as datum,COALESCE(fej.megrendeles,'') as megjegyzes,COALESCE(dolgozo.nev,'') as dolgozonev,COALESCE(fej.tetelszam,0) as tetelszam FROM fej LEFT OUTER JOIN Dolgozo ON (Dolgozo.Kod=fej.dolgozo) WHERE fej.tipus='FELT' ORDER BY fej.datum ASC", false);
+                else if (Program.Database is fbLogic)
+                    tbl = Program.Database.CreateTable("FELTOLTTALLOZO", "SELECT fej.id,CAST(fej.DATUM AS VARCHAR(24)) as datum,COALESCE(fej.megrendeles,'') as megjegyzes,COALESCE(dolgozo.nev,'') as dolgozonev,COALESCE(fej.tetelszam,0) as tetelszam FROM fej LEFT OUTER JOIN Dolgozo ON (Dolgozo.Kod=fej.dolgozo) WHERE fej.tipus='FELT' ORDER BY fej.datum ASC", false);
                 else
                     tbl = Program.Database.CreateTable("FELTOLTTALLOZO", "SELECT fej.id,CONVERT(NVARCHAR(20),fej.DATUM,120) as datum,COALESCE(fej.megrendeles,'') as megjegyzes,COALESCE(dolgozo.nev,'') as dolgozonev,COALESCE(fej.tetelszam,0) as tetelszam FROM fej LEFT OUTER JOIN Dolgozo ON (Dolgozo.Kod=fej.dolgozo) WHERE fej.tipus='FELT' ORDER BY fej.datum ASC", false);
 

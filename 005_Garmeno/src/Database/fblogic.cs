@@ -485,10 +485,15 @@ namespace Garmeno.Database
                     // loading rows. The generic command builder needs the primary key found here
                     // to build its WHERE clauses.
                     da.FillSchema(tabla, SchemaType.Source);
-                    // FillSchema can mark computed or key columns read-only. Opening every column
-                    // lets the app set fields such as id itself before saving.
+                    // FillSchema can mark computed or key columns read-only, and computed ones
+                    // (0.0 AS KESZLET) not null. Opening every column lets the app set fields such
+                    // as id itself before saving and leave the computed ones empty in a new row.
                     foreach (DataColumn column in tabla.Columns)
+                    {
                         column.ReadOnly = false;
+                        if (Array.IndexOf(tabla.PrimaryKey, column) < 0)
+                            column.AllowDBNull = true;
+                    }
                     // DtList maps the table name to its adapter. Fill and Update look the adapter
                     // up by this name, so they only work for tables created here first.
                     DtList.Add(tablanev, da);
