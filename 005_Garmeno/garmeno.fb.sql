@@ -1,7 +1,7 @@
 -- Garmeno's database on a Firebird server (parameter 6001 = "2"): the tables and columns that the
 -- Firebird mode reads, as garmeno.sql has them, in Firebird's dialect (VARCHAR in a UTF8 database,
 -- TIMESTAMP, an identity for the id that the code leaves to the database). Make it through the server (README):
---   (echo "CREATE DATABASE 'localhost:/var/lib/firebird/3.0/data/garmeno.fdb' USER 'garmeno' PASSWORD 'garmeno' DEFAULT CHARACTER SET UTF8;"; cat garmeno.fb.sql) | isql-fb -q
+--   (echo "CREATE DATABASE 'localhost:/var/lib/firebird/3.0/data/garmeno.fdb' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;"; cat garmeno.fb.sql) | isql-fb -q
 CREATE TABLE dolgozo (id INTEGER NOT NULL PRIMARY KEY, kod VARCHAR(20), nev VARCHAR(100));
 CREATE TABLE raktar (id INTEGER NOT NULL PRIMARY KEY, kod VARCHAR(20), nev VARCHAR(100));
 CREATE TABLE bolt (kod VARCHAR(20) NOT NULL PRIMARY KEY, nev VARCHAR(100));
