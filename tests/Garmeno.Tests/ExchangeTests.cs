@@ -216,6 +216,45 @@ namespace Garmeno.Tests
             }
         }
 
+        [Fact]
+        public void LeltarDatabaseInstallsKeepingOpenDocuments()
+        {
+            string dir = Helper.FreshDbDir();
+            // the zip as Leltar3000's "PDA-ra alakít" makes it: its shipped database with an article
+            string root = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(root, "003_Leltar3000")))
+                root = Path.GetDirectoryName(root.TrimEnd('/'));
+            string uj = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "garmeno_tmp.sdf");
+            Directory.CreateDirectory(Path.GetDirectoryName(uj));
+            File.Copy(Path.Combine(root, "003_Leltar3000", "database", "garmeno.sdf"), uj);
+            using (SqlCeConnection c = new SqlCeConnection("Data Source=" + uj))
+            {
+                c.Open();
+                new SqlCeCommand("INSERT INTO CIKK (ID,CIKKSZAM,NEV,BETET_BRUTTO) VALUES (1,'L1','Leltár cikk',50)", c).ExecuteNonQuery();
+            }
+            C1.C1Zip.C1ZipFile zip = new C1.C1Zip.C1ZipFile(Path.Combine(dir, "garmeno.zip"), true);
+            zip.Entries.Add(uj);
+            zip.Close();
+            InDbDir(dir, new string[0], () => Helper.WithParameters(new Dictionary<int, string> { { 6001, "4" }, { 6006, "1" } }, () =>
+            {
+                new MainInitClass(null).Init();
+                // an open document as Garmeno writes it: its 33-character device id, its own columns
+                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma,pda_kod,fejazonosito) VALUES (5,'EGYEB','2026-01-02','" + new string('D', 33) + "','F5')");
+                Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam,cikk_id) VALUES (6,5,'L1',1)");
+                int eredmeny = 0;
+
+                Helper.ClosingDialogs(() => eredmeny = new cBeforgat().Beforgat());
+
+                Assert.Equal(1, eredmeny);
+                // the next start reads the installed database
+                dbLogic.Ds = new System.Data.DataSet("Garmeno");
+                new MainInitClass(null).Init();
+                Assert.Equal(1, Program.Database.Fill("FEJ", "EGYEB", 5));
+                Assert.Equal(1, Convert.ToInt32(Program.Database.ExecuteScalar("SELECT t.cikk_id FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.fejazonosito='F5'")));
+                Assert.Equal(50m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT betet_brutto FROM cikk WHERE cikkszam='L1'")));
+            }));
+        }
+
         [Theory]
         [InlineData("1")]
         [InlineData("2")]
