@@ -191,6 +191,22 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void DBToMobil_AfterARemake_ComparesWithTheNewCrc()
+        {
+            using (PdaProcess p = new PdaProcess())
+            {
+                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("<zipcrc32></zipcrc32>", "<zipcrc32>1A2B3C4D</zipcrc32>"));
+                var client = p.Start();
+                Assert.Equal(string.Empty, client.DBToMobil("1a2b3c4d"));
+
+                // Leltar3000 remakes garmeno.zip while the service runs
+                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("1A2B3C4D", "5E6F7A8B"));
+
+                Assert.Equal("5e6f7a8b", client.DBToMobil("1a2b3c4d"));
+            }
+        }
+
+        [Fact]
         public void ParameterAndOrderFiles_AreReturned_OrdersOnlyOnce()
         {
             using (PdaProcess p = new PdaProcess())

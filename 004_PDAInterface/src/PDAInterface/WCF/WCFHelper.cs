@@ -141,14 +141,14 @@ namespace PDAInterface.WCF {
 
         bool isSQLite;
         string databasezip;
-        protected pdaiface iparm;
+        // read at each call: Mono keeps one service object for all calls, and Leltar3000 may have remade the zip meanwhile
+        protected pdaiface iparm { get { return (pdaiface)SettingsRW.Load("pdaiface.xml", typeof(pdaiface)); } }
 
         public WCFService()
         {
             isSQLite = Program.prop.GetParamValue<string>((int)PDAParamList.adatbazistipus, "1") == "2";
 
             databasezip = Path.Combine(SettingsRW.GetCurrentDirectory(), isSQLite ? "garmenolite.zip" : "garmeno.zip");
-            iparm = (pdaiface)SettingsRW.Load("pdaiface.xml", typeof(pdaiface));
 
         }
 
