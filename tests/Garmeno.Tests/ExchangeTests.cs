@@ -165,6 +165,11 @@ namespace Garmeno.Tests
                     Assert.Contains("C2,A2", bizonylatok);
                     Assert.Contains("C3,A3", bizonylatok);
                     Assert.Equal(File.ReadAllText(pc["parameter.xml"]), File.ReadAllText(Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.xml")));
+                    // the shipped file is the handhelds' too: Garmeno stays in exchange mode, with its start screen
+                    XmlDocument kapott = new XmlDocument();
+                    kapott.Load(pc["parameter.xml"]);
+                    Assert.Equal("4", kapott.SelectSingleNode("//item[@id='6001']/@value").Value);
+                    Assert.NotNull(kapott.SelectSingleNode("//item[@id='5034']"));
                 }));
             }
         }

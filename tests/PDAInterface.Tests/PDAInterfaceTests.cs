@@ -63,7 +63,7 @@ namespace PDAInterface.Tests
                 Assert.True(File.Exists(p["log/iTrace.1.txt"]));
                 System.Threading.Thread.Sleep(2000);
                 string log = p.Log;
-                Assert.Contains("Folyamatazonosító (PDAInterface)", log);
+                Assert.Contains("Folyamatazonosító (PDAInterface" + p.WcfPort + ")", log);   // 6001 = 4: one copy per port 2002
                 Assert.Contains("Kész...", log);
             }
         }
