@@ -64,6 +64,7 @@ namespace PDAInterface
                 _frm.SetText("Nincs beállítba az ADB.EXE útvonala");
                 return;
             }
+            adbpath = Path.Combine(Directory.GetCurrentDirectory(), adbpath);
             if (!File.Exists(adbpath))
             {
                 _frm.SetText("Nem található az ADB.EXE");
@@ -1283,7 +1284,7 @@ namespace PDAInterface
                 MessageBox.Show("Nincs androidos eszköz csatlakoztatva!");
                 return;
             }
-            if ((devices.Count > 0) && File.Exists(@"apk\hu.obverix.apps.opus4000.apk"))
+            if ((devices.Count > 0) && File.Exists(Path.Combine("apk", "hu.obverix.apps.opus4000.apk")))
             {
                 if (MessageBox.Show("Biztosan telepíti a csatlakozatatott eszközre?", "Telepítés", MessageBoxButtons.YesNo) == DialogResult.Yes)
                 {
