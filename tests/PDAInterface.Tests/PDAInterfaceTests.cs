@@ -63,7 +63,7 @@ namespace PDAInterface.Tests
                 Assert.True(File.Exists(p["log/iTrace.1.txt"]));
                 System.Threading.Thread.Sleep(2000);
                 string log = p.Log;
-                Assert.Contains("Folyamatazonosító (PDAInterface)", log);
+                Assert.Contains("Folyamatazonosító (PDAInterface" + p.WcfPort + ")", log);   // 6001 = 4: one copy per port 2002
                 Assert.Contains("Kész...", log);
             }
         }
@@ -187,6 +187,22 @@ namespace PDAInterface.Tests
                     tcp.GetStream().CopyTo(ms); // ends only when the server closes the connection
                     Assert.Equal(File.ReadAllBytes(p["garmeno.zip"]), ms.ToArray());
                 }
+            }
+        }
+
+        [Fact]
+        public void DBToMobil_AfterARemake_ComparesWithTheNewCrc()
+        {
+            using (PdaProcess p = new PdaProcess())
+            {
+                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("<zipcrc32></zipcrc32>", "<zipcrc32>1A2B3C4D</zipcrc32>"));
+                var client = p.Start();
+                Assert.Equal(string.Empty, client.DBToMobil("1a2b3c4d"));
+
+                // Leltar3000 remakes garmeno.zip while the service runs
+                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("1A2B3C4D", "5E6F7A8B"));
+
+                Assert.Equal("5e6f7a8b", client.DBToMobil("1a2b3c4d"));
             }
         }
 
