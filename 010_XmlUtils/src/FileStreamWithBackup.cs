@@ -26,13 +26,11 @@ namespace XmlUtils
             _maxFileLength = maxFileLength;
             _maxFileCount = maxFileCount;
             _share = share;
-            CanSplitData = true;
             _stream = new FileStream(fileName, mode, FileAccess.Write, share);
         }
 
         /// <summary>
-        /// Igaz: a határt átlépő írás a régi fájlt tölti fel, a maradék az újba kerül.
-        /// Hamis: az írás egészben az új fájlba kerül.
+        /// A hívók hamisra állítják: a határt átlépő írás egészben az új fájlba kerül.
         /// </summary>
         public bool CanSplitData { get; set; }
 
@@ -64,18 +62,9 @@ namespace XmlUtils
         {
             while (_maxFileLength > 0 && _stream.Length + count > _maxFileLength)
             {
-                if (CanSplitData)
-                {
-                    int part = (int)Math.Max(0, _maxFileLength - _stream.Length);
-                    _stream.Write(buffer, offset, part);
-                    offset += part;
-                    count -= part;
-                }
-                else if (_stream.Length == 0)
-                {
-                    // egyben nem fér el egy üres fájlba sem
+                // egyben nem fér el egy üres fájlba sem
+                if (_stream.Length == 0)
                     break;
-                }
                 Roll();
             }
             _stream.Write(buffer, offset, count);

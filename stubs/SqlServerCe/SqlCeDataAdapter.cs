@@ -7,7 +7,6 @@ using System.Data.Common;
 namespace System.Data.SqlServerCe
 {
     public delegate void SqlCeRowUpdatingEventHandler(object sender, SqlCeRowUpdatingEventArgs e);
-    public delegate void SqlCeRowUpdatedEventHandler(object sender, SqlCeRowUpdatedEventArgs e);
 
     public sealed class SqlCeRowUpdatingEventArgs : RowUpdatingEventArgs
     {
@@ -15,16 +14,9 @@ namespace System.Data.SqlServerCe
             : base(row, command, statementType, tableMapping) { }
     }
 
-    public sealed class SqlCeRowUpdatedEventArgs : RowUpdatedEventArgs
-    {
-        public SqlCeRowUpdatedEventArgs(DataRow row, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-            : base(row, command, statementType, tableMapping) { }
-    }
-
     public sealed class SqlCeDataAdapter : DbDataAdapter, ICloneable
     {
         public event SqlCeRowUpdatingEventHandler RowUpdating;
-        public event SqlCeRowUpdatedEventHandler RowUpdated;
 
         public SqlCeDataAdapter() { }
 
@@ -51,21 +43,10 @@ namespace System.Data.SqlServerCe
             return new SqlCeRowUpdatingEventArgs(dataRow, command, statementType, tableMapping);
         }
 
-        protected override RowUpdatedEventArgs CreateRowUpdatedEvent(DataRow dataRow, IDbCommand command, StatementType statementType, DataTableMapping tableMapping)
-        {
-            return new SqlCeRowUpdatedEventArgs(dataRow, command, statementType, tableMapping);
-        }
-
         protected override void OnRowUpdating(RowUpdatingEventArgs value)
         {
             SqlCeRowUpdatingEventHandler h = RowUpdating;
             if (h != null) h(this, (SqlCeRowUpdatingEventArgs)value);
-        }
-
-        protected override void OnRowUpdated(RowUpdatedEventArgs value)
-        {
-            SqlCeRowUpdatedEventHandler h = RowUpdated;
-            if (h != null) h(this, (SqlCeRowUpdatedEventArgs)value);
         }
 
         object ICloneable.Clone()

@@ -1,4 +1,4 @@
-// Stand-in for System.Data.SqlServerCe.SqlCeEngine (SQL Server Compact): creates, verifies and
+// Stand-in for System.Data.SqlServerCe.SqlCeEngine (SQL Server Compact): verifies and
 // repairs the SQLite file that stands for the .sdf database.
 using System;
 using System.Collections.Generic;
@@ -23,22 +23,6 @@ namespace System.Data.SqlServerCe
         }
 
         public string LocalConnectionString { get; set; }
-
-        /// <summary>Makes a new, empty database file; an existing file is an error (25114).</summary>
-        public void CreateDatabase()
-        {
-            string path = SqlCeConnection.FilePath(LocalConnectionString);
-            if (File.Exists(path))
-                throw new SqlCeException("The database file already exists. [ File name = " + path + " ]", 25114, null);
-            try
-            {
-                SQLiteConnection.CreateFile(path);
-            }
-            catch (SQLiteException ex)
-            {
-                throw SqlCeException.From(ex);
-            }
-        }
 
         /// <summary>True when SQLite finds the file whole (PRAGMA integrity_check answers "ok").</summary>
         public bool Verify()

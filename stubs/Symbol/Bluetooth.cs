@@ -18,11 +18,8 @@ namespace Symbol.WPAN.Bluetooth
 
         public string Name { get; private set; }
         public int LocalComPort { get; private set; }
-        public bool IsPaired { get; private set; }
-
         public void Pair(string pin)
         {
-            IsPaired = true;
         }
     }
 

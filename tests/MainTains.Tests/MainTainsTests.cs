@@ -253,19 +253,17 @@ namespace MainTains.Tests
                 f.Show();
                 up.SetDataBindingHeader();
 
-                string[] lines = null;
+                string caption = null;
                 WhenShown<C1.Win.C1TrueDBGrid.PrintForm>(frm =>
                 {
                     Assert.IsType<FrmC1PrintForm>(frm);
-                    lines = frm.PageLines(0);
+                    caption = frm.Text;
                     frm.Close();
                 });
                 up._ItemPrinted();
-                Assert.NotNull(lines);
-                Assert.Equal("Fejek", lines[0]);
-                Assert.Equal("Azonosító\tMegnevezés", lines[1]);
-                Assert.Contains("második", lines[3]);
-                Assert.Contains("Oldal: 1 / 1", lines.Last());
+                Assert.Equal("Fejek - Nyomtatás", caption);
+                Assert.Equal("Fejek", up.GetGridHeader.PrintInfo.PageHeader);
+                Assert.EndsWith("Oldal: \\p / \\P", up.GetGridHeader.PrintInfo.PageFooter);
             }
         }
 

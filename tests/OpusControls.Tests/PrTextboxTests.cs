@@ -4,6 +4,8 @@ using System.Windows.Forms;
 using OpusControls;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OpusControls.Tests
 {
     public class PrTextboxTests

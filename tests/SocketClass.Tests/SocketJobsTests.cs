@@ -205,7 +205,7 @@ namespace SocketClass.Tests
         private static SqlCeConnection NewDb(string path)
         {
             if (File.Exists(path)) File.Delete(path);
-            new SqlCeEngine("Data Source='" + path + "';max database size=1024").CreateDatabase();
+            File.WriteAllBytes(path, new byte[0]); // an empty file is an empty database for the stand-in's SQLite
             SqlCeConnection c = Open(path);
             foreach (string s in Schema) Exec(c, s);
             return c;

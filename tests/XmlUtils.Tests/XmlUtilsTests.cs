@@ -217,19 +217,6 @@ namespace XmlUtils.Tests
         }
 
         [Fact]
-        public void SplitDataFillsTheFileUpToTheLimit()
-        {
-            string log = Path.Combine(dir, "split.log");
-            using (FileStreamWithBackup fs = new FileStreamWithBackup(log, 100, 1, FileMode.Create))
-            {
-                fs.Write(new byte[70], 0, 70);
-                fs.Write(new byte[70], 0, 70);
-            }
-            Assert.Equal(100, new FileInfo(Path.Combine(dir, "split.1.log")).Length);
-            Assert.Equal(40, new FileInfo(log).Length);
-        }
-
-        [Fact]
         public void ListValueOutsideTheListIsNotFound()
         {
             XmlPropertiesManager m = Manager();

@@ -1,3 +1,6 @@
+// Stand-in for the Windows CE system calls (coredll) that 009's screens make: off Windows CE it
+// answers fixed device values (battery 100% when unknown, screen orientation always 0, a reset that
+// does nothing, a clock that is never set) and uses .NET's own ways for the rest.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

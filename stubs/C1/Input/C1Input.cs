@@ -65,7 +65,6 @@ namespace C1.Win.C1Input
     {
         public VisualStyle VisualStyleBaseStyle { get; set; }
         public VisualStyle VisualStyle { get; set; }
-        public bool UseVisualStyleForeColor { get; set; }
     }
 
     /// <summary>Parse settings of an input box.</summary>
@@ -251,9 +250,6 @@ namespace C1.Win.C1Input
     {
         private DropDownForm _form;
 
-        public event EventHandler DropDownOpened;
-        public event EventHandler DropDownClosed;
-
         public DropDownFormAlignmentEnum DropDownFormAlign { get; set; }
 
         public DropDownForm DropDownForm
@@ -276,7 +272,6 @@ namespace C1.Win.C1Input
             _form.StartPosition = FormStartPosition.Manual;
             _form.Location = p;
             _form.OpenFor(this);
-            if (DropDownOpened != null) DropDownOpened(this, EventArgs.Empty);
         }
 
         public void CloseDropDown() { CloseDropDown(false); }
@@ -284,11 +279,6 @@ namespace C1.Win.C1Input
         public void CloseDropDown(bool post)
         {
             if (_form != null) _form.CloseDropDown(post);
-        }
-
-        internal void OnClosed()
-        {
-            if (DropDownClosed != null) DropDownClosed(this, EventArgs.Empty);
         }
 
         protected override void OnKeyDown(KeyEventArgs e)
@@ -303,7 +293,6 @@ namespace C1.Win.C1Input
     {
         public event EventHandler Open;
         public event EventHandler PostChanges;
-        public event EventHandler CancelChanges;
 
         public DropDownForm()
         {
@@ -333,14 +322,9 @@ namespace C1.Win.C1Input
         /// <summary>Closes the drop-down, posting the choice first when asked.</summary>
         public void CloseDropDown(bool post)
         {
-            if (post) { if (PostChanges != null) PostChanges(this, EventArgs.Empty); }
-            else if (CancelChanges != null) CancelChanges(this, EventArgs.Empty);
+            if (post && PostChanges != null) PostChanges(this, EventArgs.Empty);
             Hide();
-            if (OwnerControl != null)
-            {
-                OwnerControl.OnClosed();
-                if (OwnerControl.CanFocus) OwnerControl.Focus();
-            }
+            if (OwnerControl != null && OwnerControl.CanFocus) OwnerControl.Focus();
         }
 
         protected override void OnKeyDown(KeyEventArgs e)

@@ -209,7 +209,6 @@ namespace C1.Win.C1Ribbon
         private bool _initializing;
 
         public event EventHandler SelectedTabChanged;
-        public event EventHandler VisualStyleChanged;
 
         public C1Ribbon()
         {
@@ -246,12 +245,7 @@ namespace C1.Win.C1Ribbon
         public VisualStyle VisualStyle
         {
             get { return _style; }
-            set
-            {
-                if (_style == value) return;
-                _style = value;
-                if (VisualStyleChanged != null) VisualStyleChanged(this, EventArgs.Empty);
-            }
+            set { _style = value; }
         }
 
         public RibbonTab SelectedTab
@@ -265,12 +259,6 @@ namespace C1.Win.C1Ribbon
                 if (_selected != null) _selected.OnSelect();
                 if (SelectedTabChanged != null) SelectedTabChanged(this, EventArgs.Empty);
             }
-        }
-
-        public int SelectedTabIndex
-        {
-            get { return _selected == null ? -1 : Tabs.IndexOf(_selected); }
-            set { SelectedTab = value >= 0 && value < Tabs.Count ? Tabs[value] : null; }
         }
 
         /// <summary>Every item of the ribbon, for shortcut keys.</summary>

@@ -27,8 +27,6 @@ namespace C1.Win.C1SuperTooltip
             _tip.SetToolTip(control, StripTags(text));
         }
 
-        public string GetToolTip(Control control) { return _tip.GetToolTip(control); }
-
         private static string StripTags(string s)
         {
             if (string.IsNullOrEmpty(s)) return s;

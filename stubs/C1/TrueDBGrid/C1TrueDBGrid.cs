@@ -395,7 +395,6 @@ namespace C1.Win.C1TrueDBGrid
 
         public void MoveNext() { Row = Row + 1; }
         public void MovePrevious() { if (Row > 0) Row = Row - 1; }
-        public void MoveFirst() { Row = 0; }
         public void MoveLast() { Row = RowCount - 1; }
 
         #endregion
@@ -585,8 +584,6 @@ namespace C1.Win.C1TrueDBGrid
             get { return Dgv.RowHeadersWidth; }
             set { Dgv.RowHeadersWidth = Math.Max(4, value); }
         }
-
-        public bool RecordSelectors { get { return Dgv.RowHeadersVisible; } set { Dgv.RowHeadersVisible = value; } }
 
         internal int CaptionRowHeight
         {
@@ -1052,16 +1049,14 @@ namespace C1.Win.C1TrueDBGrid
         public void ExportToExcel(string file) { GridExport.Excel(this, file); }
         public void ExportToHTML(string file) { GridExport.Html(this, file); }
         public void ExportToPDF(string file) { GridExport.Pdf(this, file); }
-        public void ExportToDelimitedFile(string file) { GridExport.Delimited(this, file, "\t"); }
 
-        /// <summary>Exports in the format the file's extension names.</summary>
+        /// <summary>Exports in the format the file's extension names (Excel where it names none of them).</summary>
         public void ExportTo(string file)
         {
             string ext = (Path.GetExtension(file) ?? "").ToLowerInvariant();
-            if (ext.StartsWith(".xls")) ExportToExcel(file);
-            else if (ext == ".pdf") ExportToPDF(file);
+            if (ext == ".pdf") ExportToPDF(file);
             else if (ext.StartsWith(".htm")) ExportToHTML(file);
-            else ExportToDelimitedFile(file);
+            else ExportToExcel(file);
         }
 
         #endregion

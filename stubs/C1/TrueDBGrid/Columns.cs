@@ -129,7 +129,6 @@ namespace C1.Win.C1TrueDBGrid
             DataColumn = dc;
             Style = new Style("");
             HeadingStyle = new Style("");
-            FooterStyle = new Style("");
             Style.Changed += delegate { Grid.SyncColumn(DataColumn); };
         }
 
@@ -140,7 +139,6 @@ namespace C1.Win.C1TrueDBGrid
         public bool Locked { get { return _locked; } set { _locked = value; Grid.SyncColumn(DataColumn); } }
         public Style Style { get; private set; }
         public Style HeadingStyle { get; private set; }
-        public Style FooterStyle { get; private set; }
         public bool AllowSizing { get; set; }
 
         /// <summary>Widens or narrows the column to fit its caption and cell texts.</summary>

@@ -1,6 +1,6 @@
 // Stand-in for ComponentOne C1.Win.C1TrueDBGrid export (ExportToExcel/HTML/PDF/ExportTo): writes the
-// grid's shown columns and rows, as formatted in the grid, to an Excel XML workbook, an HTML table,
-// a plain text PDF, or a delimited text file.
+// grid's shown columns and rows, as formatted in the grid, to an Excel XML workbook, an HTML table
+// or a plain text PDF.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -55,16 +55,6 @@ namespace C1.Win.C1TrueDBGrid
                 sb.Append("</tr>\n");
             }
             sb.Append("</table>\n</body></html>\n");
-            File.WriteAllText(file, sb.ToString(), Encoding.UTF8);
-        }
-
-        public static void Delimited(C1TrueDBGrid grid, string file, string sep)
-        {
-            List<C1DataColumn> cols; List<string[]> rows;
-            grid.Snapshot(out cols, out rows);
-            StringBuilder sb = new StringBuilder();
-            sb.AppendLine(string.Join(sep, cols.ConvertAll(c => c.Caption).ToArray()));
-            foreach (string[] row in rows) sb.AppendLine(string.Join(sep, row));
             File.WriteAllText(file, sb.ToString(), Encoding.UTF8);
         }
 

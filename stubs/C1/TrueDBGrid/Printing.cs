@@ -104,12 +104,6 @@ namespace C1.Win.C1TrueDBGrid
             form.ShowDialog();
         }
 
-        /// <summary>Prints the grid's rows on the default printer.</summary>
-        public void PrintData()
-        {
-            new GridPrinter(_grid, this).Print();
-        }
-
         private PrintForm CreatePreviewForm()
         {
             if (!string.IsNullOrEmpty(PreviewFormClassName))
@@ -171,18 +165,6 @@ namespace C1.Win.C1TrueDBGrid
         public int PaperHeight { get; private set; }
         public int RowsPerPage { get; private set; }
         public int PageCount { get { return _pageStarts.Count; } }
-
-        /// <summary>The texts drawn on a page: page header, captions, rows, page footer.</summary>
-        public List<string> PageLines(int page)
-        {
-            List<string> lines = new List<string>();
-            if (_pi.PageHeader.Length > 0) lines.Add(PageText(_pi.PageHeader, page));
-            lines.Add(string.Join("\t", _cols.ConvertAll(c => c.Caption).ToArray()));
-            for (int r = _pageStarts[page]; r < Math.Min(_rows.Count, _pageStarts[page] + RowsPerPage); r++)
-                lines.Add(string.Join("\t", _rows[r]));
-            if (_pi.PageFooter.Length > 0) lines.Add(PageText(_pi.PageFooter, page));
-            return lines;
-        }
 
         private string PageText(string s, int page)
         {
@@ -307,12 +289,6 @@ namespace C1.Win.C1TrueDBGrid
             Size = new Size(800, 700);
             StartPosition = FormStartPosition.CenterParent;
         }
-
-        /// <summary>Number of pages shown (stand-in: read by checks of the preview).</summary>
-        public int PageCount { get { return _printer == null ? 0 : _printer.PageCount; } }
-
-        /// <summary>The texts drawn on a page (stand-in: read by checks of the preview).</summary>
-        public string[] PageLines(int page) { return _printer.PageLines(page).ToArray(); }
 
         internal void ShowPages(GridPrinter printer, PrintPreviewInfo info)
         {

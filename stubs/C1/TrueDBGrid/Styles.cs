@@ -20,7 +20,7 @@ namespace C1.Win.C1TrueDBGrid
     public class Style
     {
         private Font _font;
-        private Color _back = Color.Empty, _fore = Color.Empty, _back2 = Color.Empty;
+        private Color _back = Color.Empty, _fore = Color.Empty;
         private AlignHorzEnum _horz = AlignHorzEnum.General;
         private AlignVertEnum _vert = AlignVertEnum.Center;
         private bool _wrap;
@@ -34,7 +34,6 @@ namespace C1.Win.C1TrueDBGrid
         public GridBorder Borders { get; private set; }
         public Font Font { get { return _font ?? Control.DefaultFont; } set { _font = value; OnChanged(); } }
         public Color BackColor { get { return _back; } set { _back = value; OnChanged(); } }
-        public Color BackColor2 { get { return _back2; } set { _back2 = value; OnChanged(); } }
         public Color ForeColor { get { return _fore; } set { _fore = value; OnChanged(); } }
         public GradientModeEnum GradientMode { get; set; }
         public AlignHorzEnum HorizontalAlignment { get { return _horz; } set { _horz = value; OnChanged(); } }
@@ -72,7 +71,7 @@ namespace C1.Win.C1TrueDBGrid
 
         internal void CopyFrom(Style s)
         {
-            _font = s._font; _back = s._back; _fore = s._fore; _back2 = s._back2;
+            _font = s._font; _back = s._back; _fore = s._fore;
             _horz = s._horz; _vert = s._vert; _wrap = s._wrap;
             Borders.BorderType = s.Borders.BorderType;
             OnChanged();

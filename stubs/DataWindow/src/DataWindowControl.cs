@@ -130,7 +130,7 @@ namespace Sybase.DataWindow
         private void Print(PrintDocument doc)
         {
             List<string> lines = TextLines();
-            int next = 0, pages = 0;
+            int next = 0;
             Font f = new Font(FontFamily.GenericMonospace, 8f);
             doc.PrintPage += (s, e) =>
             {
@@ -140,11 +140,10 @@ namespace Sybase.DataWindow
                     e.Graphics.DrawString(lines[next++], f, Brushes.Black, e.MarginBounds.Left, y);
                     y += h;
                 }
-                pages++;
                 e.HasMorePages = next < lines.Count;
             };
             doc.Print();
-            if (EndPrint != null) EndPrint(this, new EndPrintEventArgs(pages));
+            if (EndPrint != null) EndPrint(this, new EndPrintEventArgs());
         }
 
         public void SaveAs(string fileName, FileSaveAsType saveAsType)

@@ -13,8 +13,6 @@ namespace Sybase.DataWindow
 
     public class EndPrintEventArgs : EventArgs
     {
-        public EndPrintEventArgs(int pagesPrinted) { PagesPrinted = pagesPrinted; }
-        public int PagesPrinted { get; private set; }
     }
 
     public delegate void EndPrintEventHandler(object sender, EndPrintEventArgs e);
