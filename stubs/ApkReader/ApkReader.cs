@@ -1,6 +1,6 @@
 // Stand-in for the ApkReader library: opens the APK (a zip), and reads the <manifest> element of
 // its binary AndroidManifest.xml (Android's compiled XML: a string pool, then element chunks)
-// for package, versionCode and versionName.
+// for versionCode and versionName.
 using System;
 using System.IO;
 using System.IO.Compression;
@@ -10,7 +10,6 @@ namespace ApkReader
 {
     public class ApkInfo
     {
-        public string PackageName { get; set; }
         public string VersionCode { get; set; }
         public string VersionName { get; set; }
     }
@@ -88,9 +87,7 @@ namespace ApkReader
                 // 0x03 = string, 0x10 = decimal integer, 0x11 = hex integer
                 string value = dataType == 0x03 || raw >= 0 ? (raw >= 0 && raw < strings.Length ? strings[raw] : strings[data])
                     : dataType == 0x10 || dataType == 0x11 ? data.ToString() : null;
-                if (attr == "package")
-                    info.PackageName = value;
-                else if (attr == "versionCode" || resId == ResVersionCode)
+                if (attr == "versionCode" || resId == ResVersionCode)
                     info.VersionCode = value;
                 else if (attr == "versionName" || resId == ResVersionName)
                     info.VersionName = value;

@@ -27,7 +27,7 @@ namespace SharpAdbClient
             foreach (string dir in Directory.GetDirectories(DeviceFolders.Root).OrderBy(x => x))
             {
                 string serial = Path.GetFileName(dir);
-                list.Add(new DeviceData { Serial = serial, Model = serial, Product = serial, Name = serial, State = DeviceState.Online });
+                list.Add(new DeviceData { Serial = serial, Model = serial });
             }
             return list;
         }

@@ -1,5 +1,4 @@
-// Stand-in for SharpAdbClient.AdbSocket: no adb server is spoken to; it only keeps the end point
-// that the callers give.
+// Stand-in for SharpAdbClient.AdbSocket: no adb server is spoken to.
 using System;
 using System.Net;
 
@@ -7,17 +6,13 @@ namespace SharpAdbClient
 {
     public interface IAdbSocket : IDisposable
     {
-        EndPoint EndPoint { get; }
     }
 
     public class AdbSocket : IAdbSocket
     {
         public AdbSocket(EndPoint endPoint)
         {
-            EndPoint = endPoint;
         }
-
-        public EndPoint EndPoint { get; private set; }
 
         public void Dispose()
         {

@@ -3,19 +3,10 @@ using System;
 
 namespace SharpAdbClient
 {
-    public enum DeviceState
-    {
-        Offline,
-        Online
-    }
-
     public class DeviceData
     {
         public string Serial { get; set; }
         public string Model { get; set; }
-        public string Product { get; set; }
-        public string Name { get; set; }
-        public DeviceState State { get; set; }
 
         public override string ToString()
         {

@@ -10,8 +10,6 @@ namespace SharpAdbClient
     public class FileStatistics
     {
         public string Path { get; set; }
-        public long Size { get; set; }
-        public DateTime Time { get; set; }
 
         public override string ToString()
         {
@@ -54,12 +52,11 @@ namespace SharpAdbClient
             string local = DeviceFolders.LocalPath(device, remotePath);
             if (!Directory.Exists(local))
                 return list;
-            list.Add(new FileStatistics { Path = ".", Time = Directory.GetLastWriteTime(local) });
-            list.Add(new FileStatistics { Path = "..", Time = Directory.GetLastWriteTime(local) });
+            list.Add(new FileStatistics { Path = "." });
+            list.Add(new FileStatistics { Path = ".." });
             foreach (string entry in Directory.GetFileSystemEntries(local))
             {
-                FileInfo fi = new FileInfo(entry);
-                list.Add(new FileStatistics { Path = System.IO.Path.GetFileName(entry), Size = fi.Exists ? fi.Length : 0, Time = fi.LastWriteTime });
+                list.Add(new FileStatistics { Path = System.IO.Path.GetFileName(entry) });
             }
             return list;
         }

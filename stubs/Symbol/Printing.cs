@@ -74,12 +74,10 @@ namespace Symbol.Printing
     {
         public PaperSize(string name, int width, int height)
         {
-            PaperName = name;
             Width = width;
             Height = height;
         }
 
-        public string PaperName { get; set; }
         public int Width { get; set; }
         public int Height { get; set; }
     }

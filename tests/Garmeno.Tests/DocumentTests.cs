@@ -46,9 +46,21 @@ namespace Garmeno.Tests
             Program.ControlManager.CurrentControl.Control_KeyPress(ControlManager.MainForm, new KeyPressEventArgs('\r'));
         }
 
-        static long Szam(string sql)
+        static long Szam(string sql, object id = null)
         {
-            return Convert.ToInt64(Program.Database.ExecuteScalar(sql));
+            return Convert.ToInt64(Ertek(sql, id));
+        }
+
+        /// <summary>A query's value on the program's connection, with the document's id as @id.</summary>
+        static object Ertek(string sql, object id)
+        {
+            IDbCommand cmd = Program.Database.CreateCommand(sql);
+            if (id != null)
+                cmd.Parameters.Add(Program.Database.AddParameter("@id", id));
+            ConnectionState allapot = Program.Database.State;
+            Program.Database.Open();
+            try { return cmd.ExecuteScalar(); }
+            finally { if (allapot != ConnectionState.Open) Program.Database.Close(); }
         }
 
         /// <summary>
@@ -204,8 +216,8 @@ namespace Garmeno.Tests
                 int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
                 Helper.ClosingDialogs(() => fej.Egyeb_Click(null, null));
                 Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
-                Assert.Equal(3L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=" + id));
-                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE lezarva IS NOT NULL AND id=" + id));
+                Assert.Equal(3L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=@id", id));
+                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE lezarva IS NOT NULL AND id=@id", id));
                 if (atvetel == "10")
                     Assert.Contains("\"C2\"", File.ReadAllText(Path.Combine(dir, "data" + id + ".json")));
                 else
@@ -291,8 +303,8 @@ namespace Garmeno.Tests
                 Program.ControlManager.CloseControl();
                 int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
                 fej.Egyeb_Click(null, null);
-                Assert.Equal(5m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT mennyiseg FROM tetel WHERE cikkszam='C1' AND fej_id=" + id)));
-                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE tipus='ERT' AND lezarva IS NOT NULL AND id=" + id));
+                Assert.Equal(5m, Convert.ToDecimal(Ertek("SELECT mennyiseg FROM tetel WHERE cikkszam='C1' AND fej_id=@id", id)));
+                Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE tipus='ERT' AND lezarva IS NOT NULL AND id=@id", id));
             });
         }
 
@@ -318,7 +330,7 @@ namespace Garmeno.Tests
                 Assert.Contains("A12", File.ReadAllText(Path.Combine(dir, "fej" + id + ".xml")));
                 string tetelXml = File.ReadAllText(Path.Combine(dir, "tetel" + id + ".xml"));
                 Assert.Contains("C1", tetelXml);
-                Assert.Equal(5m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT mennyiseg FROM tetel WHERE cikkszam='C2' AND fej_id=" + id)));
+                Assert.Equal(5m, Convert.ToDecimal(Ertek("SELECT mennyiseg FROM tetel WHERE cikkszam='C2' AND fej_id=@id", id)));
             });
         }
 
@@ -417,7 +429,7 @@ namespace Garmeno.Tests
                 DataRowView doc = tallozo.VisualControl.bindingSource1[0] as DataRowView;
                 Assert.Equal("Reggeli", doc["MEGJEGYZES"]);
                 Assert.Contains("2 tétel", Convert.ToString(doc["GRIDOSZLOP"]));
-                Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=" + doc["ID"]));
+                Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel WHERE fej_id=@id", doc["ID"]));
                 tallozo.Egyeb2_Click(null, null);
                 Assert.Equal(0, tallozo.VisualControl.bindingSource1.Count);
                 Assert.Equal(0L, Szam("SELECT COUNT(*) FROM tetel"));
@@ -449,7 +461,7 @@ namespace Garmeno.Tests
                 gyszamok.Vissza_Click(null, null);
                 Assert.IsType<KodBeolvasClass>(Program.ControlManager.CurrentControl.Business);
                 object tetelId = Program.Database.ExecuteScalar("SELECT id FROM tetel WHERE cikkszam='C3'");
-                Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel_sars WHERE sars IN ('SN-001','SN-002') AND cikk=3 AND tetel_id=" + tetelId));
+                Assert.Equal(2L, Szam("SELECT COUNT(*) FROM tetel_sars WHERE sars IN ('SN-001','SN-002') AND cikk=3 AND tetel_id=@id", tetelId));
             });
         }
 
@@ -610,11 +622,16 @@ namespace Garmeno.Tests
                     FbBatchExecution futtat = new FbBatchExecution(c);
                     futtat.AppendSqlStatements(sema);
                     futtat.Execute();
-                    // the master data one row to an INSERT (Firebird takes no list of rows); no afa table in this mode
+                    // the master data one row to an INSERT, its values as parameters (Firebird takes no list of
+                    // rows); no afa table in this mode
                     foreach (Match m in Regex.Matches(Torzs, @"(INSERT INTO (\w+) [^;]* VALUES )\((.*?)\);"))
                         foreach (string sor in m.Groups[2].Value == "afa" ? new string[0] : m.Groups[3].Value.Split(new[] { "),(" }, StringSplitOptions.None))
-                            using (FbCommand cmd = new FbCommand(m.Groups[1].Value + "(" + sor + ")", c))
+                            using (FbCommand cmd = new FbCommand(m.Groups[1].Value + "(" + Regex.Replace(sor, "[^,]+", "?") + ")", c))
+                            {
+                                foreach (string ertek in sor.Split(','))
+                                    cmd.Parameters.Add(new FbParameter { Value = ertek == "NULL" ? (object)DBNull.Value : ertek.Trim('\'') });
                                 cmd.ExecuteNonQuery();
+                            }
                 }
                 Program_(new Dictionary<int, string> { { 6001, "2" }, { 5009, fdb } }, "Garmeno.Bolti.FomenuClass", dir =>
                 {
@@ -635,8 +652,8 @@ namespace Garmeno.Tests
                     int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
                     fej.Egyeb_Click(null, null);
                     Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
-                    Assert.Equal(4m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=" + id)));
-                    Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=" + id));
+                    Assert.Equal(4m, Convert.ToDecimal(Ertek("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=@id", id)));
+                    Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=@id", id));
                 });
             }
             finally

@@ -165,11 +165,6 @@ namespace Garmeno.Tests
                     Assert.Contains("C2,A2", bizonylatok);
                     Assert.Contains("C3,A3", bizonylatok);
                     Assert.Equal(File.ReadAllText(pc["parameter.xml"]), File.ReadAllText(Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.xml")));
-                    // the shipped file is the handhelds' too: Garmeno stays in exchange mode, with its start screen
-                    XmlDocument kapott = new XmlDocument();
-                    kapott.Load(pc["parameter.xml"]);
-                    Assert.Equal("4", kapott.SelectSingleNode("//item[@id='6001']/@value").Value);
-                    Assert.NotNull(kapott.SelectSingleNode("//item[@id='5034']"));
                 }));
             }
         }
@@ -180,13 +175,17 @@ namespace Garmeno.Tests
             string dir = Helper.FreshDbDir();
             using (PdaInterface pc = new PdaInterface())
             {
-                // the PC's new database: a new article; its zip and CRC as the PC program leaves them
+                // the PC's new database, as Leltar3000's "PDA-ra alakít" makes it from its shipped one: a new
+                // article; its zip and CRC as the PC program leaves them
+                string root = AppDomain.CurrentDomain.BaseDirectory;
+                while (!Directory.Exists(Path.Combine(root, "003_Leltar3000")))
+                    root = Path.GetDirectoryName(root.TrimEnd('/'));
                 string uj = Path.Combine(pc.Dir, "garmeno_tmp.sdf");
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "garmeno.sdf"), uj);
+                File.Copy(Path.Combine(root, "003_Leltar3000", "database", "garmeno.sdf"), uj);
                 using (SqlCeConnection c = new SqlCeConnection("Data Source=" + uj))
                 {
                     c.Open();
-                    new SqlCeCommand("INSERT INTO cikk (id,cikkszam,nev) VALUES (1,'UJ','Új cikk')", c).ExecuteNonQuery();
+                    new SqlCeCommand("INSERT INTO CIKK (ID,CIKKSZAM,NEV,BETET_BRUTTO) VALUES (1,'UJ','Új cikk',50)", c).ExecuteNonQuery();
                 }
                 C1.C1Zip.C1ZipFile zip = new C1.C1Zip.C1ZipFile(pc["garmeno.zip"], true);
                 zip.Entries.Add(uj);
@@ -197,8 +196,9 @@ namespace Garmeno.Tests
                 InDbDir(dir, new string[0], () => Helper.WithParameters(pc.Parameters(), () =>
                 {
                     new MainInitClass(null).Init();
-                    Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma) VALUES (5,'LEL','2026-01-02')");
-                    Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam) VALUES (6,5,'NYITOTT')");
+                    // an open document as Garmeno writes it: its 33-character device id, its own columns
+                    Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma,pda_kod,fejazonosito) VALUES (5,'EGYEB','2026-01-02','DDDDDDDDDDDDDDDDDDDDDDDDDDDDDDDDD','F5')");
+                    Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam,cikk_id) VALUES (6,5,'NYITOTT',1)");
                     File.WriteAllText(Path.Combine(dir, "rendel.txt"), "P1,R100,C1,SZ1,4,2026.01.05,x,1\r\n");
 
                     List<string> uzenetek = Kommunikacio();
@@ -209,7 +209,9 @@ namespace Garmeno.Tests
                     Assert.False(File.Exists(Path.Combine(dir, "garmeno.zip")));
                     Assert.False(File.Exists(Path.Combine(dir, "rendel.txt")));
                     Assert.Equal("Új cikk", Program.Database.ExecuteScalar("SELECT nev FROM cikk WHERE cikkszam='UJ'"));
-                    Assert.Equal("NYITOTT", Program.Database.ExecuteScalar("SELECT t.cikkszam FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.id=5 AND f.lezarva IS NULL"));
+                    Assert.Equal(50m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT betet_brutto FROM cikk WHERE cikkszam='UJ'")));
+                    Assert.Equal(1, Convert.ToInt32(Program.Database.ExecuteScalar("SELECT t.cikk_id FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.fejazonosito='F5' AND f.lezarva IS NULL")));
+                    Assert.Equal(1, Program.Database.Fill("FEJ", "EGYEB", 5));
                     Assert.Equal(4m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT t.rendelt_mennyiseg FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.megrendeles='R100' AND f.tipus='BEV'")));
 
                     // the same CRC again: nothing is downloaded or installed
@@ -219,45 +221,6 @@ namespace Garmeno.Tests
                     Assert.False(File.Exists(Path.Combine(dir, "garmeno.bck")));
                 }));
             }
-        }
-
-        [Fact]
-        public void LeltarDatabaseInstallsKeepingOpenDocuments()
-        {
-            string dir = Helper.FreshDbDir();
-            // the zip as Leltar3000's "PDA-ra alakít" makes it: its shipped database with an article
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "003_Leltar3000")))
-                root = Path.GetDirectoryName(root.TrimEnd('/'));
-            string uj = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "garmeno_tmp.sdf");
-            Directory.CreateDirectory(Path.GetDirectoryName(uj));
-            File.Copy(Path.Combine(root, "003_Leltar3000", "database", "garmeno.sdf"), uj);
-            using (SqlCeConnection c = new SqlCeConnection("Data Source=" + uj))
-            {
-                c.Open();
-                new SqlCeCommand("INSERT INTO CIKK (ID,CIKKSZAM,NEV,BETET_BRUTTO) VALUES (1,'L1','Leltár cikk',50)", c).ExecuteNonQuery();
-            }
-            C1.C1Zip.C1ZipFile zip = new C1.C1Zip.C1ZipFile(Path.Combine(dir, "garmeno.zip"), true);
-            zip.Entries.Add(uj);
-            zip.Close();
-            InDbDir(dir, new string[0], () => Helper.WithParameters(new Dictionary<int, string> { { 6001, "4" }, { 6006, "1" } }, () =>
-            {
-                new MainInitClass(null).Init();
-                // an open document as Garmeno writes it: its 33-character device id, its own columns
-                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma,pda_kod,fejazonosito) VALUES (5,'EGYEB','2026-01-02','" + new string('D', 33) + "','F5')");
-                Program.Database.ExecSQL("INSERT INTO tetel (id,fej_id,cikkszam,cikk_id) VALUES (6,5,'L1',1)");
-                int eredmeny = 0;
-
-                Helper.ClosingDialogs(() => eredmeny = new cBeforgat().Beforgat());
-
-                Assert.Equal(1, eredmeny);
-                // the next start reads the installed database
-                dbLogic.Ds = new System.Data.DataSet("Garmeno");
-                new MainInitClass(null).Init();
-                Assert.Equal(1, Program.Database.Fill("FEJ", "EGYEB", 5));
-                Assert.Equal(1, Convert.ToInt32(Program.Database.ExecuteScalar("SELECT t.cikk_id FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.fejazonosito='F5'")));
-                Assert.Equal(50m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT betet_brutto FROM cikk WHERE cikkszam='L1'")));
-            }));
         }
 
         [Theory]

@@ -87,12 +87,14 @@ namespace Leltar3000.Tests
             }
         }
 
-        private object Scalar(string sql)
+        private object Scalar(string sql, object id = null)
         {
             using (SqlCeConnection c = new SqlCeConnection(conn))
             {
                 c.Open();
-                return new SqlCeCommand(sql, c).ExecuteScalar();
+                SqlCeCommand cmd = new SqlCeCommand(sql, c);
+                if (id != null) cmd.Parameters.AddWithValue("@id", id);
+                return cmd.ExecuteScalar();
             }
         }
 
@@ -196,7 +198,7 @@ namespace Leltar3000.Tests
             uc.Duplikal();
             object twin = Scalar("SELECT ID FROM FEJ WHERE TARHELY = 'A02' AND EI = 'I'");
             Assert.NotNull(twin);
-            Assert.Equal(7m, Convert.ToDecimal(Scalar("SELECT SUM(MENNYISEG) FROM TETEL WHERE FEJ_ID = " + twin)));
+            Assert.Equal(7m, Convert.ToDecimal(Scalar("SELECT SUM(MENNYISEG) FROM TETEL WHERE FEJ_ID = @id", twin)));
 
             // Töröl: the package goes with its items
             bs.Position = bs.Find("ID", twin);
@@ -204,8 +206,8 @@ namespace Leltar3000.Tests
             bs.RemoveCurrent();
             bs.EndEdit();
             uc.Torol();
-            Assert.Null(Scalar("SELECT ID FROM FEJ WHERE ID = " + twin));
-            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = " + twin)));
+            Assert.Null(Scalar("SELECT ID FROM FEJ WHERE ID = @id", twin));
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = @id", twin)));
         }
 
         [Fact]

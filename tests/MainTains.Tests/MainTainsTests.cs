@@ -242,7 +242,7 @@ namespace MainTains.Tests
         }
 
         [Fact]
-        public void Job3_PrintPreview_ShowsTheGridRows()
+        public void Job3_PrintPreview_ShowsTheCaptionAndPageHeaderAndFooter()
         {
             using (Form f = new Form { Size = new Size(700, 600) })
             {

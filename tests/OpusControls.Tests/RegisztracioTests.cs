@@ -18,7 +18,7 @@ namespace OpusControls.Tests
             File.WriteAllText(file, "nem kulcs!");
             try
             {
-                Assert.ThrowsAny<Exception>(() => r.KeyFileValidation(file));
+                Assert.Throws<FormatException>(() => r.KeyFileValidation(file));
             }
             finally
             {

@@ -169,7 +169,8 @@ namespace PDAInterface.Tests
             using (PdaProcess p = new PdaProcess())
             {
                 File.WriteAllBytes(p["garmeno.zip"], Zip(("garmeno_tmp.sdf", File.ReadAllBytes(p["Database/garmeno.sdf"]))));
-                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("<zipcrc32></zipcrc32>", "<zipcrc32>1A2B3C4D</zipcrc32>"));
+                Action<string> pdaiface = crc => File.WriteAllText(p["pdaiface.xml"], "<pdaiface><zipcrc32>" + crc + "</zipcrc32><zipcrc32_lite /></pdaiface>");
+                pdaiface("1A2B3C4D");
                 var client = p.Start();
 
                 Assert.Equal(string.Empty, client.DBToMobil("1a2b3c4d"));
@@ -187,21 +188,9 @@ namespace PDAInterface.Tests
                     tcp.GetStream().CopyTo(ms); // ends only when the server closes the connection
                     Assert.Equal(File.ReadAllBytes(p["garmeno.zip"]), ms.ToArray());
                 }
-            }
-        }
-
-        [Fact]
-        public void DBToMobil_AfterARemake_ComparesWithTheNewCrc()
-        {
-            using (PdaProcess p = new PdaProcess())
-            {
-                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("<zipcrc32></zipcrc32>", "<zipcrc32>1A2B3C4D</zipcrc32>"));
-                var client = p.Start();
-                Assert.Equal(string.Empty, client.DBToMobil("1a2b3c4d"));
 
                 // Leltar3000 remakes garmeno.zip while the service runs
-                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("1A2B3C4D", "5E6F7A8B"));
-
+                pdaiface("5E6F7A8B");
                 Assert.Equal("5e6f7a8b", client.DBToMobil("1a2b3c4d"));
             }
         }

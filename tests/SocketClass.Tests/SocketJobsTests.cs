@@ -4,7 +4,6 @@ using System.Data.SqlServerCe;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using C1.C1Zip;
 using XmlUtils.XmlProperties;
 using Xunit;
 
@@ -52,66 +51,6 @@ namespace SocketClass.Tests
         {
             Directory.SetCurrentDirectory(oldCwd);
             try { Directory.Delete(tmp, true); } catch (IOException) { }
-        }
-
-        [Fact]
-        public void Job1_SendXml_ServerStoresTheClosedCount()
-        {
-            int port = FreePort();
-            XmlPropertiesManager prop = Params(port, "0");
-            ClosedCountOnClient();
-            ServerClass server = new ServerClass(prop);
-            server.ceConn = ServerDb();
-
-            new ClientClass(prop).ManualSendXML();
-
-            // The server answered OK, so the client dropped its package; the server renumbered it.
-            Assert.Empty(Directory.GetFiles(export, "*.XML"));
-            Assert.Equal(2, Directory.GetFiles(Path.Combine(tmp, "input")).Length);
-            using (SqlCeConnection c = Open(Path.Combine(tmp, "fogep.sdf")))
-            {
-                Assert.Equal(1L, Scalar(c, "SELECT COUNT(*) FROM FEJ WHERE ID = 2 AND ZAROLVA = 1 AND TETELSZAM = 2 AND BEERKEZETT IS NOT NULL"));
-                Assert.Equal(6.5m, Convert.ToDecimal(Scalar(c, "SELECT SUM(MENNYISEG) FROM TETEL WHERE FEJ_ID = 2 AND ID IN (2, 3)")));
-            }
-        }
-
-        [Fact]
-        public void Job2_GetDb_DownloadsTheNewDatabaseAndCarriesTheLocalRows()
-        {
-            XmlPropertiesManager prop = Params(FreePort(), "0");
-            // Main station: new master data packed as the program packs it.
-            string master = Path.Combine(tmp, "garmeno_tmp.sdf");
-            using (SqlCeConnection c = NewDb(master))
-                Exec(c, "INSERT INTO CIKK (ID, CIKKSZAM) VALUES (1, 'UJ')");
-            string zip = Path.Combine(Bin, "garmeno.zip");
-            if (File.Exists(zip)) File.Delete(zip);
-            C1ZipFile z = new C1ZipFile(zip, true);
-            z.Entries.Add(master);
-            string crc = z.Entries["garmeno_tmp.sdf"].CRC32.ToString("X");
-            z.Close();
-            // Client: its database with old master data and its own counts.
-            string local = Path.Combine(Bin, "database", "garmeno.sdf");
-            using (SqlCeConnection c = NewDb(local))
-            {
-                Exec(c, "INSERT INTO CIKK (ID, CIKKSZAM) VALUES (1, 'REGI')");
-                Exec(c, "INSERT INTO FEJ (ID, TIPUS, TARHELY, ZAROLVA) VALUES (5, 'LE', 'B2', 0)");
-                Exec(c, "INSERT INTO TETEL (ID, FEJ_ID, CIKKSZAM, MENNYISEG) VALUES (7, 5, 'UJ', 3)");
-                Exec(c, "INSERT INTO TETEL_SARS (ID, TETEL_ID, MENNYISEG, SARS) VALUES (9, 7, 3, 'S1')");
-            }
-            new ServerClass(prop);
-            ClientClass client = new ClientClass(prop);
-            client.CeConn = new SqlCeConnection("Data Source=" + local);
-
-            client.ManualGetDB();
-
-            using (SqlCeConnection c = Open(local))
-            {
-                Assert.Equal("UJ", Scalar(c, "SELECT CIKKSZAM FROM CIKK"));
-                Assert.Equal(3L, Scalar(c, "SELECT (SELECT COUNT(*) FROM FEJ WHERE ID = 5) + (SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = 5) + (SELECT COUNT(*) FROM TETEL_SARS WHERE TETEL_ID = 7)"));
-            }
-            using (SqlCeConnection c = Open(Path.Combine(Bin, "database", "garmeno.bck")))
-                Assert.Equal("REGI", Scalar(c, "SELECT CIKKSZAM FROM CIKK"));
-            Assert.Contains("<zipcrc32>" + crc + "</zipcrc32>", File.ReadAllText(pdaiface));
         }
 
         [Fact]

@@ -98,8 +98,6 @@ namespace C1.Win.C1Input
         private string _format = "";
         private FormatTypeEnum _formatType = FormatTypeEnum.DefaultFormat;
 
-        public event EventHandler ValueChanged;
-
         public C1TextBox()
         {
             ParseInfo = new ParseInfo();
@@ -140,7 +138,6 @@ namespace C1.Win.C1Input
             {
                 _value = value ?? DBNull.Value;
                 ShowValue();
-                if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
             }
         }
 
@@ -214,7 +211,6 @@ namespace C1.Win.C1Input
         protected override void OnValidated(EventArgs e)
         {
             ShowValue();
-            if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
             base.OnValidated(e);
         }
 

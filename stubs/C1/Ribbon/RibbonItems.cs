@@ -319,7 +319,6 @@ namespace C1.Win.C1Ribbon
         }
 
         public int SelectedIndex { get { return Box.SelectedIndex; } set { Box.SelectedIndex = value; } }
-        public RibbonItem SelectedItem { get { int i = SelectedIndex; return i < 0 ? null : Items[i]; } }
     }
 
     public class RibbonProgressBar : RibbonItem
@@ -334,7 +333,6 @@ namespace C1.Win.C1Ribbon
     public class RibbonTrackBar : RibbonItem
     {
         public event EventHandler Scroll;
-        public event EventHandler ValueChanged;
 
         private TrackBar Bar { get { return (TrackBar)((ToolStripControlHost)Item).Control; } }
 
@@ -342,7 +340,6 @@ namespace C1.Win.C1Ribbon
         {
             TrackBar t = new TrackBar { AutoSize = false, Height = 22, Width = 120, TickStyle = TickStyle.None };
             t.Scroll += delegate { if (Scroll != null) Scroll(this, EventArgs.Empty); };
-            t.ValueChanged += delegate { if (ValueChanged != null) ValueChanged(this, EventArgs.Empty); };
             return new ToolStripControlHost(t);
         }
 

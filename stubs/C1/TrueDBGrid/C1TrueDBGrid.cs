@@ -841,7 +841,7 @@ namespace C1.Win.C1TrueDBGrid
             try { view.Filter = cond; }
             catch (Exception) { return; }
             RefreshFooter();
-            if (raise && AfterFilter != null) AfterFilter(this, new FilterEventArgs(cond));
+            if (raise && AfterFilter != null) AfterFilter(this, new FilterEventArgs());
         }
 
         internal void RefreshFooter()
@@ -974,7 +974,7 @@ namespace C1.Win.C1TrueDBGrid
         {
             if (BeforeColEdit == null) return;
             C1DataColumn dc = Dgv.Columns[e.ColumnIndex].Tag as C1DataColumn;
-            BeforeColEditEventArgs a = new BeforeColEditEventArgs(_columns.IndexOf(dc), dc, '\0');
+            BeforeColEditEventArgs a = new BeforeColEditEventArgs(_columns.IndexOf(dc), dc);
             BeforeColEdit(this, a);
             e.Cancel = a.Cancel;
         }
@@ -985,7 +985,7 @@ namespace C1.Win.C1TrueDBGrid
             C1DataColumn dc = Dgv.Columns[e.ColumnIndex].Tag as C1DataColumn;
             if (Dgv.IsCurrentCellDirty && BeforeColUpdate != null)
             {
-                BeforeColUpdateEventArgs a = new BeforeColUpdateEventArgs(_columns.IndexOf(dc), dc, Dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value);
+                BeforeColUpdateEventArgs a = new BeforeColUpdateEventArgs(_columns.IndexOf(dc), dc);
                 BeforeColUpdate(this, a);
                 if (a.Cancel) { e.Cancel = true; return; }
             }
@@ -1003,7 +1003,7 @@ namespace C1.Win.C1TrueDBGrid
             int lr = _lastRow, lc = _lastCol;
             _lastRow = Row;
             _lastCol = Col;
-            if (RowColChange != null && (lr != _lastRow || lc != _lastCol)) RowColChange(this, new RowColChangeEventArgs(lr, lc));
+            if (RowColChange != null && (lr != _lastRow || lc != _lastCol)) RowColChange(this, new RowColChangeEventArgs(lr));
         }
 
         private void Dgv_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

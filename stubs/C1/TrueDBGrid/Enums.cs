@@ -34,9 +34,6 @@ namespace C1.Win.C1TrueDBGrid
 
     public class FilterEventArgs : EventArgs
     {
-        public FilterEventArgs(string condition) { Condition = condition; }
-        /// <summary>The row filter the grid applied.</summary>
-        public string Condition { get; private set; }
     }
 
     public class FetchRowStyleEventArgs : EventArgs
@@ -49,27 +46,24 @@ namespace C1.Win.C1TrueDBGrid
 
     public class BeforeColUpdateEventArgs : EventArgs
     {
-        public BeforeColUpdateEventArgs(int colIndex, C1DataColumn column, object oldValue) { ColIndex = colIndex; Column = column; OldValue = oldValue; }
+        public BeforeColUpdateEventArgs(int colIndex, C1DataColumn column) { ColIndex = colIndex; Column = column; }
         public int ColIndex { get; private set; }
         public C1DataColumn Column { get; private set; }
-        public object OldValue { get; private set; }
         public bool Cancel { get; set; }
     }
 
     public class BeforeColEditEventArgs : EventArgs
     {
-        public BeforeColEditEventArgs(int colIndex, C1DataColumn column, char keyChar) { ColIndex = colIndex; Column = column; KeyChar = keyChar; }
+        public BeforeColEditEventArgs(int colIndex, C1DataColumn column) { ColIndex = colIndex; Column = column; }
         public int ColIndex { get; private set; }
         public C1DataColumn Column { get; private set; }
-        public char KeyChar { get; private set; }
         public bool Cancel { get; set; }
     }
 
     public class RowColChangeEventArgs : EventArgs
     {
-        public RowColChangeEventArgs(int lastRow, int lastCol) { LastRow = lastRow; LastCol = lastCol; }
+        public RowColChangeEventArgs(int lastRow) { LastRow = lastRow; }
         public int LastRow { get; private set; }
-        public int LastCol { get; private set; }
     }
 
     public class CancelEventArgs : System.ComponentModel.CancelEventArgs

@@ -1,5 +1,6 @@
 // Stand-in for SharpAdbClient.DeviceCommands.PackageManager: an installed package is the APK file
-// data/app/<package>.apk in the device folder; its version is read from that APK.
+// data/app/<package>.apk in the device folder, named as the APK installed (<package>.apk); its
+// version is read from that APK.
 using System.IO;
 
 namespace SharpAdbClient.DeviceCommands
@@ -44,10 +45,10 @@ namespace SharpAdbClient.DeviceCommands
 
         public void InstallPackage(string packageFilePath, bool reinstall)
         {
-            ApkReader.ApkInfo info = Read(packageFilePath);
-            string file = PackageFile(info.PackageName);
+            string package = Path.GetFileNameWithoutExtension(packageFilePath.Replace('\\', '/'));
+            string file = PackageFile(package);
             if (File.Exists(file) && !reinstall)
-                throw new IOException("INSTALL_FAILED_ALREADY_EXISTS: " + info.PackageName);
+                throw new IOException("INSTALL_FAILED_ALREADY_EXISTS: " + package);
             Directory.CreateDirectory(Path.GetDirectoryName(file));
             File.Copy(packageFilePath, file, true);
         }
