@@ -434,6 +434,8 @@ namespace Leltar3000
             if (menuutvonal == String.Empty) menuutvonal = ribbonLabel1.Text;
             if (!panel1.Visible) ribbonLabel1.Text = menuutvonal;
             c1TrueDBGrid1.Enabled = !(panel1.Visible);
+            // the disabled grid passes the focus on (leaving, it commits its row) before F2 adds one, as on .NET; Mono keeps it
+            if (c1TrueDBGrid1.ContainsFocus) SelectNextControl(c1TrueDBGrid1, true, true, true, true);
             if (!panel1.Visible)
             {
                 c1TrueDBGrid1.Focus();

@@ -300,6 +300,10 @@ namespace Leltar3000.Tests
             foreach (string gomb in new[] { "btnRaktar", "btnPartner" })
             {
                 Kattint(gomb);
+                // F2, then Esc-Mégsem: the new row goes
+                Kattint("btnUj");
+                ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
+                Kattint("btnEscMegsem");
                 Kattint("btnUj");
                 Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
                 Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
