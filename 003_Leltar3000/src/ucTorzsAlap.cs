@@ -34,7 +34,7 @@ namespace Leltar3000
             int x = 12, y = 40;
             foreach (string[] m in mezok)
             {
-                TextBox tb = new TextBox { Name = "txt" + m[0], Location = new Point(x + 110, y), Size = new Size(250, 20) };
+                TextBox tb = new TextBox { Name = "txt" + m[0], Location = new Point(x + 110, y), Size = new Size(250, 20), ReadOnly = torzsTabla.Columns[m[0]].ReadOnly };
                 if (torzsTabla.Columns[m[0]].MaxLength > 0) tb.MaxLength = torzsTabla.Columns[m[0]].MaxLength;
                 tb.DataBindings.Add("Text", torzsBindingSource, m[0], true, DataSourceUpdateMode.OnValidation, "");
                 panel1.Controls.Add(new Label { Text = m[1], Location = new Point(x, y + 3), Size = new Size(105, 17) });

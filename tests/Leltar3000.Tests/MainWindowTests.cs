@@ -266,6 +266,7 @@ namespace Leltar3000.Tests
             valaszolo = null;
             Kattint("btnPartner");
             ucPartner p = (ucPartner)fo.ActiveMdiChild;
+            Assert.True(((TextBox)p.panel1.Controls.Find("txtTIPUS", true)[0]).ReadOnly);
             Kattint("btnUj");
             Ir(p.panel1, "txtKOD", "P1");
             Ir(p.panel1, "txtNEV", "Első partner");
