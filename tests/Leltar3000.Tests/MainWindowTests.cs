@@ -266,6 +266,7 @@ namespace Leltar3000.Tests
             valaszolo = null;
             Kattint("btnPartner");
             ucPartner p = (ucPartner)fo.ActiveMdiChild;
+            Assert.True(((TextBox)p.panel1.Controls.Find("txtTIPUS", true)[0]).ReadOnly);
             Kattint("btnUj");
             Ir(p.panel1, "txtKOD", "P1");
             Ir(p.panel1, "txtNEV", "Első partner");
@@ -300,6 +301,10 @@ namespace Leltar3000.Tests
             foreach (string gomb in new[] { "btnRaktar", "btnPartner" })
             {
                 Kattint(gomb);
+                // F2, then Esc-Mégsem: the new row goes
+                Kattint("btnUj");
+                ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
+                Kattint("btnEscMegsem");
                 Kattint("btnUj");
                 Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
                 Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
