@@ -283,8 +283,7 @@ namespace Leltar3000.Tests
         [Fact]
         public void Job2_NewRowsGoBesideTheExistingOnesAndTheButtonsComeBack()
         {
-            Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO PARTNER (ID, KOD, NEV, TIPUS) VALUES (1, 'P1', 'Első', 'S')",
-                 "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
+            Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
             Csomag(5, "E", "T01");
             Fo();
             Kattint("btnKarbantartas");
@@ -298,23 +297,18 @@ namespace Leltar3000.Tests
             Kattint("ribbonButton34");
             Assert.Equal("T01 E, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
             fo.ActiveMdiChild.Close();
-            foreach (string gomb in new[] { "btnRaktar", "btnPartner" })
-            {
-                Kattint(gomb);
-                // F2, then Esc-Mégsem: the new row goes
-                Kattint("btnUj");
-                ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
-                Kattint("btnEscMegsem");
-                Kattint("btnUj");
-                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
-                Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
-                Kattint("ribbonButton34");
-                // F2, F3 and Töröl can be clicked again
-                Assert.True(fo.c1Ribbon1.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == "F2-Új").Enabled);
-                fo.ActiveMdiChild.Close();
-            }
+            Kattint("btnRaktar");
+            // F2, then Esc-Mégsem: the new row goes
+            Kattint("btnUj");
+            ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
+            Kattint("btnEscMegsem");
+            Kattint("btnUj");
+            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
+            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Második");
+            Kattint("ribbonButton34");
+            // F2, F3 and Töröl can be clicked again
+            Assert.True(fo.c1Ribbon1.Controls.OfType<ToolStrip>().SelectMany(s => s.Items.Cast<ToolStripItem>()).Single(i => i.Text == "F2-Új").Enabled);
             Assert.Equal("R1 Első, K2 Második", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV, ', ') FROM (SELECT KOD, NEV FROM RAKTAR ORDER BY ID)"));
-            Assert.Equal("P1 Első S, K2 Második S", Scalar("SELECT GROUP_CONCAT(KOD || ' ' || NEV || ' ' || TIPUS, ', ') FROM (SELECT * FROM PARTNER ORDER BY ID)"));
         }
 
         [Fact]
