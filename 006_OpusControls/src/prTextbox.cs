@@ -96,10 +96,12 @@ namespace OpusControls
 		}
 
 		/// <summary>A number being typed: optional sign (when allowed) at the front, digits, at most
-		/// one decimal separator (when allowed).</summary>
+		/// one decimal separator (when allowed); '+' or '-' between numbers makes a sum the callers work out.</summary>
 		private static bool IsNumber(string s, bool signed, bool decimals, string dec, string neg)
 		{
 			if (signed && s.StartsWith(neg)) s = s.Substring(neg.Length);
+			int op = s.IndexOfAny(new char[] { '+', '-' });
+			if (op > 0) return IsNumber(s.Substring(0, op), false, decimals, dec, neg) && IsNumber(s.Substring(op + 1), false, decimals, dec, neg);
 			int sep = s.IndexOf(dec);
 			if (sep >= 0)
 			{

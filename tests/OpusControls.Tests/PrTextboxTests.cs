@@ -48,6 +48,8 @@ namespace OpusControls.Tests
             Assert.False(b.Type("1" + dec + "5", dec[0]));
             Assert.False(b.Type("", '-'));
             Assert.False(b.Type("1", 'a'));
+            Assert.True(b.Type("12+", '6'));
+            Assert.False(b.Type("12+", '+'));
             b.InputMode = prTextbox.ModeList.Numeric;
             Assert.True(b.Type("", '-'));
             b.InputMode = prTextbox.ModeList.IntegerValue;
