@@ -659,9 +659,7 @@ namespace Garmeno.Tests
                 using (SQLiteCommand cmd = new SQLiteCommand(sema + Torzs.Replace("INSERT INTO ", "INSERT INTO pda_") +
                     "INSERT INTO yam_bmrendfej VALUES (1,1,501,'2024-03-01','A',NULL,'1',NULL),(2,2,502,'2024-03-02','F',NULL,'1',NULL);" +
                     "INSERT INTO yam_bmrendtet VALUES (11,1,1,3,NULL),(12,1,2,2,NULL);" +
-                    // SQL Anywhere compares text without case, the SQLite file of the stand-in with it;
-                    // the program asks for the lowercased marker
-                    "INSERT INTO re_fej VALUES (1,'x');" +
+                    "INSERT INTO re_fej VALUES (1,'X');" +
                     "INSERT INTO yam_bmrendtet_recept VALUES (1,12,4,1,1);", c))
                     cmd.ExecuteNonQuery();
             }
