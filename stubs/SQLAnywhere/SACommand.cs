@@ -1,7 +1,8 @@
 // Stand-in for iAnywhere.Data.SQLAnywhere commands, parameters, adapter and command builder, handing
 // each statement on to SQLite. The two SQL Anywhere forms the callers use and SQLite lacks are
 // rewritten: Now() and positional ? markers (bound to the parameters in order), and the T-SQL forms
-// shared with SQL CE through the SQL CE stand-in's rewriter (CONVERT, + on text ...).
+// shared with SQL CE through the SQL CE stand-in's rewriter (CONVERT, + on text ...). Rows come through
+// its reader, whose schema lets columns of outer-joined tables be null, as the server's does.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -196,7 +197,7 @@ namespace iAnywhere.Data.SQLAnywhere
 
         public override int ExecuteNonQuery() { return Run(c => c.ExecuteNonQuery()); }
         public override object ExecuteScalar() { return Run(c => c.ExecuteScalar()); }
-        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Run<DbDataReader>(c => c.ExecuteReader(behavior)); }
+        protected override DbDataReader ExecuteDbDataReader(CommandBehavior behavior) { return Run<DbDataReader>(c => new System.Data.SqlServerCe.SqlCeDataReader(c, c.ExecuteReader(behavior))); }
         protected override DbParameter CreateDbParameter() { return new SAParameter(); }
         public override void Cancel() { }
         public override void Prepare() { }

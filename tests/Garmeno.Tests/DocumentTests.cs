@@ -620,23 +620,8 @@ namespace Garmeno.Tests
                 {
                     Assert.IsType<fbLogic>(Program.Database);
                     Cur<FomenuClass>().Bevetelezes_Click(null, null);
-                    RendFejClass fej = Cur<RendFejClass>();
-                    fej.VisualControl.Rendelesszam.Text = "SZ-1";
-                    fej.VisualControl.PartnerKod.Text = "P1";
-                    fej.Tovabb_Click(null, null);
-                    foreach (string kod in new[] { "5990001", "5990002" })
-                    {
-                        Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = kod;
-                        Cur<KodBeolvasClass>().Kodbeolvas();
-                        Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "2";
-                        Cur<RendTetelClass>().Tovabb_Click(null, null);
-                    }
-                    Program.ControlManager.CloseControl();
-                    int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
-                    fej.Egyeb_Click(null, null);
+                    Bevetelez();
                     Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
-                    Assert.Equal(4m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=" + id)));
-                    Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=" + id));
                 });
             }
             finally
@@ -646,7 +631,28 @@ namespace Garmeno.Tests
             }
         }
 
-        /// <summary>Job 11: picking on the SQL Anywhere stand-in: orders, items, recipes, closing the order.</summary>
+        /// <summary>A receipt from its header: partner 'P1', two items of 2, closed on the server.</summary>
+        static void Bevetelez()
+        {
+            RendFejClass fej = Cur<RendFejClass>();
+            fej.VisualControl.Rendelesszam.Text = "SZ-1";
+            fej.VisualControl.PartnerKod.Text = "P1";
+            fej.Tovabb_Click(null, null);
+            foreach (string kod in new[] { "5990001", "5990002" })
+            {
+                Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = kod;
+                Cur<KodBeolvasClass>().Kodbeolvas();
+                Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "2";
+                Cur<RendTetelClass>().Tovabb_Click(null, null);
+            }
+            Program.ControlManager.CloseControl();
+            int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
+            fej.Egyeb_Click(null, null);
+            Assert.Equal(4m, Convert.ToDecimal(Program.Database.ExecuteScalar("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=" + id)));
+            Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=" + id));
+        }
+
+        /// <summary>Job 11: picking on the SQL Anywhere stand-in: orders, items, recipes, closing the order; a receipt before it.</summary>
         [Fact]
         public void PickingOnSqlAnywhere()
         {
@@ -667,6 +673,8 @@ namespace Garmeno.Tests
             {
                 Program_(new Dictionary<int, string> { { 6001, "3" }, { 5009, asa } }, "Garmeno.Bolti.S3000FomenuClass", dir =>
                 {
+                    Key(Keys.D2);
+                    Bevetelez();
                     Cur<S3000FomenuClass>().Kiszedo_Click(null, null);
                     KiszedoTallozoClass rendelesek = Cur<KiszedoTallozoClass>();
                     Assert.Equal(2, rendelesek.VisualControl.bindingSource1.Count);
