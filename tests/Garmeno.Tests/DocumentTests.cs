@@ -637,23 +637,8 @@ namespace Garmeno.Tests
                 {
                     Assert.IsType<fbLogic>(Program.Database);
                     Cur<FomenuClass>().Bevetelezes_Click(null, null);
-                    RendFejClass fej = Cur<RendFejClass>();
-                    fej.VisualControl.Rendelesszam.Text = "SZ-1";
-                    fej.VisualControl.PartnerKod.Text = "P1";
-                    fej.Tovabb_Click(null, null);
-                    foreach (string kod in new[] { "5990001", "5990002" })
-                    {
-                        Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = kod;
-                        Cur<KodBeolvasClass>().Kodbeolvas();
-                        Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "2";
-                        Cur<RendTetelClass>().Tovabb_Click(null, null);
-                    }
-                    Program.ControlManager.CloseControl();
-                    int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
-                    fej.Egyeb_Click(null, null);
+                    Bevetelez();
                     Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
-                    Assert.Equal(4m, Convert.ToDecimal(Ertek("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=@id", id)));
-                    Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=@id", id));
                 });
             }
             finally
@@ -663,7 +648,28 @@ namespace Garmeno.Tests
             }
         }
 
-        /// <summary>Job 11: picking on the SQL Anywhere stand-in: orders, items, recipes, closing the order.</summary>
+        /// <summary>A receipt from its header: partner 'P1', two items of 2, closed on the server.</summary>
+        static void Bevetelez()
+        {
+            RendFejClass fej = Cur<RendFejClass>();
+            fej.VisualControl.Rendelesszam.Text = "SZ-1";
+            fej.VisualControl.PartnerKod.Text = "P1";
+            fej.Tovabb_Click(null, null);
+            foreach (string kod in new[] { "5990001", "5990002" })
+            {
+                Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = kod;
+                Cur<KodBeolvasClass>().Kodbeolvas();
+                Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "2";
+                Cur<RendTetelClass>().Tovabb_Click(null, null);
+            }
+            Program.ControlManager.CloseControl();
+            int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
+            fej.Egyeb_Click(null, null);
+            Assert.Equal(4m, Convert.ToDecimal(Ertek("SELECT SUM(mennyiseg) FROM tetel WHERE fej_id=@id", id)));
+            Assert.Equal(1L, Szam("SELECT COUNT(*) FROM fej WHERE partner='P1' AND lezarva IS NOT NULL AND id=@id", id));
+        }
+
+        /// <summary>Job 11: picking on the SQL Anywhere stand-in: orders, items, recipes, closing the order; a receipt before it.</summary>
         [Fact]
         public void PickingOnSqlAnywhere()
         {
@@ -676,9 +682,7 @@ namespace Garmeno.Tests
                 using (SQLiteCommand cmd = new SQLiteCommand(sema + Torzs.Replace("INSERT INTO ", "INSERT INTO pda_") +
                     "INSERT INTO yam_bmrendfej VALUES (1,1,501,'2024-03-01','A',NULL,'1',NULL),(2,2,502,'2024-03-02','F',NULL,'1',NULL);" +
                     "INSERT INTO yam_bmrendtet VALUES (11,1,1,3,NULL),(12,1,2,2,NULL);" +
-                    // SQL Anywhere compares text without case, the SQLite file of the stand-in with it;
-                    // the program asks for the lowercased marker
-                    "INSERT INTO re_fej VALUES (1,'x');" +
+                    "INSERT INTO re_fej VALUES (1,'X');" +
                     "INSERT INTO yam_bmrendtet_recept VALUES (1,12,4,1,1);", c))
                     cmd.ExecuteNonQuery();
             }
@@ -686,6 +690,8 @@ namespace Garmeno.Tests
             {
                 Program_(new Dictionary<int, string> { { 6001, "3" }, { 5009, asa } }, "Garmeno.Bolti.S3000FomenuClass", dir =>
                 {
+                    Key(Keys.D2);
+                    Bevetelez();
                     Cur<S3000FomenuClass>().Kiszedo_Click(null, null);
                     KiszedoTallozoClass rendelesek = Cur<KiszedoTallozoClass>();
                     Assert.Equal(2, rendelesek.VisualControl.bindingSource1.Count);
