@@ -159,6 +159,7 @@ namespace Garmeno.Tests
                     List<string> uzenetek = Kommunikacio();
 
                     Assert.DoesNotContain(uzenetek, u => u.Contains("nem sikerült"));
+                    Assert.True(File.GetLastWriteTime(Path.Combine(SettingsRW.GetCurrentDirectory(), "tmp.zip")) > DateTime.Now.AddMinutes(-1));
                     Assert.Empty(Directory.GetFiles(dir, "*.xml").Concat(Directory.GetFiles(dir, "psi*.txt")).Concat(Directory.GetFiles(dir, "data*.json")));
                     Assert.Equal("C1", pc.Scalar("SELECT t.cikkszam FROM tetel t JOIN fej f ON f.id=t.fej_id WHERE f.tipus='LEL'"));
                     string bizonylatok = string.Join("\n", Directory.GetFiles(pc["export/bizonylat"]).Select(File.ReadAllText));

@@ -12,6 +12,7 @@ namespace Garmeno.WCF
     public class WCFHelper:IDisposable
     {
         private Garmeno.InterfaceReference.WCFService wcf = null;
+        private string tmpzip = Path.Combine(SettingsRW.GetCurrentDirectory(), "tmp.zip");
 
         /// <summary>
         /// Kommunikációt bonyolít a számítógéppel --> dataset küldés, file letöltés
@@ -33,19 +34,20 @@ namespace Garmeno.WCF
         {
             System.Diagnostics.Trace.WriteLine("WCF paraméter comm");
             string param = wcf.ParameterToMobil();
+            string tmpxml = Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.tmp");
             if (!string.IsNullOrEmpty(param))
             {
-                if (File.Exists("\\parameter.xml")) File.Delete("\\parameter.xml");
-                using (TextWriter tw = new StreamWriter("\\parameter.xml", false))
+                if (File.Exists(tmpxml)) File.Delete(tmpxml);
+                using (TextWriter tw = new StreamWriter(tmpxml, false))
                 {
                     tw.Write(param); // write inside
                     tw.Flush();
                 }
                 // the program's own parameter file, in the program folder
-                File.Copy("\\parameter.xml", Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.xml"), true);
-                if (File.Exists(@"\storage card\garmeno\parameter.xml")) File.Copy(@"\parameter.xml", @"\storage card\garmeno\parameter.xml", true);
-                if (File.Exists(@"\application\garmeno\garmeno\parameter.xml")) File.Copy(@"\parameter.xml", @"\application\garmeno\garmeno\parameter.xml", true);
-                File.Delete("\\parameter.xml");
+                File.Copy(tmpxml, Path.Combine(SettingsRW.GetCurrentDirectory(), "parameter.xml"), true);
+                if (File.Exists(@"\storage card\garmeno\parameter.xml")) File.Copy(tmpxml, @"\storage card\garmeno\parameter.xml", true);
+                if (File.Exists(@"\application\garmeno\garmeno\parameter.xml")) File.Copy(tmpxml, @"\application\garmeno\garmeno\parameter.xml", true);
+                File.Delete(tmpxml);
             }
         }
 
@@ -97,15 +99,15 @@ namespace Garmeno.WCF
                 {
                     files.AddRange(Directory.GetFiles(dbDir, "tetel*.xml"));
                     files.AddRange(Directory.GetFiles(dbDir, "gyszam*.xml"));
-                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile("\\tmp.zip", true);
+                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile(tmpzip, true);
                     foreach (string f in files)
                     {
                         zf.Entries.Add(Path.Combine(dbDir, f));
                     }
                     zf.Close();
-                    FileInfo info = new FileInfo("\\tmp.zip");
+                    FileInfo info = new FileInfo(tmpzip);
                     byte[] xmlzip = new byte[info.Length];
-                    using (BinaryReader reader = new BinaryReader(File.Open("\\tmp.zip", FileMode.Open)))
+                    using (BinaryReader reader = new BinaryReader(File.Open(tmpzip, FileMode.Open)))
                     {
                         reader.Read(xmlzip, 0, (int)info.Length);
                     }
@@ -131,15 +133,15 @@ namespace Garmeno.WCF
                 files.AddRange(Directory.GetFiles(dbDir, "data*.json"));
                 if (files.Count > 0)
                 {
-                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile("\\tmp.zip", true);
+                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile(tmpzip, true);
                     foreach (string f in files)
                     {
                         zf.Entries.Add(Path.Combine(dbDir, f));
                     }
                     zf.Close();
-                    FileInfo info = new FileInfo("\\tmp.zip");
+                    FileInfo info = new FileInfo(tmpzip);
                     byte[] jsonzip = new byte[info.Length];
-                    using (BinaryReader reader = new BinaryReader(File.Open("\\tmp.zip", FileMode.Open)))
+                    using (BinaryReader reader = new BinaryReader(File.Open(tmpzip, FileMode.Open)))
                     {
                         reader.Read(jsonzip, 0, (int)info.Length);
                     }
@@ -166,15 +168,15 @@ namespace Garmeno.WCF
                 files.AddRange(Directory.GetFiles(dbDir, "psi*.txt"));
                 if (files.Count > 0)
                 {
-                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile("\\tmp.zip", true);
+                    C1.C1Zip.C1ZipFile zf = new C1.C1Zip.C1ZipFile(tmpzip, true);
                     foreach (string f in files)
                     {
                         zf.Entries.Add(Path.Combine(dbDir, f));
                     }
                     zf.Close();
-                    FileInfo info = new FileInfo("\\tmp.zip");
+                    FileInfo info = new FileInfo(tmpzip);
                     byte[] psizip = new byte[info.Length];
-                    using (BinaryReader reader = new BinaryReader(File.Open("\\tmp.zip", FileMode.Open)))
+                    using (BinaryReader reader = new BinaryReader(File.Open(tmpzip, FileMode.Open)))
                     {
                         reader.Read(psizip, 0, (int)info.Length);
                     }
