@@ -172,14 +172,14 @@ namespace iAnywhere.Data.SQLAnywhere
                 if (ch == '\'')
                     quoted = !quoted;
                 if (ch == '?' && !quoted && next < parameters.Count)
-                    sb.Append(parameters[next++].ParameterName);
+                    sb.Append(":" + parameters[next++].ParameterName.TrimStart('@', ':'));
                 else
                     sb.Append(ch);
             }
             SQLiteCommand cmd = new SQLiteCommand(sb.ToString(), connection.Inner);
             cmd.Transaction = DbTransaction as SQLiteTransaction;
             foreach (SAParameter p in parameters)
-                cmd.Parameters.Add(new SQLiteParameter(p.ParameterName, p.DbType) { Value = p.Value ?? DBNull.Value });
+                cmd.Parameters.Add(new SQLiteParameter(":" + p.ParameterName.TrimStart('@', ':'), p.DbType) { Value = p.Value ?? DBNull.Value });
             return cmd;
         }
 
