@@ -77,19 +77,6 @@ namespace XmlUtils.Tests
             Assert.Equal(9090, Manager().GetParamValue(2002, 0));
         }
 
-        [Fact]
-        public void Job3_EncryptedFileReadsBack()
-        {
-            string outFile = Path.Combine(dir, "secret.xml");
-            XmlPropertiesManager m = Manager();
-            Assert.True(m.Encrypt(outFile), m.Error);
-            Assert.DoesNotContain("127.0.0.1", File.ReadAllText(outFile));
-
-            XmlPropertiesManager r = new XmlPropertiesManager { XmlPath = dir, Decrypting = true };
-            Assert.True(r.GetParameters("secret.xml"), r.Error);
-            Assert.Equal("127.0.0.1", r.GetParamValue("Server", ""));
-        }
-
         static IEnumerable<T> Find<T>(Control c) where T : Control
         {
             foreach (Control child in c.Controls)
@@ -158,10 +145,15 @@ namespace XmlUtils.Tests
             Assert.True(Manager().Encrypt(secret));
             Func<Form, string[]> groups = form => Find<TreeView>(form).First().Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
             string[] admin = null, user = null;
-            Assert.Equal(1, Edit(secret, (form, grid) => admin = groups(form), true));
+            Assert.Equal(1, Edit(secret, (form, grid) => { admin = groups(form); SetRow(grid, "Server", "a"); SetRow(grid, "Port", 1); }, true));
             Assert.Equal(1, Edit(secret, (form, grid) => user = groups(form)));
             Assert.Equal(new[] { "Kapcsolat", "Nyomtatás" }, admin);
             Assert.Equal(new[] { "Kapcsolat" }, user);
+            // both edits of the session are saved, encrypted
+            Assert.DoesNotContain("Kapcsolat", File.ReadAllText(secret));
+            XmlPropertiesManager r = new XmlPropertiesManager { XmlPath = dir, Decrypting = true };
+            Assert.True(r.GetParameters("secret.xml"), r.Error);
+            Assert.Equal("a1", r.GetParamValue("Server", "") + r.GetParamValue("Port", 0));
         }
 
         [Fact]

@@ -213,13 +213,12 @@ namespace XmlUtils.XmlProperties
                     XmlElement dstEle = _element;
                     _element.ReplaceChild(dstNode, this._nodes[ic]);
                     _document.ReplaceChild(_element, dstEle);
-                    // The in-memory document is encrypted only for the save and decrypted right
-                    // after, so the tree and grid keep working on plain elements for later edits.
+                    // An encrypted copy is saved, so the tree and grid keep working on the plain
+                    // document's elements for later edits.
+                    XmlDocument doc = this._security ? (XmlDocument)_document.Clone() : _document;
                     if (this._security)
-                        if (!Encrypt(_document)) throw new Exception();
-                    _document.Save(this._filename);
-                    if (this._security)
-                        this.Decrypt(_document);
+                        if (!Encrypt(doc)) throw new Exception();
+                    doc.Save(this._filename);
                 }
                 catch
                 {
