@@ -1606,7 +1606,7 @@ namespace XmlUtils.XmlControl
         /// </summary>
         public bool SetSystemTime()
         {
-            var result = false;
+            var result = VisualParam != null;
             try
             {
                 if (VisualParam == null)

@@ -97,8 +97,32 @@ namespace XmlUtils.XmlControl.Tests
         {
             using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "K00001.xml", Navigator = false })
             {
-                // The clock screen: "Óra" opens the input dialog with the Hungarian numeric
-                // keyboard; leaving both changes nothing.
+                // Typing: the screen's on-screen keyboard (Hungarian views) writes into its input.
+                using (Form parent = new Form())
+                {
+                    parent.Show();
+                    Assert.True(m.Load(parent, "K00001"));
+                    XmlInputText edit = (XmlInputText)m.CurrentControl.Controls.Find("nev", true)[0];
+                    XmlKeyboardControl kb = (XmlKeyboardControl)m.CurrentControl.Controls.Find("KB", true)[0];
+                    m.CurrentControl.InputPanelActivate(edit);
+                    Assert.Equal("Kisbetűk", kb.CurrentKeyboardView.Name);
+                    foreach (char c in "körte")
+                    {
+                        IXmlKeyboardButton key = kb.CurrentKeyboardView.Buttons.FirstOrDefault(b => b.Data == c);
+                        if (key == null)
+                        {
+                            // ö sits on the accented view
+                            kb.SwitchKeyboardRight();
+                            key = kb.CurrentKeyboardView.Buttons.First(b => b.Data == c);
+                        }
+                        OnClick.Invoke(key.KeyboardButtonControl, new object[] { EventArgs.Empty });
+                        if (kb.CurrentKeyboardView.Name != "Kisbetűk") kb.SwitchKeyboardLeft();
+                    }
+                    Assert.Equal("körte", edit.Text);
+                }
+
+                // The clock screen, with the layout loaded: "Óra" opens the input dialog with the
+                // Hungarian numeric keyboard; leaving both changes nothing.
                 XmlControlSystemTime st = null;
                 XmlControlInputText dlg = null;
                 string[] keys = null;
@@ -140,30 +164,6 @@ namespace XmlUtils.XmlControl.Tests
                     sel.Open(true);
                     t.Stop();
                     Assert.Equal("körte", sel.SelectionText);
-                }
-
-                // Typing: the screen's on-screen keyboard (Hungarian views) writes into its input.
-                using (Form parent = new Form())
-                {
-                    parent.Show();
-                    Assert.True(m.Load(parent, "K00001"));
-                    XmlInputText edit = (XmlInputText)m.CurrentControl.Controls.Find("nev", true)[0];
-                    XmlKeyboardControl kb = (XmlKeyboardControl)m.CurrentControl.Controls.Find("KB", true)[0];
-                    m.CurrentControl.InputPanelActivate(edit);
-                    Assert.Equal("Kisbetűk", kb.CurrentKeyboardView.Name);
-                    foreach (char c in "körte")
-                    {
-                        IXmlKeyboardButton key = kb.CurrentKeyboardView.Buttons.FirstOrDefault(b => b.Data == c);
-                        if (key == null)
-                        {
-                            // ö sits on the accented view
-                            kb.SwitchKeyboardRight();
-                            key = kb.CurrentKeyboardView.Buttons.First(b => b.Data == c);
-                        }
-                        OnClick.Invoke(key.KeyboardButtonControl, new object[] { EventArgs.Empty });
-                        if (kb.CurrentKeyboardView.Name != "Kisbetűk") kb.SwitchKeyboardLeft();
-                    }
-                    Assert.Equal("körte", edit.Text);
                 }
             }
         }

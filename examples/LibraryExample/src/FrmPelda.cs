@@ -25,6 +25,8 @@ namespace LibraryExample
         readonly TextBox tbEredmeny = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Both, WordWrap = false, Dock = DockStyle.Fill };
         readonly TextBox tbHely = new TextBox { Text = "47.4979 19.0402", Width = 200 };
         readonly string dir = Environment.CurrentDirectory;
+        // the manager of layout.xml: the screens, the system time and the choice list use it
+        readonly XmlControlsManager m = new XmlControlsManager { InputFile = "layout.xml", OutputFile = "R00001.xml", Prefix = "R", Type = "leltar", Navigator = false };
 
         public FrmPelda()
         {
@@ -108,7 +110,6 @@ namespace LibraryExample
         // into adat/R00001.xml); "Menü" opens them in navigator mode, with its record in adat/R00002.xml.
         void Kepernyok()
         {
-            using (XmlControlsManager m = new XmlControlsManager { InputFile = "layout.xml", OutputFile = "R00001.xml", Prefix = "R", Type = "leltar", Navigator = false })
             using (Form f = new Form { Text = "Képernyők", ClientSize = new Size(240, 360), StartPosition = FormStartPosition.CenterParent })
             {
                 Panel host = new Panel { Dock = DockStyle.Fill };
@@ -146,16 +147,13 @@ namespace LibraryExample
         // 009: the system-time dialog (it never changes the clock), then a choice list.
         void Valasztas()
         {
-            using (XmlControlsManager m = new XmlControlsManager { InputFile = "layout.xml", OutputFile = "R00001.xml", Navigator = false })
+            Kiir("009: rendszeridő: " + m.SetSystemTime());
+            XmlControlMenuItemCollection items = new XmlControlMenuItemCollection { Name = "gyumolcs", SelectType = XmlControlSelectTypeEnum.SINGLE };
+            items.Add(new[] { "alma", "körte", "szilva" });
+            using (XmlControlSelection sel = new XmlControlSelection(m) { Items = items, Title = "Gyümölcs", First = true })
             {
-                Kiir("009: rendszeridő: " + m.SetSystemTime());
-                XmlControlMenuItemCollection items = new XmlControlMenuItemCollection { Name = "gyumolcs", SelectType = XmlControlSelectTypeEnum.SINGLE };
-                items.Add(new[] { "alma", "körte", "szilva" });
-                using (XmlControlSelection sel = new XmlControlSelection(m) { Items = items, Title = "Gyümölcs", First = true })
-                {
-                    sel.Open(true);
-                    Kiir("009: választás: " + sel.SelectionText);
-                }
+                sel.Open(true);
+                Kiir("009: választás: " + sel.SelectionText);
             }
         }
 
