@@ -24,7 +24,7 @@ namespace XmlUtils.XmlControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
                 "<config xmlns:a=\"http://www.vendor.example/app\"><Visual><Debug>false</Debug><VisualStyle>Office2007Blue</VisualStyle>" +
                 "<Text>Teszt</Text><ButtonCount>4</ButtonCount><SelectButtonCount>4</SelectButtonCount><PixelSensitivity>10</PixelSensitivity>" +
-                "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"30\" /><Size a:width=\"240\" a:height=\"240\" /></ControlStyleDefault></ControlStyleDefaults>" +
+                "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"30\" /><Size a:width=\"0\" a:height=\"-80\" /></ControlStyleDefault></ControlStyleDefaults>" +
                 "</Visual><XmlControls a:name=\"urlap\">\n <XmlControl a:name=\"adat\"><Text>Adat</Text>" +
                 "<XmlInputText a:name=\"nev\"><Text></Text><Location a:x=\"5\" a:y=\"5\" /><Size a:width=\"150\" a:height=\"20\" /></XmlInputText></XmlControl>\n" +
                 "</XmlControls></config>");
@@ -151,19 +151,19 @@ namespace XmlUtils.XmlControl.Tests
                 Assert.False(st.Items[1].Checked);
                 Assert.InRange((DateTime.Now - before - watch.Elapsed).TotalSeconds, -5, 5);
 
-                // A choice list: tap "körte", then accept.
+                // A choice list: tap "alma", then accept.
                 XmlControlMenuItemCollection items = new XmlControlMenuItemCollection { Name = "gyumolcs", SelectType = XmlControlSelectTypeEnum.SINGLE };
                 items.Add(new[] { "alma", "körte", "szilva" });
                 using (XmlControlSelection sel = new XmlControlSelection(m) { Items = items, Title = "Gyümölcs", First = true })
                 {
                     t = Script(
-                        () => sel.Visible && items[1].Rectangle.Height > 0,
-                        () => { Tap(sel, Centre(items[1].Rectangle)); return true; },
-                        () => items[1].Pressed,
+                        () => sel.Visible && items[0].Rectangle.Height > 0,
+                        () => { Tap(sel, Centre(items[0].Rectangle)); return true; },
+                        () => items[0].Pressed,
                         () => { Tap(sel, new Point(50, sel.Height - 22)); return true; });
                     sel.Open(true);
                     t.Stop();
-                    Assert.Equal("körte", sel.SelectionText);
+                    Assert.Equal("alma", sel.SelectionText);
                 }
             }
         }
