@@ -2584,6 +2584,7 @@ namespace MainTains
 			this.dbgItem.DataSource = this._dsItem;
 			this.SetDataItemsText();
 			this.SetFooterText(false);
+			this.RefreshCompute();
 		}
 
 		#endregion

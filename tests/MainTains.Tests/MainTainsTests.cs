@@ -206,13 +206,12 @@ namespace MainTains.Tests
                 up.SetControlData(new Component());
                 Assert.Equal(2, up.SetDataBindingHeader());
                 up.SetControlBinding(nev, "NEV", "IU");
+                up.SetComputeFooterItem(ControlDataComputeEnum.Sum, "MENNYISEG");
 
                 up.GetGridHeader.Row = 1;
                 Application.DoEvents();
                 Assert.Equal(3, up.GetGridItems.RowCount);
                 Assert.Equal("b", up.GetGridItems.Columns["NEV"].CellValue(0));
-
-                up.SetComputeFooterItem(ControlDataComputeEnum.Sum, "MENNYISEG");
                 Assert.Equal(6.0.ToString(), up.GetGridItems.Columns["MENNYISEG"].FooterText);
                 up.SetComputeFooterItem(ControlDataComputeEnum.Avg, "MENNYISEG");
                 Assert.Equal(2.0.ToString(), up.GetGridItems.Columns["MENNYISEG"].FooterText);

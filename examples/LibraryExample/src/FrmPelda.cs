@@ -310,7 +310,6 @@ namespace LibraryExample
                     up.SetControlBinding(up.tbNev, "NEV", "IU");
                     up.SetComputeFooterItem(ControlDataComputeEnum.Sum, "MENNYISEG");
                     up.GetGridHeader.RowHeight = up.GetGridItems.RowHeight = 22;
-                    up.GetGridHeader.RowColChange += delegate { up.RefreshCompute(); };
                 };
                 f.ShowDialog(this);
             }
