@@ -248,8 +248,7 @@ namespace LibraryExample
             };
             using (Form f = Ablak("Cikkek", m))
             {
-                // rows of 15 px (the grid's own height) show no text under Mono
-                f.Shown += delegate { m._DataSet = ds; m._Data.RowHeight = 22; };
+                f.Shown += delegate { m._DataSet = ds; };
                 f.ShowDialog(this);
             }
             foreach (DataRow r in ds.Tables[0].Select())
@@ -309,7 +308,6 @@ namespace LibraryExample
                     up.SetDataBindingHeader();
                     up.SetControlBinding(up.tbNev, "NEV", "IU");
                     up.SetComputeFooterItem(ControlDataComputeEnum.Sum, "MENNYISEG");
-                    up.GetGridHeader.RowHeight = up.GetGridItems.RowHeight = 22;
                 };
                 f.ShowDialog(this);
             }
