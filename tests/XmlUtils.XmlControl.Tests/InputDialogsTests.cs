@@ -24,7 +24,7 @@ namespace XmlUtils.XmlControl.Tests
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
                 "<config xmlns:a=\"http://www.vendor.example/app\"><Visual><Debug>false</Debug><VisualStyle>Office2007Blue</VisualStyle>" +
                 "<Text>Teszt</Text><ButtonCount>4</ButtonCount><SelectButtonCount>4</SelectButtonCount><PixelSensitivity>10</PixelSensitivity>" +
-                "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"30\" /><Size a:width=\"240\" a:height=\"240\" /></ControlStyleDefault></ControlStyleDefaults>" +
+                "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"30\" /><Size a:width=\"0\" a:height=\"-80\" /></ControlStyleDefault></ControlStyleDefaults>" +
                 "</Visual><XmlControls a:name=\"urlap\">\n <XmlControl a:name=\"adat\"><Text>Adat</Text>" +
                 "<XmlInputText a:name=\"nev\"><Text></Text><Location a:x=\"5\" a:y=\"5\" /><Size a:width=\"150\" a:height=\"20\" /></XmlInputText></XmlControl>\n" +
                 "</XmlControls></config>");
@@ -97,8 +97,32 @@ namespace XmlUtils.XmlControl.Tests
         {
             using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "K00001.xml", Navigator = false })
             {
-                // The clock screen: "Óra" opens the input dialog with the Hungarian numeric
-                // keyboard; leaving both changes nothing.
+                // Typing: the screen's on-screen keyboard (Hungarian views) writes into its input.
+                using (Form parent = new Form())
+                {
+                    parent.Show();
+                    Assert.True(m.Load(parent, "K00001"));
+                    XmlInputText edit = (XmlInputText)m.CurrentControl.Controls.Find("nev", true)[0];
+                    XmlKeyboardControl kb = (XmlKeyboardControl)m.CurrentControl.Controls.Find("KB", true)[0];
+                    m.CurrentControl.InputPanelActivate(edit);
+                    Assert.Equal("Kisbetűk", kb.CurrentKeyboardView.Name);
+                    foreach (char c in "körte")
+                    {
+                        IXmlKeyboardButton key = kb.CurrentKeyboardView.Buttons.FirstOrDefault(b => b.Data == c);
+                        if (key == null)
+                        {
+                            // ö sits on the accented view
+                            kb.SwitchKeyboardRight();
+                            key = kb.CurrentKeyboardView.Buttons.First(b => b.Data == c);
+                        }
+                        OnClick.Invoke(key.KeyboardButtonControl, new object[] { EventArgs.Empty });
+                        if (kb.CurrentKeyboardView.Name != "Kisbetűk") kb.SwitchKeyboardLeft();
+                    }
+                    Assert.Equal("körte", edit.Text);
+                }
+
+                // The clock screen, with the layout loaded: "Óra" opens the input dialog with the
+                // Hungarian numeric keyboard; leaving both changes nothing.
                 XmlControlSystemTime st = null;
                 XmlControlInputText dlg = null;
                 string[] keys = null;
@@ -127,43 +151,19 @@ namespace XmlUtils.XmlControl.Tests
                 Assert.False(st.Items[1].Checked);
                 Assert.InRange((DateTime.Now - before - watch.Elapsed).TotalSeconds, -5, 5);
 
-                // A choice list: tap "körte", then accept.
+                // A choice list: tap "alma", then accept.
                 XmlControlMenuItemCollection items = new XmlControlMenuItemCollection { Name = "gyumolcs", SelectType = XmlControlSelectTypeEnum.SINGLE };
                 items.Add(new[] { "alma", "körte", "szilva" });
                 using (XmlControlSelection sel = new XmlControlSelection(m) { Items = items, Title = "Gyümölcs", First = true })
                 {
                     t = Script(
-                        () => sel.Visible && items[1].Rectangle.Height > 0,
-                        () => { Tap(sel, Centre(items[1].Rectangle)); return true; },
-                        () => items[1].Pressed,
+                        () => sel.Visible && items[0].Rectangle.Height > 0,
+                        () => { Tap(sel, Centre(items[0].Rectangle)); return true; },
+                        () => items[0].Pressed,
                         () => { Tap(sel, new Point(50, sel.Height - 22)); return true; });
                     sel.Open(true);
                     t.Stop();
-                    Assert.Equal("körte", sel.SelectionText);
-                }
-
-                // Typing: the screen's on-screen keyboard (Hungarian views) writes into its input.
-                using (Form parent = new Form())
-                {
-                    parent.Show();
-                    Assert.True(m.Load(parent, "K00001"));
-                    XmlInputText edit = (XmlInputText)m.CurrentControl.Controls.Find("nev", true)[0];
-                    XmlKeyboardControl kb = (XmlKeyboardControl)m.CurrentControl.Controls.Find("KB", true)[0];
-                    m.CurrentControl.InputPanelActivate(edit);
-                    Assert.Equal("Kisbetűk", kb.CurrentKeyboardView.Name);
-                    foreach (char c in "körte")
-                    {
-                        IXmlKeyboardButton key = kb.CurrentKeyboardView.Buttons.FirstOrDefault(b => b.Data == c);
-                        if (key == null)
-                        {
-                            // ö sits on the accented view
-                            kb.SwitchKeyboardRight();
-                            key = kb.CurrentKeyboardView.Buttons.First(b => b.Data == c);
-                        }
-                        OnClick.Invoke(key.KeyboardButtonControl, new object[] { EventArgs.Empty });
-                        if (kb.CurrentKeyboardView.Name != "Kisbetűk") kb.SwitchKeyboardLeft();
-                    }
-                    Assert.Equal("körte", edit.Text);
+                    Assert.Equal("alma", sel.SelectionText);
                 }
             }
         }
