@@ -16,12 +16,15 @@ namespace Garmeno.Base
         public static string warningSound { get { return Parameter.Instance.hang_warning; } }
         public static string errorSound { get { return Parameter.Instance.hang_error; } }
 
+        /// <summary>Mono plays into a machine without a sound card without end: each sound keeps a thread busy.</summary>
+        static bool NincsHangkartya { get { return Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/dev/snd"); } }
+
         /// <summary>
         /// A sound that cannot be played is skipped, so feedback never stops the work.
         /// </summary>
         public static void Play(string hangfajl)
         {
-            if (!Parameter.Instance.hang || string.IsNullOrEmpty(hangfajl))
+            if (!Parameter.Instance.hang || string.IsNullOrEmpty(hangfajl) || NincsHangkartya)
                 return;
             try
             {
@@ -36,6 +39,8 @@ namespace Garmeno.Base
 
         public static void MessageBeep(MessageBeepType tipus)
         {
+            if (NincsHangkartya)
+                return;
             try
             {
                 switch (tipus)
