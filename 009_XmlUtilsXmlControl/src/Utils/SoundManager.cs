@@ -75,11 +75,13 @@ namespace XmlUtils.XmlControl.Utils
         }
 
         /// <summary>
-        /// Off Windows CE the WAV plays through System.Media.SoundPlayer; without a sound device
-        /// it stays silent.
+        /// Off Windows CE the WAV plays through System.Media.SoundPlayer. Without a sound card it is
+        /// skipped: Mono would keep a thread busy for each sound.
         /// </summary>
         private static void PlayDesktop(Stream wav)
         {
+            if (Environment.OSVersion.Platform == PlatformID.Unix && !Directory.Exists("/dev/snd"))
+                return;
             try
             {
                 new System.Media.SoundPlayer(wav).Play();
