@@ -10,6 +10,7 @@ using FirebirdSql.Data.Isql;
 using Garmeno.Base;
 using Garmeno.Bolti;
 using Garmeno.Database;
+using Garmeno.Tallozo;
 using Microsoft.Win32;
 using Xunit;
 
@@ -603,8 +604,8 @@ namespace Garmeno.Tests
             });
         }
 
-        /// <summary>Firebird mode (6001 = 2) on the server that .ci/run starts: a goods receipt with
-        /// two items, closed, is in a fresh database made from garmeno.fb.sql.</summary>
+        /// <summary>Firebird mode (6001 = 2) on the server that .ci/run starts: the partner search finds
+        /// the partners, and a goods receipt with two items, closed, is in a fresh database made from garmeno.fb.sql.</summary>
         [Fact]
         public void GoodsReceiptOnFirebird()
         {
@@ -637,6 +638,17 @@ namespace Garmeno.Tests
                 {
                     Assert.IsType<fbLogic>(Program.Database);
                     Cur<FomenuClass>().Bevetelezes_Click(null, null);
+                    // the partner search ("?"): every partner, then the one typed, chosen into the header
+                    Cur<RendFejClass>().Partnervalasztas();
+                    Assert.Equal(2, Cur<TallozoClass>().VisualControl.bindingSource1.Count);
+                    Program.ControlManager.CloseControl();
+                    Cur<KeresesClass>().VisualControl.Controls.Find("txtKeres", true)[0].Text = "Sz";
+                    DateTime hatar = DateTime.Now.AddSeconds(10);
+                    while (DateTime.Now < hatar && Cur<TallozoClass>() == null)
+                        Application.DoEvents();
+                    Assert.Equal(1, Cur<TallozoClass>().VisualControl.bindingSource1.Count);
+                    Cur<TallozoClass>().Tovabb_Click(null, null);
+                    Assert.Equal("Szállító Kft", Cur<RendFejClass>().VisualControl.PartnerNev.Text);
                     Bevetelez();
                     Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
                 });

@@ -50,7 +50,7 @@ namespace Garmeno.PDACommon
             
             if(tabla=="partner")
             {
-                if (Program.Database.dbConn.ConnectionString.ToLower().Contains(".sqlite"))
+                if (Program.Database.dbConn.ConnectionString.ToLower().Contains(".sqlite") || Program.Database is Database.fbLogic)
                 {
                     if (Database.dbLogic.Ds.Tables["FEJ"].Rows.Count == 0)
                     {
@@ -256,7 +256,7 @@ namespace Garmeno.PDACommon
                     else
                     {
                         
-                        if (Program.Database.dbConn.ConnectionString.ToLower().Contains(".sqlite"))
+                        if (Program.Database.dbConn.ConnectionString.ToLower().Contains(".sqlite") || Program.Database is Database.fbLogic)
                         {
                             if (Database.dbLogic.Ds.Tables["FEJ"].Rows.Count == 0)
                             {
