@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using FirebirdSql.Data.FirebirdClient;
@@ -159,7 +160,10 @@ namespace Garmeno.Tests
                 kod.VisualControl.KodTextbox.Text = "5990001";
                 Assert.Empty(Helper.ClosingDialogs(() => kod.Kodbeolvas()));
                 RendTetelClass tetel = Cur<RendTetelClass>();
-                tetel.VisualControl.Mennyiseg.Text = "2+1";
+                // typed key by key (WM_CHAR), through the box's key filter
+                foreach (char c in "2+1")
+                    typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tetel.VisualControl.Mennyiseg,
+                        new object[] { Message.Create(tetel.VisualControl.Mennyiseg.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
                 tetel.Tovabb_Click(null, null);
                 if (tipus == "BEV")
                 {
