@@ -794,7 +794,7 @@ namespace XmlUtils.XmlControl
         {
             get
             {
-                return string.Format("{0}\\{1}", VisualParam.DataInPath, _output);
+                return Path.Combine(VisualParam.DataInPath, _output);
             }
         }
 

@@ -13,7 +13,8 @@ namespace XmlUtils.XmlControl.Tests
 {
     public class XmlControlsManagerTests : IDisposable
     {
-        readonly string dir = Path.Combine(Path.GetTempPath(), "xmlcontrol_" + Guid.NewGuid().ToString("N"));
+        // the records' folder is named relative to the working folder, as in the example's layout.xml
+        readonly string dir = Path.GetFullPath("xmlcontrol_" + Guid.NewGuid().ToString("N"));
         readonly string layout = "layout_" + Guid.NewGuid().ToString("N") + ".xml";
 
         static string Screen(string name, string prev)
@@ -32,7 +33,7 @@ namespace XmlUtils.XmlControl.Tests
             File.WriteAllText(PathManager.CompleteWithPath(layout),
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
                 "<config xmlns:a=\"http://www.vendor.example/app\"><Visual><Debug>false</Debug><VisualStyle>Office2007Blue</VisualStyle>" +
-                "<Text>Leltár</Text><ButtonCount>5</ButtonCount><DataInPath>" + dir + "</DataInPath><PicturePath>" + dir + "</PicturePath>" +
+                "<Text>Leltár</Text><ButtonCount>5</ButtonCount><DataInPath>" + Path.GetFileName(dir) + "</DataInPath><PicturePath>" + dir + "</PicturePath>" +
                 "<ControlStyleDefaults><ControlStyleDefault><Name>XmlControls</Name><Location a:x=\"0\" a:y=\"0\" /><Size a:width=\"240\" a:height=\"320\" /></ControlStyleDefault></ControlStyleDefaults></Visual>" +
                 "<XmlControls a:name=\"leltar\">\n " + Screen("elso", null) + "\n " + Screen("masodik", "elso") + "\n " + Screen("harmadik", "masodik") + "\n</XmlControls></config>");
         }
@@ -77,6 +78,15 @@ namespace XmlUtils.XmlControl.Tests
                 Assert.NotNull(rec.SelectSingleNode("harmadik"));
                 XmlNode node = null;
                 Assert.True(m.ReadControl("elso", ref node));
+
+                // Opened a second time, the record keeps its screens; the .bak holds the same.
+                Assert.True(m.Load(parent, "T00001"));
+                foreach (string file in new[] { "T00001.xml", "T00001.bak" })
+                {
+                    doc.Load(Path.Combine(dir, file));
+                    Assert.Equal("1", ((XmlElement)doc.DocumentElement.SelectSingleNode("T00001")).GetAttribute("state"));
+                    Assert.NotNull(doc.DocumentElement.SelectSingleNode("T00001/harmadik"));
+                }
 
                 XmlControlMenuItemCollection done = m.LoadFileState(new[] { "1" });
                 Assert.True(((XmlControlMenuItem)Assert.Single(done)).Checked);
