@@ -248,7 +248,7 @@ namespace LibraryExample
             };
             using (Form f = Ablak("Cikkek", m))
             {
-                f.Shown += delegate { m._DataSet = ds; };
+                f.Shown += delegate { m._DataSet = ds; m.SetButtonStyle(MainTains.Enums.MainTainButtons.Standard); };
                 f.ShowDialog(this);
             }
             foreach (DataRow r in ds.Tables[0].Select())
