@@ -138,7 +138,7 @@ namespace XmlUtils.Tests
         }
 
         [Fact]
-        public void Job4_AdminEditorOpensEncryptedFileWithHiddenGroups()
+        public void Job4_EncryptedFile_AdminSeesHiddenGroups_BothEditsReadBack()
         {
             File.WriteAllText(Path.Combine(dir, "parameter.xml"), Parameters.Replace("name=\"Nyomtatás\"", "name=\"Nyomtatás\" visible=\"0\""));
             string secret = Path.Combine(dir, "secret.xml");

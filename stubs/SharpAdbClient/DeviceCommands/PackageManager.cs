@@ -1,6 +1,5 @@
-// Stand-in for SharpAdbClient.DeviceCommands.PackageManager: an installed package is the APK file
-// data/app/<package>.apk in the device folder, named as the APK installed (<package>.apk); its
-// version is read from that APK.
+// Stand-in for SharpAdbClient.DeviceCommands.PackageManager: installing copies an APK named <name>.apk into
+// the device folder as data/app/<name>.apk, and the version of package <name> is read from that file.
 using System.IO;
 
 namespace SharpAdbClient.DeviceCommands
