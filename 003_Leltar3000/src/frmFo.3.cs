@@ -626,11 +626,13 @@ namespace Leltar3000
                                 cikkAlapForm.cIKKEKBindingSource.EndEdit();
                                 (ActiveMdiChild as ucCikktorzs).cIKKEKTableAdapter.Update((ActiveMdiChild as ucCikktorzs).dsLeltar.CIKKEK);
                                 CIKK_KODTableAdapter ta = new CIKK_KODTableAdapter();
-                                // The item's code rows are deleted by ID. The barcode is then
-                                // inserted again only if the field is not empty, so clearing the
-                                // field removes the barcode.
+                                // The item's code rows are deleted by ID. The article number is put
+                                // back as F2 writes it, the barcode only if the field is not empty,
+                                // so clearing the field removes the barcode.
                                 int id = Convert.ToInt32((cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row["ID"]);
                                 ta.DeleteEgycikk(id);
+                                (ActiveMdiChild as ucCikktorzs).cIKKEKTableAdapter.InsertCikkKod(id, "C", Convert.ToString((cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row["CIKKSZAM"]),
+                                    Convert.ToString((cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row["ME"]));
 
                                 if(cikkAlapForm.txtVonalkod.Text != string.Empty)
                                     (ActiveMdiChild as ucCikktorzs).cIKKEKTableAdapter.InsertCikkKod(Convert.ToInt64((cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row["ID"]),

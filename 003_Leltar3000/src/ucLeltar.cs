@@ -164,6 +164,7 @@ namespace Leltar3000
         /// </summary>
         public override void Megoriz()
         {
+            if (fEJBindingSource.Current == null) return;
             // the field still being typed in goes to the row too (Mono's EndEdit doesn't pull it)
             if (ActiveControl != null) foreach (Binding b in ActiveControl.DataBindings) b.WriteValue();
             dsLeltar.FEJRow row = ((dsLeltar.FEJRow)(fEJBindingSource.Current as DataRowView).Row);
@@ -239,6 +240,7 @@ namespace Leltar3000
             base.Uj();
             if (generalas)
                 ribbonLabel1.Text += " generálás";            
+            fEJBindingSource.ResetBindings(false);  // the boxes show the defaults (Mono's ResetCurrentItem leaves them)
         }
 
         /// <summary>

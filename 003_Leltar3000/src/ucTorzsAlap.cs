@@ -55,6 +55,7 @@ namespace Leltar3000
             object max = torzsTabla.Compute("MAX(ID)", "");
             drv["ID"] = (max == DBNull.Value ? 0 : Convert.ToInt64(max)) + 1;
             UjSorAlapertek(drv);
+            torzsBindingSource.ResetBindings(false);  // the boxes show the defaults (Mono's ResetCurrentItem leaves them)
         }
 
         /// <summary>Az új sor kötelező mezőinek alapértéke.</summary>

@@ -257,6 +257,7 @@ namespace Leltar3000.Tests
                 return true;
             };
             Kattint("btnUj");
+            Kattint("btnModosit");      // F3 keeps its codes
             // the new article goes beside the one there was
             Assert.Equal("A1 Cikk A1 111, 0000000041 Szög 5991234", Scalar("SELECT GROUP_CONCAT(CIKKSZAM || ' ' || NEV || ' ' || KOD, ', ') FROM (SELECT * FROM CIKK INNER JOIN CIKK_KOD ON CIKK_KOD.CIKK_ID = CIKK.ID AND CIKK_KOD.TIPUS = 'V' ORDER BY CIKK.ID)"));
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
@@ -284,10 +285,11 @@ namespace Leltar3000.Tests
         public void Job2_NewRowsGoBesideTheExistingOnesAndTheButtonsComeBack()
         {
             Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
-            Csomag(5, "E", "T01");
+            Csomag(5, "I", "T01");
             Fo();
             Kattint("btnKarbantartas");
             Kattint("btnUj");
+            Assert.Equal("E", ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("cbxEI", true)[0].Text);
             foreach (string[] m in new[] { new[] { "cbxDolgozo", "D1" }, new[] { "cbxRaktar", "R1" }, new[] { "txtTarhely", "T02" } })
             {
                 Control c = ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find(m[0], true)[0];
@@ -295,7 +297,7 @@ namespace Leltar3000.Tests
                 if (c is ComboBox) ((ComboBox)c).SelectedValue = m[1]; else c.Text = m[1];
             }
             Kattint("ribbonButton34");
-            Assert.Equal("T01 E, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
+            Assert.Equal("T01 I, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
             fo.ActiveMdiChild.Close();
             Kattint("btnRaktar");
             // F2, then Esc-Mégsem: the new row goes

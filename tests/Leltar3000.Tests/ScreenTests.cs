@@ -177,6 +177,9 @@ namespace Leltar3000.Tests
         {
             ucLeltar uc = Open(new ucLeltar(fo));
             BindingSource bs = Source(uc);
+            // Megőriz on the empty list stores nothing
+            uc.Megoriz();
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FEJ")));
 
             // a new package, with the range of locations after it (Mono's BindingSource keeps
             // Current on the old row after AddNew, so the new package is made on an empty list)
