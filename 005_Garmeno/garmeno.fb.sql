@@ -2,6 +2,7 @@
 -- Firebird mode reads, as garmeno.sql has them, in Firebird's dialect (VARCHAR in a UTF8 database,
 -- TIMESTAMP, an identity for the id that the code leaves to the database). Make it through the server (README):
 --   (echo "CREATE DATABASE 'localhost:/var/lib/firebird/3.0/data/garmeno.fdb' USER 'SYSDBA' PASSWORD 'masterkey' DEFAULT CHARACTER SET UTF8;"; cat garmeno.fb.sql) | isql-fb -q
+ALTER CHARACTER SET UTF8 SET DEFAULT COLLATION UNICODE_CI;
 CREATE TABLE dolgozo (id INTEGER NOT NULL PRIMARY KEY, kod VARCHAR(20), nev VARCHAR(100));
 CREATE TABLE raktar (id INTEGER NOT NULL PRIMARY KEY, kod VARCHAR(20), nev VARCHAR(100));
 CREATE TABLE bolt (kod VARCHAR(20) NOT NULL PRIMARY KEY, nev VARCHAR(100));

@@ -646,7 +646,8 @@ namespace Garmeno.Tests
                     Cur<RendFejClass>().Partnervalasztas();
                     Assert.Equal(2, Cur<TallozoClass>().VisualControl.bindingSource1.Count);
                     Program.ControlManager.CloseControl();
-                    Cur<KeresesClass>().VisualControl.Controls.Find("txtKeres", true)[0].Text = "Sz";
+                    // in capitals, as the on-screen keyboard types
+                    Cur<KeresesClass>().VisualControl.Controls.Find("txtKeres", true)[0].Text = "SZ";
                     DateTime hatar = DateTime.Now.AddSeconds(10);
                     while (DateTime.Now < hatar && Cur<TallozoClass>() == null)
                         Application.DoEvents();
