@@ -654,6 +654,13 @@ namespace Garmeno.Tests
                     Assert.Equal(1, Cur<TallozoClass>().VisualControl.bindingSource1.Count);
                     Cur<TallozoClass>().Tovabb_Click(null, null);
                     Assert.Equal("Szállító Kft", Cur<RendFejClass>().VisualControl.PartnerNev.Text);
+                    // a second "?" after the typed search opens the hit list once: the pick returns to the header
+                    Cur<RendFejClass>().Partnervalasztas();
+                    hatar = DateTime.Now.AddSeconds(2);
+                    while (DateTime.Now < hatar)
+                        Application.DoEvents();
+                    Cur<TallozoClass>().Tovabb_Click(null, null);
+                    Assert.IsType<RendFejClass>(Program.ControlManager.CurrentControl.Business);
                     Bevetelez();
                     Assert.IsType<FomenuClass>(Program.ControlManager.CurrentControl.Business);
                 });

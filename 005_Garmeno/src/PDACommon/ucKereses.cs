@@ -42,6 +42,7 @@ namespace Garmeno.PDACommon
             this._fej = fej;
 
             this.txtKeres.Text = String.Empty;
+            timer1.Enabled = false;
 
             
 
