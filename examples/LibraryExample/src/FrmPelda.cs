@@ -81,7 +81,7 @@ namespace LibraryExample
             DataTable t = ds.Tables.Add("CIKK");
             t.Columns.Add("KOD", typeof(string));
             t.Columns.Add("NEV", typeof(string));
-            t.Columns.Add("KESZLET", typeof(int));
+            t.Columns.Add("KESZLET", typeof(int)).DefaultValue = 0;
             t.Rows.Add("A1", "alma", 12);
             t.Rows.Add("B2", "barack", 0);
             t.Rows.Add("C3", "citrom", 5);
