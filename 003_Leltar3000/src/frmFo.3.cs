@@ -640,9 +640,10 @@ namespace Leltar3000
                             }
                             else
                             {
-                                // Cancel discards only the pending edit on the current row.
-                                // Nothing has been written to the database at this point.
+                                // Cancel takes back the current row's changes, also those a refused OK
+                                // pushed into it, so the next save doesn't write them.
                                 cikkAlapForm.cIKKEKBindingSource.CancelEdit();
+                                (cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row.RejectChanges();
                             }
                         }
                         else

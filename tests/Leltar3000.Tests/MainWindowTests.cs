@@ -257,11 +257,18 @@ namespace Leltar3000.Tests
                 return true;
             };
             Kattint("btnUj");
-            Kattint("btnModosit");      // F3 keeps its codes
             // the new article goes beside the one there was
             Assert.Equal("A1 Cikk A1 111, 0000000041 Szög 5991234", Scalar("SELECT GROUP_CONCAT(CIKKSZAM || ' ' || NEV || ' ' || KOD, ', ') FROM (SELECT * FROM CIKK INNER JOIN CIKK_KOD ON CIKK_KOD.CIKK_ID = CIKK.ID AND CIKK_KOD.TIPUS = 'V' ORDER BY CIKK.ID)"));
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
             Assert.Equal("0000000042", fo.prop.GetParamValue<string>(53, ""));
+            Kattint("btnModosit");      // F3 keeps its codes
+            Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
+            // F3 with an empty name and a new price, cancelled: the next save writes neither
+            valaszolo = f => { if (f is frmCikkAdatlap) { Ir(f, "txtNEV", ""); Ir(f, "txtEAR_BRUTTO", "55"); f.ValidateChildren(); f.DialogResult = DialogResult.Cancel; } return f is frmCikkAdatlap; };
+            Kattint("btnModosit");
+            valaszolo = null;
+            Kattint("btnModosit");
+            Assert.Equal("Szög -", Scalar("SELECT NEV || ' ' || IFNULL(EAR_BRUTTO, '-') FROM CIKK WHERE CIKKSZAM = '0000000041'"));
             fo.ActiveMdiChild.Close();
 
             valaszolo = null;
@@ -269,6 +276,7 @@ namespace Leltar3000.Tests
             ucPartner p = (ucPartner)fo.ActiveMdiChild;
             Assert.True(((TextBox)p.panel1.Controls.Find("txtTIPUS", true)[0]).ReadOnly);
             Kattint("btnUj");
+            Assert.Equal("S", p.panel1.Controls.Find("txtTIPUS", true)[0].Text);
             Ir(p.panel1, "txtKOD", "P1");
             Ir(p.panel1, "txtNEV", "Első partner");
             Kattint("ribbonButton34");
