@@ -419,6 +419,8 @@ namespace Leltar3000
         {
             //Bindingsource-hoz kapcsolodas
             ((BindingSource)c1TrueDBGrid1.DataSource).CancelEdit();
+            // a new row the grid already committed (it does after a dialog) goes as well
+            if (Tipus == FormTipusok.Rogzito && (((BindingSource)c1TrueDBGrid1.DataSource).Current as DataRowView)?.Row.RowState == DataRowState.Added) ((BindingSource)c1TrueDBGrid1.DataSource).RemoveCurrent();
             ((BindingSource)c1TrueDBGrid1.DataSource).ResetCurrentItem();
 
 

@@ -308,7 +308,11 @@ namespace Leltar3000.Tests
             Assert.Equal("T01 I, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
             fo.ActiveMdiChild.Close();
             Kattint("btnRaktar");
-            // F2, then Esc-Mégsem: the new row goes
+            // F2, then Esc-Mégsem: the new row goes, also after the Cikkinfo dialog
+            Kattint("btnUj");
+            ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
+            Kattint("btnEscMegsem");
+            Kattint("btnCikkInfo");
             Kattint("btnUj");
             ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
             Kattint("btnEscMegsem");
