@@ -374,6 +374,8 @@ namespace Leltar3000
         {
             BindingSource bs = c1TrueDBGrid1.DataSource as BindingSource;
             if (bs != null && bs.Position < 0 && bs.Count > 0) bs.Position = 0;
+            // the main window's F3 and Töröl follow this screen's current row (an empty package list switched them off)
+            if (_fomenu != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = bs?.Current != null;
             base.OnActivated(e);
         }
 
@@ -442,6 +444,8 @@ namespace Leltar3000
             {
                 c1TrueDBGrid1.Focus();
                 btnSzures.Pressed = bszures;
+                // and after an entry (an empty screen's first row comes with F2)
+                if (_fomenu != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = (c1TrueDBGrid1.DataSource as BindingSource)?.Current != null;
             }
             else
             {

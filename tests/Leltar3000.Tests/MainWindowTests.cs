@@ -244,7 +244,10 @@ namespace Leltar3000.Tests
         {
             Cikk(1, "A1", "111");
             Fo();
+            Kattint("btnKarbantartas");     // no package: F3 and Töröl go grey there
+            fo.ActiveMdiChild.Close();
             Kattint("btnCikk");
+            Assert.True(fo.btnModosit.Enabled && fo.btnTorol.Enabled);
             valaszolo = f =>
             {
                 frmCikkAdatlap a = f as frmCikkAdatlap;
