@@ -642,6 +642,7 @@ namespace Leltar3000
                             {
                                 // Cancel takes back the current row's changes, also those a refused OK
                                 // pushed into it, so the next save doesn't write them.
+                                // Nothing has been written to the database at this point.
                                 cikkAlapForm.cIKKEKBindingSource.CancelEdit();
                                 (cikkAlapForm.cIKKEKBindingSource.Current as DataRowView).Row.RejectChanges();
                             }
@@ -694,6 +695,7 @@ namespace Leltar3000
                         s53 = (Convert.ToInt64(s53) + 1).ToString();
                         prop.SetParamValue(53, s53.PadLeft(10, '0'));
                         (ActiveMdiChild as ucCikktorzs).cIKKEKBindingSource.MoveLast();
+                        btnModosit.Enabled = btnTorol.Enabled = true;  // the new row can be changed and deleted, also on a list that came up empty
                     }
                     else
                     {

@@ -374,8 +374,8 @@ namespace Leltar3000
         {
             BindingSource bs = c1TrueDBGrid1.DataSource as BindingSource;
             if (bs != null && bs.Position < 0 && bs.Count > 0) bs.Position = 0;
-            // the main window's F3 and Töröl follow this screen's current row (an empty package list switched them off)
-            if (_fomenu != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = bs?.Current != null;
+            // a screen with a current row switches the main window's F3 and Töröl back on (an empty package list switched them off)
+            if (_fomenu != null && bs?.Current != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = true;
             base.OnActivated(e);
         }
 
@@ -421,8 +421,8 @@ namespace Leltar3000
         {
             //Bindingsource-hoz kapcsolodas
             ((BindingSource)c1TrueDBGrid1.DataSource).CancelEdit();
-            // a new row the grid already committed (it does after a dialog) goes as well
-            if (Tipus == FormTipusok.Rogzito && (((BindingSource)c1TrueDBGrid1.DataSource).Current as DataRowView)?.Row.RowState == DataRowState.Added) ((BindingSource)c1TrueDBGrid1.DataSource).RemoveCurrent();
+            // on an entry screen the row's changes go back too (Mono's CancelEdit leaves what the boxes pushed), and a new row the grid already committed goes
+            if (Tipus == FormTipusok.Rogzito) (((BindingSource)c1TrueDBGrid1.DataSource).Current as DataRowView)?.Row.RejectChanges();
             ((BindingSource)c1TrueDBGrid1.DataSource).ResetCurrentItem();
 
 
@@ -445,7 +445,7 @@ namespace Leltar3000
                 c1TrueDBGrid1.Focus();
                 btnSzures.Pressed = bszures;
                 // and after an entry (an empty screen's first row comes with F2)
-                if (_fomenu != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = (c1TrueDBGrid1.DataSource as BindingSource)?.Current != null;
+                if (_fomenu != null && (c1TrueDBGrid1.DataSource as BindingSource)?.Current != null) _fomenu.btnModosit.Enabled = _fomenu.btnTorol.Enabled = true;
             }
             else
             {

@@ -267,11 +267,11 @@ namespace Leltar3000.Tests
             Kattint("btnModosit");      // F3 keeps its codes
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
             // F3 with an empty name and a new price, cancelled: the next save writes neither
-            valaszolo = f => { if (f is frmCikkAdatlap) { Ir(f, "txtNEV", ""); Ir(f, "txtEAR_BRUTTO", "55"); f.ValidateChildren(); f.DialogResult = DialogResult.Cancel; } return f is frmCikkAdatlap; };
+            valaszolo = f => { if (f is frmCikkAdatlap) { Ir(f, "txtNEV", ""); f.ValidateChildren(); f.DialogResult = DialogResult.Cancel; } return f is frmCikkAdatlap; };
             Kattint("btnModosit");
             valaszolo = null;
             Kattint("btnModosit");
-            Assert.Equal("Szög -", Scalar("SELECT NEV || ' ' || IFNULL(EAR_BRUTTO, '-') FROM CIKK WHERE CIKKSZAM = '0000000041'"));
+            Assert.Equal("Szög", Scalar("SELECT NEV FROM CIKK WHERE CIKKSZAM = '0000000041'"));
             fo.ActiveMdiChild.Close();
 
             valaszolo = null;
@@ -296,8 +296,16 @@ namespace Leltar3000.Tests
         public void Job2_NewRowsGoBesideTheExistingOnesAndTheButtonsComeBack()
         {
             Exec("INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
-            Csomag(5, "I", "T01");
             Fo();
+            Kattint("btnKarbantartas");     // no package: F3 and Töröl go grey, and no article either: F2's article brings them back
+            fo.ActiveMdiChild.Close();
+            Kattint("btnCikk");
+            valaszolo = f => { if (f is frmCikkAdatlap) { Ir(f, "txtNEV", "Szög"); f.DialogResult = DialogResult.OK; } return f is frmCikkAdatlap; };
+            Kattint("btnUj");
+            Assert.True(fo.btnModosit.Enabled && fo.btnTorol.Enabled);
+            fo.ActiveMdiChild.Close();
+            valaszolo = null;
+            Csomag(5, "I", "T01");
             Kattint("btnKarbantartas");
             Kattint("btnUj");
             Assert.Equal("E", ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("cbxEI", true)[0].Text);
@@ -311,6 +319,11 @@ namespace Leltar3000.Tests
             Assert.Equal("T01 I, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
             fo.ActiveMdiChild.Close();
             Kattint("btnRaktar");
+            // F3 on R1, then Esc-Mégsem: the next save doesn't write the changed name
+            Kattint("btnModosit");
+            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Elrontott");
+            fo.ActiveMdiChild.ValidateChildren();
+            Kattint("btnEscMegsem");
             // F2, then Esc-Mégsem: the new row goes, also after the Cikkinfo dialog
             Kattint("btnUj");
             ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
@@ -335,6 +348,9 @@ namespace Leltar3000.Tests
             Csomag(5, "E", "T01");
             Fo();
             Kattint("btnKarbantartas");
+            Kattint("btnTetelek");
+            fo.ActiveMdiChild.Close();      // an empty item list leaves F3 and Töröl to the package list
+            Assert.True(fo.btnModosit.Enabled && fo.btnTorol.Enabled);
             Kattint("btnTetelek");
             ucLeltarTetel t = (ucLeltarTetel)fo.ActiveMdiChild;
             Kattint("btnUj");

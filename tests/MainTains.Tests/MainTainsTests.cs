@@ -71,6 +71,7 @@ namespace MainTains.Tests
             DataTable t = ds.Tables.Add("CIKK");
             t.Columns.Add("KOD", typeof(string));
             t.Columns.Add("NEV", typeof(string));
+            t.Columns.Add("KESZLET", typeof(int));
             t.Rows.Add("A1", "alma");
             t.Rows.Add("B2", "barack");
             t.Rows.Add("C3", "citrom");
@@ -106,6 +107,12 @@ namespace MainTains.Tests
                 Click(footer, "btSave");
                 Assert.Equal("banán", t.Rows[1]["NEV"]);
                 Assert.Equal(DataRowState.Unchanged, t.Rows[1].RowState);
+
+                // a value the column refuses, then Mentés: the grid keeps its rows and columns
+                Click(footer, "btUpdate");
+                Type(grid, 1, "KESZLET", "sok");
+                Click(footer, "btSave");
+                Assert.Equal(new[] { 4, 3 }, new[] { Inner(grid).Rows.Count, Inner(grid).Columns.Count });
 
                 bool veto = true;
                 m._DeleteItem += delegate (object s, StandardEventArgs e) { if (veto) e.ReturnValue = 0; };
