@@ -266,7 +266,7 @@ namespace Leltar3000.Tests
             Assert.Equal("0000000042", fo.prop.GetParamValue<string>(53, ""));
             Kattint("btnModosit");      // F3 keeps its codes
             Assert.Equal("0000000041", Scalar("SELECT KOD FROM CIKK_KOD WHERE TIPUS = 'C'"));
-            // F3 with an empty name and a new price, cancelled: the next save writes neither
+            // F3 with an empty name, cancelled: the next save doesn't write it
             valaszolo = f => { if (f is frmCikkAdatlap) { Ir(f, "txtNEV", ""); f.ValidateChildren(); f.DialogResult = DialogResult.Cancel; } return f is frmCikkAdatlap; };
             Kattint("btnModosit");
             valaszolo = null;
