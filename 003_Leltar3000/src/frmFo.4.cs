@@ -141,7 +141,7 @@ namespace Leltar3000
         /// The application menu works only when no child is open. Every child except frmNyitas and
         /// ucCikkInfo is maximized and must be an ucAlap, otherwise the cast throws.
         /// </summary>
-        private void frmFo_MdiChildActivate(object sender, EventArgs e)
+        internal void frmFo_MdiChildActivate(object sender, EventArgs e)
         {
             this.ribbonApplicationMenu1.Enabled = this.ActiveMdiChild == null;    
 

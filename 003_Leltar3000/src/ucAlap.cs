@@ -414,11 +414,12 @@ namespace Leltar3000
         }
 
         /// <summary>
-        /// Discards the pending edit on the bound BindingSource and refreshes the current row
-        /// before the entry panel is hidden.
+        /// Hides the entry panel, then discards the pending edit on the bound BindingSource and
+        /// refreshes the current row (leaving a box writes its text into the row).
         /// </summary>
         public virtual void Megsem()
         {
+            panel1.Visible = false;
             //Bindingsource-hoz kapcsolodas
             ((BindingSource)c1TrueDBGrid1.DataSource).CancelEdit();
             // on an entry screen the row's changes go back too (Mono's CancelEdit leaves what the boxes pushed), and a new row the grid already committed goes
@@ -426,7 +427,6 @@ namespace Leltar3000
             ((BindingSource)c1TrueDBGrid1.DataSource).ResetCurrentItem();
 
 
-            panel1.Visible = false;
         }
 
         /// <summary>
@@ -583,6 +583,10 @@ namespace Leltar3000
 
             _fomenu.c1Ribbon1.SelectedTab = seltab;
             bDWisOn = false;
+            // Mono activates the screen underneath (or none) before this close, with no Activated for it; as on .NET, the main window and that screen take it up now
+            ucAlap kovetkezo = _fomenu.ActiveMdiChild as ucAlap;
+            if (_fomenu.ActiveMdiChild != this) _fomenu.frmFo_MdiChildActivate(_fomenu, EventArgs.Empty);
+            if (kovetkezo != null && kovetkezo != this) kovetkezo.OnActivated(EventArgs.Empty);
         }
 
         private void beállításokMentéseToolStripMenuItem_Click(object sender, EventArgs e)

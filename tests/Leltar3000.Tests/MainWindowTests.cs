@@ -319,11 +319,6 @@ namespace Leltar3000.Tests
             Assert.Equal("T01 I, T02 E", Scalar("SELECT GROUP_CONCAT(TARHELY || ' ' || EI, ', ') FROM (SELECT * FROM FEJ ORDER BY ID)"));
             fo.ActiveMdiChild.Close();
             Kattint("btnRaktar");
-            // F3 on R1, then Esc-Mégsem: the next save doesn't write the changed name
-            Kattint("btnModosit");
-            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Elrontott");
-            fo.ActiveMdiChild.ValidateChildren();
-            Kattint("btnEscMegsem");
             // F2, then Esc-Mégsem: the new row goes, also after the Cikkinfo dialog
             Kattint("btnUj");
             ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
@@ -331,6 +326,13 @@ namespace Leltar3000.Tests
             Kattint("btnCikkInfo");
             Kattint("btnUj");
             ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtKOD", true)[0].Focus();
+            Kattint("btnEscMegsem");
+            // F3 on R1, the code cleared and the name changed, F10 refused, then Esc-Mégsem from the name box: the next save writes neither
+            Kattint("btnModosit");
+            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "");
+            Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtNEV", "Elrontott");
+            Kattint("ribbonButton34");
+            ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtNEV", true)[0].Focus();     // back from the message
             Kattint("btnEscMegsem");
             Kattint("btnUj");
             Ir(((ucAlap)fo.ActiveMdiChild).panel1, "txtKOD", "K2");
@@ -346,6 +348,7 @@ namespace Leltar3000.Tests
         {
             Cikk(1, "A1", "111");
             Csomag(5, "E", "T01");
+            Exec("UPDATE FEJ SET TETELSZAM = 0", "INSERT INTO RAKTAR (ID, KOD, NEV) VALUES (1, 'R1', 'Első')", "INSERT INTO DOLGOZO (ID, KOD, NEV) VALUES (1, 'D1', 'Dolgozó')");
             Fo();
             Kattint("btnKarbantartas");
             Kattint("btnTetelek");
@@ -359,6 +362,12 @@ namespace Leltar3000.Tests
             Kattint("ribbonButton34");
             Assert.Equal("Cikk A1", Scalar("SELECT NEV FROM TETEL WHERE FEJ_ID = 5"));
             Assert.Equal(7m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE FEJ_ID = 5")));
+            Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT TETELSZAM FROM FEJ WHERE ID = 5")));
+            // the package list takes up the new count when the items close, so its F3 + F10 keeps it
+            t.Close();
+            Kattint("btnModosit");
+            ((ucAlap)fo.ActiveMdiChild).panel1.Controls.Find("txtTarhely", true)[0].Focus();
+            Kattint("ribbonButton34");
             Assert.Equal(1L, Convert.ToInt64(Scalar("SELECT TETELSZAM FROM FEJ WHERE ID = 5")));
         }
 

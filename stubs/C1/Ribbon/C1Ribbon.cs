@@ -261,12 +261,15 @@ namespace C1.Win.C1Ribbon
             }
         }
 
-        /// <summary>Every item of the ribbon, for shortcut keys.</summary>
+        /// <summary>Every item of the ribbon that a click could reach (its tab shown and enabled, its group enabled), for shortcut keys.</summary>
         internal IEnumerable<RibbonItem> AllItems()
         {
             if (_appMenu != null) foreach (RibbonItem i in _appMenu.Descendants()) yield return i;
             foreach (RibbonTab t in Tabs)
-                foreach (RibbonItem i in t.Descendants()) yield return i;
+                if (t.Visible && t.Enabled)
+                    foreach (RibbonGroup g in t.Groups)
+                        if (g.Visible && g.Enabled)
+                            foreach (RibbonItem i in g.Descendants()) yield return i;
         }
 
         internal void TabStateChanged(RibbonTab tab)

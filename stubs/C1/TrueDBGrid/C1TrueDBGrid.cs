@@ -103,7 +103,7 @@ namespace C1.Win.C1TrueDBGrid
             Dgv.ColumnWidthChanged += delegate { LayoutBars(); };
             Dgv.Scroll += delegate { LayoutBars(); };
             Dgv.DataBindingComplete += delegate { ApplyRowHeight(); RefreshFooter(); };
-            Dgv.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; Dgv.CancelEdit(); };
+            Dgv.DataError += delegate (object s, DataGridViewDataErrorEventArgs e) { e.ThrowException = false; Dgv.CancelEdit(); Dgv.Focus(); };
             Dgv.KeyDown += delegate (object s, KeyEventArgs e) { OnKeyDown(e); };
             Dgv.KeyPress += delegate (object s, KeyPressEventArgs e) { OnKeyPress(e); };
             Dgv.KeyUp += delegate (object s, KeyEventArgs e) { OnKeyUp(e); };
