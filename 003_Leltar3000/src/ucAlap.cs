@@ -584,9 +584,11 @@ namespace Leltar3000
             _fomenu.c1Ribbon1.SelectedTab = seltab;
             bDWisOn = false;
             // Mono activates the screen underneath (or none) before this close, with no Activated for it; as on .NET, the main window and that screen take it up now
-            ucAlap kovetkezo = _fomenu.ActiveMdiChild as ucAlap;
-            if (_fomenu.ActiveMdiChild != this) _fomenu.frmFo_MdiChildActivate(_fomenu, EventArgs.Empty);
-            if (kovetkezo != null && kovetkezo != this) kovetkezo.OnActivated(EventArgs.Empty);
+            if (_fomenu.ActiveMdiChild != this)
+            {
+                _fomenu.frmFo_MdiChildActivate(_fomenu, EventArgs.Empty);
+                (_fomenu.ActiveMdiChild as ucAlap)?.OnActivated(EventArgs.Empty);
+            }
         }
 
         private void beállításokMentéseToolStripMenuItem_Click(object sender, EventArgs e)
