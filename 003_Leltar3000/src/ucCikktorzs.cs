@@ -43,7 +43,7 @@ namespace Leltar3000
             Text = c1TrueDBGrid1.Text = "Tételek legenerálása";
             lblucStatusz.Value = Text;
             _fomenu.btnTetelgeneralas2.Visible = true;
-            this.FormClosed += (s, e) => _fomenu.btnTetelgeneralas2.Visible = false;
+            this.FormClosed += (s, e) => { _fomenu.btnTetelgeneralas2.Visible = false; _fomenu.Lista(false); };
         }
 
         /// <summary>A rácsban (szűrés után) látszó cikkek tételként a csomagba kerülnek.</summary>

@@ -372,6 +372,22 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
+        public void Job3_GenerationMakesAnItemOfEachArticleAndTakesItsListTabBack()
+        {
+            Cikk(1, "A1", "111");
+            Cikk(2, "A2", "222");
+            Csomag(5, "E", "T01");
+            Fo();
+            Kattint("btnKarbantartas");
+            Kattint("btnTetelek");
+            Kattint("btnTetelgeneralas");
+            Assert.True(fo.tabListakezeles.Visible);
+            Kattint("btnTetelgeneralas2");
+            Assert.Equal(2L, Convert.ToInt64(Scalar("SELECT COUNT(*) FROM TETEL WHERE FEJ_ID = 5 AND CIKKSZAM IN ('A1', 'A2')")));
+            Assert.False(fo.tabListakezeles.Visible);
+        }
+
+        [Fact]
         public void Job3_QuickEntrySavesTheQuantityChangedInTheGrid()
         {
             Cikk(1, "A1", "111");
