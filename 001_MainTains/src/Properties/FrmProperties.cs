@@ -50,7 +50,9 @@ namespace MainTains.Properties {
 				// PropertiesObject must be set before the form loads.
 				this.ucProp.ObjectProperties = this._prop;
 				this.Invalidate();
-			} catch { ;}
+			} catch {
+				this.tsCancel_Click(sender, e);
+			}
 		}
 
 		private void FrmProperties_FormClosed(object sender, FormClosedEventArgs e) {
