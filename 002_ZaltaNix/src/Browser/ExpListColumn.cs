@@ -409,8 +409,8 @@ namespace ZaltaNix.Browser
 		}
 
 		/// <summary>
-		/// Adding does not check whether the column is already present, so showing an already
-		/// visible column adds it again; removing skips the event when the column is absent.
+		/// Adding is skipped when the column is already present; removing skips the event when
+		/// the column is absent.
 		/// </summary>
 		private void ShowColumn( bool show )
 		{
@@ -424,6 +424,10 @@ namespace ZaltaNix.Browser
 			}
 			if( show )
 			{
+				if( m_expList.Columns.IndexOf( this ) >= 0 )
+				{
+					return ;
+				}
 				m_expList.Columns.Add( this );
 				OnColumnAdded( new EventArgs() );
 			}
