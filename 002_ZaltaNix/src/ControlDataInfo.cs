@@ -282,6 +282,10 @@ namespace ZaltaNix
                     {
                         ((CheckBox)_c).Checked = Converts.ToBoolean(value);
                     }
+                    else if (_type == "Checked" && (_c.GetType() == typeof(ucCheckBox)))
+                    {
+                        ((ucCheckBox)_c).Checked = Converts.ToBoolean(value);
+                    }
                     else if (_type == "SelectedValue" && (_c.GetType() == typeof(ComboBox)))
                     {
                         ((ComboBox)_c).SelectedValue = value;
