@@ -488,12 +488,12 @@ namespace ZaltaNix.Forms
                 oElem.ReplaceChild(g, oNodes[ii]);
                 oDoc.ReplaceChild(oElem, nn);
                 // Every single edit rewrites the whole file, which sits in the application
-                // directory and is named after the schema. Any save error is swallowed, so the
-                // grid can hold a value that never reached disk.
+                // directory and is named after the schema. A save error is reported to the user.
                 oDoc.Save(new WindowsFormsApplicationBase().Info.DirectoryPath + @"\\" + sSchema + ".xml");
             }
-            catch
+            catch (Exception exp)
             {
+                Interaction.MsgBox(exp.Message, MsgBoxStyle.Critical, null);
             }
         }
 
@@ -512,9 +512,9 @@ namespace ZaltaNix.Forms
                 ButtonNext.Enabled = true;
                 iSelectedRow = 0;                
                 this.XmlFillGroups(schema);
-                // Setting the checkbox here raises CheckedChanged, which rebuilds the tree with
-                // hidden groups shown.
-                cbVisible.CheckState = CheckState.Checked;
+                // Setting the checkbox here raises CheckedChanged when it changes, which rebuilds
+                // the tree to match admin mode.
+                cbVisible.Checked = admin;
                 XmlUtils.XmlProperties.CustomPropertyCollection cpc = prop.Item as XmlUtils.XmlProperties.CustomPropertyCollection;
                 // sSchema is set only when at least one item loaded. An empty result disables Next
                 // and reports an error.
@@ -582,9 +582,8 @@ namespace ZaltaNix.Forms
                 {
                     twType.SelectedNode = twType.Nodes[0];
                 }
-                // The grid is always filled from the first group in the file, tagged "0", before
-                // oNodes is assigned.
-                this.XmlFillGroup(xn1[0], "0");
+                // The grid is filled from the selected group, before oNodes is assigned.
+                this.XmlFillGroup(twType.SelectedNode != null ? (XmlNode)twType.SelectedNode.Tag : null, twType.SelectedNode != null ? twType.SelectedNode.Name : "0");
                 sSchema = schema;
                 oNodes = xn1;
             }
@@ -620,8 +619,8 @@ namespace ZaltaNix.Forms
             }
             twType.Refresh();
             // Assigning SelectedNode raises AfterSelect, which reloads the grid for that group.
-            // This throws when no group is visible.
-            if (tn == null) twType.SelectedNode = twType.Nodes[0];
+            // Nothing is selected when no group is visible.
+            if (tn == null) { if (twType.Nodes.Count > 0) twType.SelectedNode = twType.Nodes[0]; }
             else twType.SelectedNode = tn;
         }
 
