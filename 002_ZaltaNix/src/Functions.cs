@@ -35,6 +35,7 @@ namespace ZaltaNix
         private static extern int WCE_PlaySoundBytes(byte[] szSound, IntPtr hMod, int flags);
 
         private byte[] _soundBytes = null;
+        private GCHandle _playingHandle;
         private string _fileName = "";
         private bool _silent = false;
 
@@ -72,7 +73,12 @@ namespace ZaltaNix
                 if (_fileName.Length > 0) 
                     WCE_PlaySound(_fileName, (System.IntPtr)0, 0x00001 | 0x20000);
                   else
-                    WCE_PlaySoundBytes(_soundBytes, (System.IntPtr)0, 0x0001 | 0x0004);
+                {
+                    GCHandle previous = _playingHandle;
+                    _playingHandle = _soundBytes != null ? GCHandle.Alloc(_soundBytes, GCHandleType.Pinned) : default(GCHandle);
+                    try { WCE_PlaySoundBytes(_soundBytes, (System.IntPtr)0, 0x0001 | 0x0004); }
+                    finally { if (previous.IsAllocated) previous.Free(); }
+                }
             }
             catch
             { }
