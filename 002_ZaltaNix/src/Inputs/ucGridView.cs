@@ -327,6 +327,7 @@ namespace ZaltaNix.Inputs
                         // a 7 pixel wide character and a 90 pixel wide cell, 90 / 7 = 12, so text
                         // longer than 12 characters gets a tooltip.
                         int TextWidth = Microsoft.VisualBasic.Conversion.Fix(System.Convert.ToInt32(System.Math.Ceiling((double)g.MeasureString("C", this.Font, this.FontHeight, StringFormat.GenericTypographic).Width)));
+                        g.Dispose();
                         Rectangle cdr = this.GetCellDisplayRectangle(hti.ColumnIndex, hti.RowIndex, true);
                         if (TextData.Length > (cdr.Width / TextWidth))
                         {
@@ -370,7 +371,7 @@ namespace ZaltaNix.Inputs
                     // With a data source the position comes from the binding manager, so it
                     // follows the bound list's current item even when the grid has no current
                     // cell.
-                    BindingManagerBase bm = BindingContext[DataSource];
+                    BindingManagerBase bm = BindingContext[DataSource, DataMember];
                     return bm.Position;
                 }
                 else
@@ -395,7 +396,7 @@ namespace ZaltaNix.Inputs
             {
                 if (DataSource != null)
                 {
-                    BindingManagerBase bm = BindingContext[DataSource];
+                    BindingManagerBase bm = BindingContext[DataSource, DataMember];
                     return bm.Count;
                 }
                 else
@@ -524,7 +525,7 @@ namespace ZaltaNix.Inputs
             int EmPos;
             if (DataSource != null)
             {
-                bm = BindingContext[DataSource];
+                bm = BindingContext[DataSource, DataMember];
                 EmPos = bm.Position;
 
                 // Out-of-range rows leave the position unchanged; the old position is returned in
@@ -564,7 +565,7 @@ namespace ZaltaNix.Inputs
         public int ScrollFirstRow()
         {
             if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
 
             int EmPos = bm.Position;
             bm.Position = 0;
@@ -575,7 +576,7 @@ namespace ZaltaNix.Inputs
         public int ScrollNextRow()
         {
                         if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             
             int EmPos = bm.Position;
             // The binding manager keeps the position inside the list, so stepping past either end
@@ -588,7 +589,7 @@ namespace ZaltaNix.Inputs
         public int ScrollNextPage()
         {
             if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             
             int EmPos = bm.Position;
             int PageRows = DisplayedRowCount(false);
@@ -609,7 +610,7 @@ namespace ZaltaNix.Inputs
         public int ScrollPreviousRow()
         {
                         if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             
             int EmPos = bm.Position;
             bm.Position -= 1;
@@ -619,7 +620,7 @@ namespace ZaltaNix.Inputs
         public int ScrollPreviousPage()
         {
             if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             
             int EmPos = bm.Position;
             int PageRows = DisplayedRowCount(false);
@@ -641,7 +642,7 @@ namespace ZaltaNix.Inputs
         public int ScrollLastRow()
         {
                         if (DataSource == null) return -1;
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             
             int EmPos = bm.Position;
             bm.Position = bm.Count - 1;
@@ -655,7 +656,7 @@ namespace ZaltaNix.Inputs
         /// </summary>
         public int Find(string columnname, string searchtext, int beginindex, int endindex, bool insensitive, bool whole)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
 
             // The earlier search state is cleared before validation so that FindNext fails with -3
             // after a rejected call.
@@ -715,7 +716,7 @@ namespace ZaltaNix.Inputs
 
         public int Find(string columnname, string searchtext, bool insensitive, bool whole)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             // The range is checked against the binding manager's count, so an empty list gives -1
             // as the end index and the call returns -4.
             return Find(columnname, searchtext, 0, bm.Count - 1, (bool)insensitive, (bool)whole);
@@ -723,13 +724,13 @@ namespace ZaltaNix.Inputs
 
         public int Find(string columnname, string searchtext, bool insensitive)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             return Find(columnname, searchtext, 0, bm.Count - 1, (bool)insensitive, false);
         }
 
         public int Find(string columnname, string searchtext)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             return Find(columnname, searchtext, 0, bm.Count - 1, true, false);
         }
 
@@ -739,7 +740,7 @@ namespace ZaltaNix.Inputs
         /// </summary>
         public int Find(int column, string searchtext, int beginindex, int endindex, bool insensitive, bool whole)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
 
             m_FindedCol = -1;
             m_FindedColName = "";
@@ -797,19 +798,19 @@ namespace ZaltaNix.Inputs
 
         public int Find(int column, string searchtext, bool insensitive, bool whole)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             return Find(column, searchtext, 0, bm.Count - 1, (bool)insensitive, (bool)whole);
         }
         public int Find(int column, string searchtext, bool insensitive)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             return Find(column, searchtext, 0, bm.Count - 1, insensitive, false);
         }
 
 
         public int Find(int column, string searchtext)
         {
-            BindingManagerBase bm = BindingContext[DataSource];
+            BindingManagerBase bm = BindingContext[DataSource, DataMember];
             return Find(column, searchtext, 0, bm.Count - 1, true, false);
         }
 
