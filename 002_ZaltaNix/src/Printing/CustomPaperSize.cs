@@ -38,20 +38,20 @@ namespace ZaltaNix.Printing
 			switch (_kind)
 			{
 				case PaperKind.A3:
-					Width = 1212;
-					Height = 1714;
+					Width = 1169;
+					Height = 1654;
 					break;
 				case PaperKind.A3Rotated:
-					Width = 1714;
-					Height = 1212;
+					Width = 1654;
+					Height = 1169;
 					break;
 				case PaperKind.A4:
-					Width = 857;
-					Height = 1212;
+					Width = 827;
+					Height = 1169;
 					break;
 				case PaperKind.A4Rotated:
-					Width = 1212;
-					Height = 857;
+					Width = 1169;
+					Height = 827;
 					break;
 				case PaperKind.Executive:
 					Width = 725;
@@ -66,8 +66,8 @@ namespace ZaltaNix.Printing
 					Height = 850;
 					break;
 				default:
-					Width = 857;
-					Height = 1212;
+					Width = 827;
+					Height = 1169;
 					break;
 			}
 		}
