@@ -220,7 +220,7 @@ namespace ZaltaNix
                 int i;
                 string msg;
                 // Every parameter's SourceColumn must name a column of the row's table; each value
-                // is copied from the row's current version.
+                // is copied from the row's current version, or from its original one for an original-value parameter.
                 foreach (DbParameter parm in parms)
                 {
                     i = dr.Table.Columns.IndexOf(parm.SourceColumn);
@@ -231,7 +231,7 @@ namespace ZaltaNix
                         // reports it as code -2 with the formatted message.
                         throw  new NullReferenceException(msg);
                     }
-                    parm.Value = dr[i];
+                    parm.Value = parm.SourceVersion == DataRowVersion.Original && dr.HasVersion(DataRowVersion.Original) ? dr[i, DataRowVersion.Original] : dr[i];
                 }
             }
             catch (Exception ex)
@@ -243,22 +243,23 @@ namespace ZaltaNix
 
 
             // Without a transaction begun by hand, a new one is created for this single command.
-            if (ltat == null)
+            bool own = ltat == null;
+            if (own)
             {
                 ltat = new TableAdapterTransaction();
             }
-            // The transaction is disposed when the block ends even though ltat still holds it, so
-            // after this call ltat refers to a disposed object.
-            using (TableAdapterTransaction at = ltat)
+            // A transaction created here is disposed and cleared once it is completed or fails;
+            // one begun by hand stays open for Commit or Rollback.
             {
                 try
                 {
                     ltat.EnlistParticipant(this);
                     int i = cmd.ExecuteNonQuery();
                     // With AutoCommit off the change stays pending until Commit or Rollback.
-                    if (_autocommit)
+                    if (own && _autocommit)
                     {
                         ltat.Complete();
+                        EndOwnTransaction();
                     }
                     return i;
                 }
@@ -268,6 +269,8 @@ namespace ZaltaNix
                     // field because every caller passes ref _error.
                     _error = ex.Message;
                     ltat.InComplete();
+                    if (own)
+                        EndOwnTransaction();
                     return -3;
                 }
             }
@@ -298,19 +301,20 @@ namespace ZaltaNix
                
             }
 
-            if (ltat == null)
+            bool own = ltat == null;
+            if (own)
             {
                 ltat = new TableAdapterTransaction();
             }
-            using (TableAdapterTransaction at = ltat)
             {
                 try
                 {
                     ltat.EnlistParticipant(this);
                     int i = cmd.ExecuteNonQuery();
-                    if (_autocommit)
+                    if (own && _autocommit)
                     {
                         ltat.Complete();
+                        EndOwnTransaction();
                     }
                     return i;
                 }
@@ -318,6 +322,8 @@ namespace ZaltaNix
                 {
                     _error = ex.Message;
                     ltat.InComplete();
+                    if (own)
+                        EndOwnTransaction();
                     return -1;
                 }
             }
@@ -347,5 +353,11 @@ namespace ZaltaNix
         /// </summary>
         bool _autocommit = true;
         private string _error = "";
+
+        private void EndOwnTransaction()
+        {
+            ((IDisposable)ltat).Dispose();
+            ltat = null;
+        }
     }
 }
