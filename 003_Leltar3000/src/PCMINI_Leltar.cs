@@ -743,7 +743,7 @@ namespace Leltar3000
             {
                 PDA_Leltartetel.tbMennyiseg.TextAlign = HorizontalAlignment.Left;
                 String _mennyiseg="";
-                if (Convert.ToInt32(tetelsor["EGESZ"]) == 1)
+                if (tetelsor["EGESZ"] != DBNull.Value && Convert.ToInt32(tetelsor["EGESZ"]) == 1)
                     _mennyiseg = Convert.ToDecimal(tetelsor["MENNYISEG"]).ToString("0") + ((PDA_Leltartetel.Hozzaad) ? "+" : "");
                 else
                     _mennyiseg = tetelsor["MENNYISEG"].ToString() + ((PDA_Leltartetel.Hozzaad)?"+":"");
