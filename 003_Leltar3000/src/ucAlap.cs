@@ -543,8 +543,19 @@ namespace Leltar3000
             // a grid bound to either one shows the same rows. This requires the data source to be
             // a BindingSource over a dsLeltar.
             BindingSource ds = (BindingSource)c1TrueDBGrid1.DataSource;
-            ds.Filter = filter.ToString();
-            ((Database.dsLeltar)ds.DataSource).Tables[ds.DataMember].DefaultView.RowFilter = filter.ToString();
+            try
+            {
+                ds.Filter = filter.ToString();
+                ((Database.dsLeltar)ds.DataSource).Tables[ds.DataMember].DefaultView.RowFilter = filter.ToString();
+            }
+            catch (InvalidExpressionException)
+            {
+                return;
+            }
+            catch (FormatException)
+            {
+                return;
+            }
             lblStatusz.Text = "Sorok száma: " + c1TrueDBGrid1.RowCount.ToString();
         }
 
