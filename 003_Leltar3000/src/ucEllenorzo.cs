@@ -360,9 +360,9 @@ namespace Leltar3000
                     if (!row.IsMENNYNull() && Convert.ToDecimal(frm.txtElsodleges.Text) != row.MENNY)
                     {
                         jo_mennyiseg = Convert.ToDecimal(frm.txtElsodleges.Text);
-                        // When prices change, only rows with the old prices are fetched, so
+                        // In price mode, only rows with the old prices are fetched, so
                         // another price group of the same item is left alone.
-                        if (bContinue) eLLENORZO_JAVITTableAdapter.FillByEar(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "E", row.CIKKSZAM, row.EGYSEGAR, row.MINREND);
+                        if (bContinue || !bNoEar) eLLENORZO_JAVITTableAdapter.FillByEar(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "E", row.CIKKSZAM, row.EGYSEGAR, row.MINREND);
                         else eLLENORZO_JAVITTableAdapter.Fill(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "E", row.CIKKSZAM);
                         SumMennyiseg();
                         AutomatikusJavitas();
@@ -370,7 +370,7 @@ namespace Leltar3000
                     if (!row.IsIMENNYNull() && Convert.ToDecimal(frm.txtIker.Text) != row.IMENNY)
                     {
                         jo_mennyiseg = Convert.ToDecimal(frm.txtIker.Text);
-                        if (bContinue) eLLENORZO_JAVITTableAdapter.FillByEar(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "I", row.CIKKSZAM, row.EGYSEGAR, row.MINREND);
+                        if (bContinue || !bNoEar) eLLENORZO_JAVITTableAdapter.FillByEar(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "I", row.CIKKSZAM, row.EGYSEGAR, row.MINREND);
                         else eLLENORZO_JAVITTableAdapter.Fill(this.dsLeltar.ELLENORZO_JAVIT, row.TARHELY, "I", row.CIKKSZAM);
                         SumMennyiseg();
                         AutomatikusJavitas();
@@ -435,13 +435,13 @@ namespace Leltar3000
 
         /// <summary>
         /// Moves the ELLENORZO_JAVIT rows so their sum, held in mennyiseg by SumMennyiseg, becomes
-        /// jo_mennyiseg. ELLENORZO_JAVIT must be filled and summed first. On the raising path row 0
-        /// is indexed directly, so an empty fill throws there.
+        /// jo_mennyiseg. ELLENORZO_JAVIT must be filled and summed first. With no loaded row
+        /// nothing is changed.
         /// </summary>
         private void AutomatikusJavitas()
         {
             string teteg_ids = "";
-            if (jo_mennyiseg > mennyiseg)
+            if (jo_mennyiseg > mennyiseg && dsLeltar.ELLENORZO_JAVIT.Rows.Count > 0)
             {
                 // Raising: the whole shortfall goes onto the first fetched row only. Example: rows
                 // 3 and 2 (sum 5), correct 8 gives the first row 6, so the rows are 6 and 2.
