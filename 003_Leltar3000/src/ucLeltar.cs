@@ -187,6 +187,11 @@ namespace Leltar3000
             if (cbxDolgozo.Text == string.Empty || cbxRaktar.Text == string.Empty || txtTarhely.Text == string.Empty)
                 return;
 
+            // In generation mode both location bounds must be whole numbers before anything is saved.
+            int iTol, iIg;
+            if (generalas && (!int.TryParse(txtTarhely.Text, out iTol) || !int.TryParse(txtTarhelyig.Text, out iIg)))
+                return;
+
             fEJBindingSource.EndEdit();
             fEJTableAdapter.Update( dsLeltar.FEJ );
 
