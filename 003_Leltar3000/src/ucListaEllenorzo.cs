@@ -255,18 +255,20 @@ namespace Leltar3000
 
         private void FillGrid()
         {
-            object[] objArray1 = new object[] { null, null };
+            object[] objArray1 = new object[] { null, null, 0m, 0m };
             // The filter is cleared first so that positions in the binding source follow the table
             // rows. rowIndex is taken from the table and then used to index the binding source.
             eLLENORZOBindingSource.Filter = this.dsLeltar.ELLENORZO.DefaultView.RowFilter = "";
+            this.eLLENORZOTableAdapter.FillByNoEar(this.dsLeltar.ELLENORZO, "%", "%", "%", "%", "%");
+            this.ellenorzO_IKERTableAdapter1.FillByNoEar(this.dsLeltar.ELLENORZO_IKER, "%", "%", "%", "%", "%");
             int index = this.dsLeltar.ELLENORZO.Columns.IndexOf("ifejid");
             int columnIndex = this.dsLeltar.ELLENORZO.Columns.IndexOf("itetelid");
             foreach (Database.dsLeltar.ELLENORZO_IKERRow row in this.dsLeltar.ELLENORZO_IKER)
             {
                 objArray1[0] = row.TARHELY;
                 objArray1[1] = row.CIKKSZAM;
-                // Find looks the row up by the table's primary key, built from TARHELY then
-                // CIKKSZAM in this order.
+                // Find looks the row up by the table's primary key: TARHELY, CIKKSZAM, then the
+                // unit and purchase price, which are 0 in the no-price fill.
                 Database.dsLeltar.ELLENORZORow dataRow = (Database.dsLeltar.ELLENORZORow)this.dsLeltar.ELLENORZO.Rows.Find(objArray1);
                 int rowIndex = this.dsLeltar.ELLENORZO.Rows.IndexOf(dataRow);
                 if (dataRow == null)
@@ -409,9 +411,9 @@ namespace Leltar3000
         /// </summary>
         private void AutomatikusJavitas()
         {
-            // A shortfall all goes onto the first row, so this branch expects at least one loaded
-            // row. With rows 5, 3, 4 (sum 12) and jo_mennyiseg 15, the first row becomes 8.
-            if (jo_mennyiseg > mennyiseg)
+            // A shortfall all goes onto the first row; with no loaded row nothing is changed.
+            // With rows 5, 3, 4 (sum 12) and jo_mennyiseg 15, the first row becomes 8.
+            if (jo_mennyiseg > mennyiseg && dsLeltar.ELLENORZO_JAVIT.Rows.Count > 0)
             {
                 dsLeltar.ELLENORZO_JAVIT[0]["MENNYISEG"] = (decimal) dsLeltar.ELLENORZO_JAVIT[0]["MENNYISEG"] + jo_mennyiseg -
                                                                 mennyiseg;
@@ -619,7 +621,8 @@ namespace Leltar3000
                     {
                         // When HELYES matches neither count, both sides are corrected after the
                         // user confirms, primary side first.
-                        if (MessageBox.Show("Biztosan ez a helyes mennyiség?", "Javítás", MessageBoxButtons.YesNo) ==
+                        if (drr["HELYES"] != DBNull.Value &&
+                            MessageBox.Show("Biztosan ez a helyes mennyiség?", "Javítás", MessageBoxButtons.YesNo) ==
                             DialogResult.Yes)
                         {
                             jo_mennyiseg = Convert.ToDecimal(drr["HELYES"]);
