@@ -142,10 +142,10 @@ namespace Leltar3000
                         ErtOssz += Convert.ToDecimal(o);
                     }
                 }
-                // The footer is updated only when there are rows. With zero rows, ErtOssz is reset
-                // but the old footer text stays.
-                c1TrueDBGrid1.Columns[DislpayOssz].FooterText = WithOutV(ErtOssz.ToString("C"));
             }
+            // The footer is updated once a value column is known, so zero rows show a zero total.
+            if (DislpayOssz != "")
+                c1TrueDBGrid1.Columns[DislpayOssz].FooterText = WithOutV(ErtOssz.ToString("C"));
         }
 
         private void lELIVMENNYISEGBindingSource_ListChanged(object sender, ListChangedEventArgs e)
