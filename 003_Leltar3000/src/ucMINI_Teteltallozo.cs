@@ -66,7 +66,7 @@ namespace Leltar3000
             // follows it.
             string s = "select COALESCE(CIKK.NEV1,CIKK.NEV) " + CrLf 
                 + "\'   \'+CASE COALESCE(CIKK.EGESZ,\'0\') WHEN \'1\' THEN CONVERT(NVARCHAR, CONVERT(BIGINT, TETEL.Mennyiseg)) ELSE " 
-                + "CONVERT(Nvarchar,  CONVERT(DECIMAL,TETEL.Mennyiseg)) END + \'  \' + TETEL.me + CASE WHEN CIKK.MEGJEGYZES IS NULL THEN \'\' ELSE \'     ( \' + SUBSTRING(CIKK.MEGJEGYZES,1,44) + \' )\' END " + CrLf
+                + "CONVERT(Nvarchar,  TETEL.Mennyiseg) END + \'  \' + TETEL.me + CASE WHEN CIKK.MEGJEGYZES IS NULL THEN \'\' ELSE \'     ( \' + SUBSTRING(CIKK.MEGJEGYZES,1,44) + \' )\' END " + CrLf
                 + "\'Cikkszám: \'+ tetel.cikkszam "
                 + " +  CASE WHEN CIKK.TARHELY IS NULL THEN \'\' ELSE \'         ISDN: \' + CIKK.TARHELY END AS INFO, TETEL.ID AS ID "
                 + " FROM TETEL JOIN CIKK ON TETEL.CIKKSZAM = CIKK.CIKKSZAM "
@@ -204,7 +204,7 @@ namespace Leltar3000
                     {
                         sb.Append(" AND ");
                     }
-                    sb.Append(c.DataField + " like '%" + c.FilterText + "%'");
+                    sb.Append(c.DataField + " like '%" + EscapeLikeValue(c.FilterText) + "%'");
                 }
             }
 
@@ -214,6 +214,18 @@ namespace Leltar3000
             lboxCurrent.Text = "";
         }
  
+        private static string EscapeLikeValue(string value)
+        {
+            StringBuilder esc = new StringBuilder();
+            foreach (char ch in value)
+            {
+                if (ch == '\'') esc.Append("''");
+                else if (ch == '*' || ch == '%' || ch == '[' || ch == ']') esc.Append("[").Append(ch).Append("]");
+                else esc.Append(ch);
+            }
+            return esc.ToString();
+        }
+
         private void c1dgrTetelek_RowColChange(object sender, C1.Win.C1TrueDBGrid.RowColChangeEventArgs e)
         {
             CurrentRowNumber();
