@@ -75,7 +75,7 @@ namespace Leltar3000
 			// quantity as a whole number. A null note or TARHELY adds nothing, so that line just
 			// ends early.
 			string myCommandString = string.Format("select CIKK.NEV " + CrLf +
-				"'   '+CASE COALESCE(CIKK.EGESZ,'0') WHEN '1' THEN CONVERT(NVARCHAR, CONVERT(BIGINT, TETEL.Mennyiseg)) ELSE CONVERT(Nvarchar,  CONVERT(DECIMAL,TETEL.Mennyiseg)) END + '  ' + TETEL.me + CASE WHEN CIKK.MEGJEGYZES IS NULL THEN '' ELSE '     ( ' + SUBSTRING(CIKK.MEGJEGYZES,1,30) + ' )' END " + CrLf +
+				"'   '+CASE COALESCE(CIKK.EGESZ,'0') WHEN '1' THEN CONVERT(NVARCHAR, CONVERT(BIGINT, TETEL.Mennyiseg)) ELSE CONVERT(Nvarchar,  TETEL.Mennyiseg) END + '  ' + TETEL.me + CASE WHEN CIKK.MEGJEGYZES IS NULL THEN '' ELSE '     ( ' + SUBSTRING(CIKK.MEGJEGYZES,1,30) + ' )' END " + CrLf +
 				"'Cikkszám: '+ tetel.cikkszam  +  CASE WHEN CIKK.TARHELY IS NULL THEN '' ELSE '         ISDN: ' + CIKK.TARHELY END AS INFO, TETEL.ID AS ID  FROM TETEL JOIN CIKK ON TETEL.CIKKSZAM = CIKK.CIKKSZAM  WHERE FEJ_ID = {0}", bizId);
 			
 			this._dt = ablak.CH.Select2Table(myCommandString);
@@ -208,11 +208,26 @@ namespace Leltar3000
 					}
 					// Each column filter is a substring LIKE match, and filters on several columns
 					// must all hold.
-					sb.Append(c.DataField + " like '%" + c.FilterText + "%'");
+					sb.Append(c.DataField + " like '%" + EscapeLikeText(c.FilterText) + "%'");
 				}
 			}
 
 			this._dt.DefaultView.RowFilter = sb.ToString();
+		}
+
+		private static string EscapeLikeText(string text)
+		{
+			StringBuilder esc = new StringBuilder(text.Length);
+			foreach (char ch in text)
+			{
+				if (ch == '[' || ch == ']' || ch == '*' || ch == '%')
+					esc.Append('[').Append(ch).Append(']');
+				else if (ch == '\'')
+					esc.Append("''");
+				else
+					esc.Append(ch);
+			}
+			return esc.ToString();
 		}
 
 		/// <summary>
