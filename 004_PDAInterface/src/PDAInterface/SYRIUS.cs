@@ -45,10 +45,11 @@ namespace PDAInterface {
             }
             catch (Exception e)            {
                 System.Diagnostics.Trace.WriteLine(e.ToString());
+                return false;
             }
             finally            {
             }
-            // True is returned even after a failure.
+            // True is returned only when the row was executed.
             return true;
         }
 
