@@ -769,9 +769,8 @@ namespace PDAInterface
                 SqlCommand cikkcheck = new SqlCommand("SELECT id FROM CSPG_Cikktorzs WHERE CikkKod=@p0",conn);
                 cikkcheck.Parameters.Add("@p0",SqlDbType.NVarChar);
                 // The order being fulfilled is deleted from the supplier order table when the type
-                // is "BEV", otherwise from the customer order table. This runs before the
-                // transaction starts, so a later rollback does not bring the order rows back.
-                if (!string.IsNullOrEmpty(fej.MEGRENDELES)) RendelesTorol(fej.MEGRENDELES, fej.PARTNER, fej.TIPUS == "BEV");
+                // is "BEV", otherwise from the customer order table. This runs after the
+                // transaction commits, so a failed document leaves the order rows in place.
                 SqlTransaction trans = conn.BeginTransaction();
 
                 try
@@ -905,6 +904,7 @@ namespace PDAInterface
                     trans.Rollback();
                     throw ex;
                 }
+                if (!string.IsNullOrEmpty(fej.MEGRENDELES)) RendelesTorol(fej.MEGRENDELES, fej.PARTNER, fej.TIPUS == "BEV");
             }
             catch(Exception ex)
             {
@@ -954,8 +954,8 @@ namespace PDAInterface
             String boltid = String.Empty;
             Program.prop.GetParamValue(1015, ref boltid);
 
-            // Init is run again to check the server before the connection is opened here. Unlike
-            // JSONToVisma, these text importers do not close the shared connection afterwards.
+            // Init is run again to check the server before the connection is opened here. Like
+            // JSONToVisma, these text importers close the shared connection afterwards.
             Init();
             conn.Open();
             SqlCommand command = new SqlCommand("INSERT INTO TMP_PDA_NYUGTA (boltid,tipus,bizszam,cikkszam,vonalkod,menny,ar,nyugta_datum,pdaid) VALUES (@boltid,@tipus,@bizszam,@cikkszam,@vonalkod,@menny,@ar,@nyugta_datum,@pdaid)", conn);
@@ -995,6 +995,7 @@ namespace PDAInterface
                 
 
             command.Transaction.Commit();
+            conn.Close();
         }
 
         /// <summary>
@@ -1037,6 +1038,7 @@ namespace PDAInterface
             }
 
             command.Transaction.Commit();
+            conn.Close();
         }
 
         /// <summary>
@@ -1073,6 +1075,7 @@ namespace PDAInterface
             }
 
             command.Transaction.Commit();
+            conn.Close();
         }
 
         /// <summary>
@@ -1145,6 +1148,7 @@ namespace PDAInterface
             }
 
             command.Transaction.Commit();
+            conn.Close();
         }
 
         /// <summary>
@@ -1213,6 +1217,7 @@ namespace PDAInterface
             } // using
 
             command.Transaction.Commit();
+            conn.Close();
         }
 
         /// <summary>
@@ -1826,7 +1831,7 @@ namespace PDAInterface
                         cikkkod.ME = reader.IsDBNull(4) ? null : reader.GetString(4);
                         // The multiplier defaults to 1 when NULL, the same as in the local import.
                         // Values must fit in a short.
-                        cikkkod.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)reader.GetInt32(5);
+                        cikkkod.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)Convert.ToDecimal(reader.GetValue(5));
                         cikkkod.SZALLITO = reader.IsDBNull(6) ? 0 : reader.GetInt32(6);
                         cikkkod.RENDELHETO = reader.IsDBNull(7) ? "1" : reader.GetInt32(7).ToString();
                         cikkkod.MINREND = reader.IsDBNull(8) ? 0 : reader.GetDecimal(8);
@@ -2013,7 +2018,7 @@ namespace PDAInterface
                         res.TIPUS = reader.GetString(2);
                         res.KOD = reader.GetString(3);
                         res.ME = reader.IsDBNull(4) ? null : reader.GetString(4);
-                        res.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)reader.GetInt32(5);
+                        res.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)Convert.ToDecimal(reader.GetValue(5));
                         res.SZALLITO = reader.IsDBNull(6) ? 0 : reader.GetInt32(6);
                         res.RENDELHETO = reader.IsDBNull(7) ? "1" : (reader.GetBoolean(7) ? "1" : "0");
                         res.MINREND = reader.IsDBNull(8) ? 0 : reader.GetDecimal(8);
@@ -2058,7 +2063,7 @@ namespace PDAInterface
                         res.TIPUS = reader.GetString(2);
                         res.KOD = reader.GetString(3);
                         res.ME = reader.IsDBNull(4) ? null : reader.GetString(4);
-                        res.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)reader.GetInt32(5);
+                        res.SZORZO = reader.IsDBNull(5) ? (short)1 : (short)Convert.ToDecimal(reader.GetValue(5));
                         res.SZALLITO = reader.IsDBNull(6) ? 0 : reader.GetInt32(6);
                         res.RENDELHETO = reader.IsDBNull(7) ? "1" : (reader.GetBoolean(7) ? "1" : "0");
                         res.MINREND = reader.IsDBNull(8) ? 0 : reader.GetDecimal(8);
