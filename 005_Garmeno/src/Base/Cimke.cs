@@ -492,7 +492,9 @@ namespace Garmeno.Base
             }
             symprn.labels = labels;
             // kivalasztott must be a valid index. When no label was marked current it equals the
-            // array length and this indexing fails.
+            // array length and nothing is printed.
+            if (kivalasztott >= labels.labels.Length)
+                return;
             symprn.curr_label = labels.labels[kivalasztott];
             // Nothing is printed until an item has been scanned and found.
             if (dbLogic.Ds.Tables["KOD"].Rows.Count > 0)
