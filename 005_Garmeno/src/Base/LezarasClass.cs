@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
@@ -373,7 +374,7 @@ namespace Garmeno.Base
                     sb.Append(tarhely); sb.Append(",");
                     sb.Append(Convert.ToString(dr.Row["CIKKSZAM"])); sb.Append(",");
                     sb.Append(Convert.ToString(dr.Row["AZON_KOD"])); sb.Append(",");
-                    sb.Append(dr.Row["MENNYISEG"] == DBNull.Value ? "0.000" : Convert.ToDecimal(dr.Row["MENNYISEG"]).ToString("0.000"));
+                    sb.Append(dr.Row["MENNYISEG"] == DBNull.Value ? "0.000" : Convert.ToDecimal(dr.Row["MENNYISEG"]).ToString("0.000", CultureInfo.InvariantCulture));
                     // Receipts also export a price and today's date. The promotional price is used
                     // first, then the gross price, then 0.
                     if (Parameter.Instance.egyeb_tipus == Parameter.egyebtipus.Nyugta)
@@ -382,7 +383,7 @@ namespace Garmeno.Base
                         if (dr.Row["EAR_AKCIOS"] != DBNull.Value) akciosar = Convert.ToDecimal(dr.Row["EAR_AKCIOS"]);
                         else if (dr.Row["EAR_BRUTTO"] != DBNull.Value) akciosar = Convert.ToDecimal(dr.Row["EAR_BRUTTO"]);
                         else akciosar = 0;
-                        sb.Append("," + akciosar.ToString("0.00"));
+                        sb.Append("," + akciosar.ToString("0.00", CultureInfo.InvariantCulture));
                         sb.Append("," + DateTime.Now.ToString("yyyy.MM.dd"));
                     }
                     if (anonym10) sb.Append("," + Program.pdaAzonosito.Replace("-", ""));
@@ -402,13 +403,13 @@ namespace Garmeno.Base
                         sb.Append(tarhely); sb.Append(",");
                         sb.Append(Convert.ToString(dr.Row["GCIKKSZAM"])); sb.Append(",");
                         sb.Append(Convert.ToString(dr.Row["GCIKKSZAM"])); sb.Append(",");
-                        sb.Append(dr.Row["MENNYISEG"] == DBNull.Value ? "0.000" : Convert.ToDecimal(dr.Row["MENNYISEG"]).ToString("0.000"));
+                        sb.Append(dr.Row["MENNYISEG"] == DBNull.Value ? "0.000" : Convert.ToDecimal(dr.Row["MENNYISEG"]).ToString("0.000", CultureInfo.InvariantCulture));
 
                         {
                             decimal akciosar;
                             if (dr.Row["EAR_GONYGOLEG"] != DBNull.Value) akciosar = Convert.ToDecimal(dr.Row["EAR_GONYGOLEG"]);
                             else akciosar = 0;
-                            sb.Append("," + akciosar.ToString("0.00"));
+                            sb.Append("," + akciosar.ToString("0.00", CultureInfo.InvariantCulture));
                             sb.Append("," + DateTime.Now.ToString("yyyy.MM.dd"));
                         }
 
@@ -561,7 +562,7 @@ namespace Garmeno.Base
                     sb.Append(Convert.ToString(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["TARHELY"]).PadLeft(5, '0')); sb.Append(",");
                     sb.Append(Convert.ToString(dr["AZON_KOD"])); sb.Append(",");
                     sb.Append("\",\""); sb.Append(",");
-                    sb.Append(Convert.ToDecimal(dr["MENNYISEG"]).ToString("0.00")); sb.Append(",");
+                    sb.Append(Convert.ToDecimal(dr["MENNYISEG"]).ToString("0.00", CultureInfo.InvariantCulture)); sb.Append(",");
                     sb.Append("\",\""); sb.Append(",");
                     sb.Append(Convert.ToString(dr["ME"])); sb.Append(",");
                     sb.Append(Convert.ToString(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["EI"]) == "E" ? "ELSÖ" : "IKER"); sb.Append(",Z,");
@@ -615,7 +616,7 @@ namespace Garmeno.Base
                     // document number. Example: three suppliers give "B", "B/2", "B/3". Because
                     // rows are sorted by supplier, each supplier switch happens once. Rows with no
                     // supplier do not change the counter and inherit the current suffix.
-                    sb.Append(","); sb.Append(bizszam + ((biz_tipus == "REN" && szallvalt > 1) ? "/" + szallvalt.ToString() : String.Empty));
+                    sb.Append(","); sb.Append(bizszam + ((biz_tipus == "ren" && szallvalt > 1) ? "/" + szallvalt.ToString() : String.Empty));
                     sb.Append(","); sb.Append(Convert.ToString(dr.Row["CIKKSZAM"]));
                     sb.Append(",");
                     // With no item number, the identifier code fills the supplier code column.
@@ -643,11 +644,11 @@ namespace Garmeno.Base
                     {
                         tetelszamfolytat++;
                     }
-                    sb.Append(osszmennyseg.ToString("0.000"));
+                    sb.Append(osszmennyseg.ToString("0.000", CultureInfo.InvariantCulture));
                     sb.Append(",");
                     sb.Append(dr.Row["DATUM"] == DBNull.Value ? String.Empty : Convert.ToDateTime(dr.Row["DATUM"]).ToString("yyyy.MM.dd"));
                     sb.Append(",");
-                    sb.Append(dr.Row["EGYSEGAR"] == DBNull.Value ? String.Empty : Convert.ToDecimal(dr.Row["EGYSEGAR"]).ToString("0.00"));
+                    sb.Append(dr.Row["EGYSEGAR"] == DBNull.Value ? String.Empty : Convert.ToDecimal(dr.Row["EGYSEGAR"]).ToString("0.00", CultureInfo.InvariantCulture));
                     sb.Append(",");
                     sb.Append(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["MEGRENDELES"] == DBNull.Value ? String.Empty : Convert.ToString(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["MEGRENDELES"]));
                     sb.Append(",");
@@ -713,7 +714,7 @@ namespace Garmeno.Base
                     // Unicode.
                     line = Convert.ToString(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["TARHELY"]);
                     line += "," + Convert.ToString(drTetel["AZON_KOD"]);
-                    line += "," + Convert.ToDecimal(drTetel["MENNYISEG"]).ToString("0.00");
+                    line += "," + Convert.ToDecimal(drTetel["MENNYISEG"]).ToString("0.00", CultureInfo.InvariantCulture);
                     tw.WriteLine(line);
                 }
             }
