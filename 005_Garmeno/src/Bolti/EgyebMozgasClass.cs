@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 using Garmeno.Base;
 using Garmeno.PDACommon;
@@ -282,9 +283,9 @@ namespace Garmeno.Bolti
                                     // Quantity is always written with three decimals, e.g. 2.5
                                     // becomes "2.500". MINREND is added only for ATVTA items where
                                     // it is not null.
-                                    s += "," + Convert.ToDecimal(dbr["MENNYISEG"]).ToString("0.000");
+                                    s += "," + Convert.ToDecimal(dbr["MENNYISEG"]).ToString("0.000", CultureInfo.InvariantCulture);
                                     if (Program.bevren == "ATVTA" && dbr["MINREND"] != DBNull.Value)
-                                        s += "," + Convert.ToDecimal(dbr["MINREND"]).ToString("0.00");
+                                        s += "," + Convert.ToDecimal(dbr["MINREND"]).ToString("0.00", CultureInfo.InvariantCulture);
                                     // bNewWS2 is always false inside this branch, so the device id
                                     // is never added.
                                     if(bNewWS2)
