@@ -230,7 +230,7 @@ namespace Garmeno.Bolti
             int id = Convert.ToInt32(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
 
             // Árutásítás fájl mentése
-            if (lezaro.Lezar(Program.bevren == "ARUT" || Program.bevren =="EGYEB" ?
+            if (lezaro.Lezar(Program.bevren == "ARUT" ?
                 LezarasClass.filetipus.ARUTASITAS : LezarasClass.filetipus.EGYEB))
             {
                 // After a successful close, a Nyugta under EGYEB opens the VAT summary for the
