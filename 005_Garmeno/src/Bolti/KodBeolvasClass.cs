@@ -174,12 +174,14 @@ namespace Garmeno.Bolti
                     Base.BarcodeClass.Instance.StopRead();
                     MessageClass.ShowMessage("Nincs ilyen cikk!!!", "Hiba", MessageBoxButtons.OK);
                 }
-                // Reading is restarted only on the not-found path; after a found item the opened
-                // screen or VanCikk handles it.
+                // Reading is restarted on the not-found path and after an error; after a found
+                // item the opened screen or VanCikk handles it.
                 Base.BarcodeClass.Instance.StartRead();
             }
-            catch (Exception)
+            catch (Exception e)
             {
+                MessageClass.ShowMessage(e.Message, "Hiba!");
+                Base.BarcodeClass.Instance.StartRead();
             }
             finally
             {
