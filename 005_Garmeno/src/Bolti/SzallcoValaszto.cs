@@ -47,6 +47,8 @@ namespace Garmeno.Bolti
 
 		public override void Tovabb_Click(object sender, System.EventArgs e)
 		{
+			if (visualcontrol.bindingSource1.Current == null)
+				return;
 			// Codes with rendelheto "0" or "N" are refused. A null value counts as orderable.
 			if (((visualcontrol.bindingSource1.Current as DataRowView).Row)["rendelheto"] != DBNull.Value && (Convert.ToString(((visualcontrol.bindingSource1.Current as DataRowView).Row)["rendelheto"]) == "0" || 
 				Convert.ToString(((visualcontrol.bindingSource1.Current as DataRowView).Row)["rendelheto"]) == "N"))
