@@ -114,12 +114,14 @@ namespace Garmeno.Database
             catch (SqlCeException ex)
             {
                 // Save errors are shown to the user instead of being thrown, and the method
-                // returns true either way.
+                // returns false in that case.
                 Garmeno.Base.MessageClass.ShowMessage(ex.Message, "Mentés hiba!!!");
+                return false;
             }
             catch (Exception ex)
             {
                 Garmeno.Base.MessageClass.ShowMessage(ex.Message, "Mentés hiba!!!");
+                return false;
             }
             return true;
         }
