@@ -122,11 +122,22 @@ namespace Garmeno.Database
 				    ControlManager.MainForm.Update();
 
 				// Error 25017 is treated as a corrupt file: the user is told and DBRepair runs.
-				// The result stays true whatever DBRepair returns.
+				// After a successful repair the open is retried; the result reflects the connection state.
 				if (x.NativeError == 25017)
 				{
 					MessageClass.ShowMessage("Megsérült az adatbázis!\r\nKarbantartás fog lefutni!", "SQL HIBA");
-                    DBRepair();
+                    if (DBRepair())
+                    {
+                        try
+                        {
+                            dbConn.Open();
+                        }
+                        catch (Exception ex)
+                        {
+                            System.Diagnostics.Trace.WriteLine(ex.ToString());
+                        }
+                    }
+                    result = dbConn.State == ConnectionState.Open;
 				}
 				else
 				{
