@@ -126,18 +126,20 @@ namespace Garmeno.Database
                 // Every error is shown in a message box titled "Mentés hiba!!!" and swallowed, so
                 // the caller does not get the exception.
                 Garmeno.Base.MessageClass.ShowMessage(e1.Message,"Mentés hiba!!!");
+                return false;
             }
             catch (System.ArithmeticException e2)
             {
                 Garmeno.Base.MessageClass.ShowMessage(e2.Message, "Mentés hiba!!!");
+                return false;
             }
             catch (Exception e3)
             {
                 Garmeno.Base.MessageClass.ShowMessage(e3.Message, "Mentés hiba!!!");
+                return false;
             }
             
-            // True is returned whether or not the save worked, so the result cannot be used to
-            // detect a failed save.
+            // True is returned only when the save worked.
             return true;
         }
 
