@@ -166,9 +166,11 @@ namespace Garmeno.MC1000
         public void zip_Progress(object sender, C1.C1Zip.ZipProgressEventArgs e)
         {
             // This is the percentage of the file processed; for example, Position 512 of
-            // FileLength 2048 gives 25. A FileLength of 0 yields NaN or infinity, which
-            // Convert.ToInt32 rejects with an OverflowException. progressBar1.Value must stay
-            // within 0..Maximum (100 by default).
+            // FileLength 2048 gives 25. A FileLength of 0 would yield NaN or infinity, which
+            // Convert.ToInt32 rejects with an OverflowException, so such events are skipped.
+            // progressBar1.Value must stay within 0..Maximum (100 by default).
+            if (e.FileLength == 0)
+                return;
             int sz = Convert.ToInt32((Convert.ToDouble(e.Position) / (Convert.ToDouble(e.FileLength))) * 100);
             progressBar1.Value = sz;
             // Update repaints the bar immediately instead of waiting for the message loop.
