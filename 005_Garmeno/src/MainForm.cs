@@ -281,16 +281,17 @@ namespace Garmeno
 
         /// <summary>
         /// Returns false when no matching profile exists or Connect fails. The WLAN object and
-        /// profile are looked up only while myWlan is null.
+        /// profile are looked up only while no profile has been found.
         /// </summary>
         public bool WlanInit()
         {
             Cursor.Current = Cursors.WaitCursor;
-            if (myWlan == null)
+            if (prof == null)
             {
                 try
                 {
-                    myWlan = new Symbol.Fusion.WLAN.WLAN(FusionAccessType.Normal);
+                    if (myWlan == null)
+                        myWlan = new Symbol.Fusion.WLAN.WLAN(FusionAccessType.Normal);
                     //8.3-as firmware-en hibát dob, hogy túl sokan csinálják ezt
                     try
                     {
@@ -423,6 +424,11 @@ namespace Garmeno
         /// </summary>
         public void JelSzint(Adapter.SignalQualityRange SignalQuality, int SignalStrength)
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new JelSzintCallback(JelSzint), new object[] { SignalQuality, SignalStrength });
+                return;
+            }
             switch (SignalQuality)
             {
                 case Adapter.SignalQualityRange.Quality4:
