@@ -38,6 +38,8 @@ namespace MotoSDL
 
 		public ImageData()
 		{
+			// Create the control's window handle on the constructing thread so calls from other threads can be marshalled to it.
+			IntPtr handle = invokeCtl.Handle;
 			
 		}
 
