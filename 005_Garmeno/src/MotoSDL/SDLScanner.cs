@@ -54,10 +54,7 @@ namespace MotoSDL
             if (isAttached == true) return true;
             if (isValid == false) return false;
 
-            // Every scanner connects to the first handle in the static list, whatever handle its
-            // constructor was given, so this only works after AttachedScanners has been enumerated
-            // at least once.
-            handle = ScannerCollection.hScanners[0];
+            // Each scanner connects to the handle its constructor was given.
 	        // All driver calls go through one static lock, so scanners and the event callbacks
 	        // never enter the driver at the same time.
 	        lock (dllLock)
@@ -69,13 +66,15 @@ namespace MotoSDL
 			        //   add function pointers to tell the wrapper thread what functions to call
 			        //   when scanner or session event happens
 			        SDL_DRV.onImageReady    += new EventHandler(this.SDL_DRV_ImageReady);
-			        // The handlers are added to static driver events and are never removed in
-			        // Release, so a claimed scanner stays referenced by the driver class.
+			        // The handlers are added to static driver events and are removed again in
+			        // Release.
 			        SDL_DRV.onGeneralEvent  += new EventHandler(this.SDL_DRV_GeneralEvent);
 			
 			        fResult = SDL_DRV.GetScanMode(handle, ref curMode);
                     if(writeFlag) Console.WriteLine("Claim: SDL_GetScanMode->curMode=\t{0,2}", curMode);
 
+                    if (claimCount == 0)
+                    {
                     // Image frames are copied into this fixed buffer, so a frame longer than
                     // 362062 bytes makes Marshal.Copy throw inside the image callback.
                     dllBuffer    = new byte[362062]; // note: if using normal memory, must set using setImageBuffer
@@ -88,6 +87,8 @@ namespace MotoSDL
                     // event callback.
                     decodeBuffer = new byte[4096];
                     pdecodeBuf   = GCHandle.Alloc(decodeBuffer, GCHandleType.Pinned);
+                    }
+                    claimCount++;
 
                     isAttached = true;
                 }
@@ -135,18 +136,26 @@ namespace MotoSDL
                 {
                     fResult = SDL_DRV.Disconnect(handle);
                     if (writeFlag)        Console.WriteLine("Release: SDL_Disconnect->Status=\t{0,2}", fResult);
+                    SDL_DRV.onImageReady    -= new EventHandler(this.SDL_DRV_ImageReady);
+                    SDL_DRV.onGeneralEvent  -= new EventHandler(this.SDL_DRV_GeneralEvent);
                 }
                 // After release the object is no longer valid, so Claim returns false from then on
                 // and a new object has to be enumerated.
                 isValid = isAttached = false;
-                // The driver is unloaded and the static pinned buffers are freed even though they
-                // are shared, so releasing one scanner affects every other SDLScanner instance.
+                // The driver is unloaded and the shared static pinned buffers are freed only when
+                // the last claimed scanner is released.
+                lock (dllLock)
+                {
+                    if (--claimCount == 0)
+                    {
                 SDL_DRV.Unload();
                 pinBuf.Free();
                 dllBuffer    = null;
 
                 pdecodeBuf.Free();
                 decodeBuffer = null;
+                    }
+                }
             }
         }
         
@@ -850,6 +859,7 @@ namespace MotoSDL
         /// Static, so the lock is shared by every instance and by the collection.
         /// </summary>
         private static object dllLock = new object();
+        private static int claimCount = 0;
 
         string name;
         IntPtr handle;
