@@ -23,6 +23,7 @@ namespace Garmeno.PDACommon
             // overridden.
             InitializeComponent();
             // A 128 by 128 baseline makes Dpi scaling treat the layout as drawn at 128 DPI.
+            base.AutoScaleMode=AutoScaleMode.Dpi;
             base.AutoScaleDimensions=new Size(128,128);
 		}
     }
