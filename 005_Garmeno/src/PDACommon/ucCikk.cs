@@ -372,7 +372,7 @@ namespace Garmeno.PDACommon
                         {
                             // The unit price is shown with three decimals, e.g. 12.5 shows as
                             // "12.500".
-                            rec = r.GetDecimal(2).ToString("#,##0.000") + "\t" + (r.IsDBNull(0) ? string.Empty : r.GetDecimal(0).ToString("#,##0")) + "\t" + (r.IsDBNull(1) ? string.Empty : r.GetDecimal(1).ToString("#,##0"));
+                            rec = (r.IsDBNull(2) ? string.Empty : r.GetDecimal(2).ToString("#,##0.000")) + "\t" + (r.IsDBNull(0) ? string.Empty : r.GetDecimal(0).ToString("#,##0")) + "\t" + (r.IsDBNull(1) ? string.Empty : r.GetDecimal(1).ToString("#,##0"));
                             grd.AddItem(rec);
                         }
                     }
