@@ -76,7 +76,7 @@ namespace Garmeno.PDACommon
 
                 cmd_ures = Program.Database.CreateCommand("SELECT COUNT(ID) FROM " + tabla + " ");
 
-                if (cmd.CommandText.Contains("tipus!='V'"))
+                if (cmd.CommandText.Contains("tipus!='V'") || cmd.CommandText.Contains("tipus<>'V'"))
                     cmd_ures = Program.Database.CreateCommand("SELECT COUNT(ID) FROM " + tabla + " WHERE tipus!='V'");
                 else
                     cmd_ures = Program.Database.CreateCommand("SELECT COUNT(ID) FROM " + tabla + " ");
