@@ -387,11 +387,11 @@ namespace PrintLabel
                 }
 
             }
-            catch (System.Exception exp)
+            catch (System.Exception)
             {
-                // Layout errors are shown and swallowed here, so Print() returns normally and
-                // CimkePrint() then sets SuccessPrint to true.
-                MessageBox.Show("hiba: \n" + exp.Message);
+                // Layout errors are rethrown here, so Print() fails and CimkePrint() shows
+                // them and sets SuccessPrint to false.
+                throw;
             }
 
         }
