@@ -145,11 +145,6 @@ namespace Garmeno {
                                 }
                             }
                         }
-
-                        // The old .sdf is deleted only for these folder values.
-                        if (dbdir == string.Empty || dbdir.ToLower() == "\\garmeno" || dbdir.ToLower().StartsWith(SettingsRW.GetCurrentDirectory().ToLower())) {
-                            File.Delete(dbdir + "\\garmeno.sdf");
-                        }
                     }
                     catch (SqlCeException sce) {
                         Program.Database.Close();
