@@ -157,26 +157,31 @@ namespace SocketClass
         private void Read_Callback (IAsyncResult ar)
         {
             Socket current_handler = (Socket)ar.AsyncState;
-            int readed_byte = current_handler.EndReceive(ar);
-            if (readed_byte > 0)
+            try
             {
-                string parancs = System.Text.Encoding.UTF8.GetString(recbuf, 0, readed_byte);
-                if (parancs.Equals("SENDXML"))
+                int readed_byte = current_handler.EndReceive(ar);
+                if (readed_byte > 0)
                 {
-                    GetXML();
-                    m_socWorker.Shutdown(SocketShutdown.Both);
-                    m_socWorker.Close();
-                    m_socListener.BeginAccept(new AsyncCallback(OnClientConnect), null);
+                    string parancs = System.Text.Encoding.UTF8.GetString(recbuf, 0, readed_byte);
+                    if (parancs.Equals("SENDXML"))
+                    {
+                        GetXML();
+                        m_socWorker.Shutdown(SocketShutdown.Both);
+                        m_socWorker.Close();
+
+                    }
+                    else if (parancs.Equals("GETDB"))
+                    {
+                        SendDB();
+                        m_socWorker.Shutdown(SocketShutdown.Both);
+                        m_socWorker.Close();
+                    }
 
                 }
-                else if (parancs.Equals("GETDB"))
-                {
-                    SendDB();
-                    m_socWorker.Shutdown(SocketShutdown.Both);
-                    m_socWorker.Close();
-                    m_socListener.BeginAccept(new AsyncCallback(OnClientConnect), null);
-                }
-
+            }
+            finally
+            {
+                m_socListener.BeginAccept(new AsyncCallback(OnClientConnect), null);
             }
         }
 
@@ -207,6 +212,7 @@ namespace SocketClass
                 {
                     m_socWorker.BeginReceive(recbuf, 0, pocketsize, SocketFlags.None,
                        new AsyncCallback(Read_Callback), m_socWorker);
+                    return;
                 }
 
             }
@@ -364,6 +370,12 @@ namespace SocketClass
 
                 //Begin transaction
                 myTrans = ceConn.BeginTransaction();
+                leltFA.InsertCommand.Transaction = myTrans;
+                leltFA.UpdateCommand.Transaction = myTrans;
+                leltFA.DeleteCommand.Transaction = myTrans;
+                leltTA.InsertCommand.Transaction = myTrans;
+                leltTA.UpdateCommand.Transaction = myTrans;
+                leltTA.DeleteCommand.Transaction = myTrans;
 
                 try
                 {
