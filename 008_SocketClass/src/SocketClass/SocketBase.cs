@@ -29,6 +29,7 @@ namespace SocketClass
 		protected string sdfzip;
 		
 		protected readonly int pocketsize = 1024;
+		private Exception sendFileError;
 
 		public SocketBase()
 		{
@@ -82,6 +83,7 @@ namespace SocketClass
 					{
 						first_time = false;
 						byte_received=sworker.Receive(tmpbuf);
+						if (byte_received == 0) break;
 						writer.Write(tmpbuf, 0, byte_received);
 					}
 					rf -= byte_received;
@@ -105,6 +107,12 @@ namespace SocketClass
 			IAsyncResult result = sworker.BeginSend(File.ReadAllBytes(filename), 0, (int)file.Length, SocketFlags.None, new AsyncCallback(SendCallback), sworker);
 			sendDone.WaitOne();
 			sendDone.Reset();
+			if (sendFileError != null)
+			{
+				Exception err = sendFileError;
+				sendFileError = null;
+				throw err;
+			}
 		}
 
 		private void FileSendCallback(IAsyncResult ar)
@@ -122,7 +130,14 @@ namespace SocketClass
 			// Retrieve the socket from the state object.
 			Socket handler = (Socket) ar.AsyncState;
 			// Complete sending the data to the remote device.
-			int bytesSent = handler.EndSend(ar);
+			try
+			{
+				int bytesSent = handler.EndSend(ar);
+			}
+			catch (Exception ex)
+			{
+				sendFileError = ex;
+			}
 			// Signal that all bytes have been sent.
 			sendDone.Set();
 		}
