@@ -1020,9 +1020,9 @@ namespace XmlUtils.XmlControl.Controls
                         }
                         else
                         {
-                            // fc is greyed from its previous value, not from _forecolor, so the
-                            // disabled text colour depends on the last colour computed.
-                            fc = GraphicsManager.Greyscale(this.fc);
+                            // fc uses the disabled colour when customized, otherwise a greyed
+                            // _forecolor.
+                            fc = _forecolorCustomize ? _forecolordisabled : GraphicsManager.Greyscale(_forecolor);
                         }
                         this.cb = new XmlControlColorBlend();
                         // The four stops put back colour at both ends and the gradient colour at
@@ -1075,8 +1075,10 @@ namespace XmlUtils.XmlControl.Controls
             }
            
             
-            // A new brush and pen are built on every draw, and the previous ones are replaced
-            // without being disposed here.
+            // A new brush and pen are built on every draw, and the previous ones are disposed
+            // first.
+            if (_TextBrush != null) _TextBrush.Dispose();
+            if (_Pen != null) _Pen.Dispose();
             _TextBrush = new SolidBrush(fc);
             _Pen = new Pen(bdc);
         }
