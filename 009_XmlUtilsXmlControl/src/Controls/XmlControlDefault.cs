@@ -45,15 +45,14 @@ namespace XmlUtils.XmlControl.Controls
                     {
                         this.Name = reader.ReadString();
                     }
-                    else if (reader.Name == "FontName")
+                    else if (reader.Name == "FontName" || reader.Name == "FontStyle")
                     {
                         this.FontName = reader.ReadString();
                     }
                     else if (reader.Name == "FontSize")
                     {
-                        // Parsed as an integer, so a fractional size such as 8.5 throws here
-                        // although FontSize is a float.
-                        this.FontSize = Convert.ToInt32(reader.ReadString());
+                        // Parsed as a float, so a fractional size such as 8.5 is accepted.
+                        this.FontSize = XmlConvert.ToSingle(reader.ReadString());
                     }
                     else if (reader.Name == "Location")
                     {
@@ -83,8 +82,8 @@ namespace XmlUtils.XmlControl.Controls
         #region Font
 
         /// <summary>
-        /// Serialized under the element name FontStyle, while the reader constructor looks for
-        /// FontName.
+        /// Serialized under the element name FontStyle; the reader constructor accepts both
+        /// FontStyle and FontName.
         /// </summary>
         [XmlElement("FontStyle")]
         public string FontName
