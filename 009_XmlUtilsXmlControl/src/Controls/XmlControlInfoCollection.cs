@@ -135,7 +135,7 @@ namespace XmlUtils.XmlControl.Controls {
         /// </summary>
         public XmlControlBase GetNextControl()
         {
-            if (_manager.CurrentControl == null) return null;
+            if (_manager.CurrentControl == null || _curr == null) return null;
             XmlControlBase c = _manager.CurrentControl;
             // _curr must have been set by an earlier successful Get...Control call.
             int idx = _curr.Index;
