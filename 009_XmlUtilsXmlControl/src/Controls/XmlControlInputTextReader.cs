@@ -168,14 +168,14 @@ namespace XmlUtils.XmlControl.Controls
                         }
                         else if (reader.Name == "ReadOnly")
                         {
-                            // This call moves the reader past the element, so the next Read may
-                            // skip a sibling.
-                            _readonly = reader.ReadElementContentAsBoolean();
+                            // Reads the text and leaves the reader on the end tag, like the other
+                            // elements.
+                            _readonly = XmlConvert.ToBoolean(reader.ReadString());
                             Enabled = !_readonly;
                         }
                         else if (reader.Name == "Reduce")
                         {
-                            _reduce = reader.ReadElementContentAsBoolean();
+                            _reduce = XmlConvert.ToBoolean(reader.ReadString());
                         }
                         else if (reader.Name == "MeasureText")
                         {
