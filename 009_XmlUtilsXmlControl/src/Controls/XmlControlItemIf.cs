@@ -19,7 +19,7 @@ namespace XmlUtils.XmlControl.Controls
         /// </summary>
         ~XmlControlItemIf()
         {
-            _if.Clear();
+            if (_if != null) _if.Clear();
         }
 
         public XmlControlIfCollection If
