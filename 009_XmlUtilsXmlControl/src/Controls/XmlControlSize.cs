@@ -30,6 +30,10 @@ namespace XmlUtils.XmlControl.Controls
 	    }
 
 
+        public XmlControlSize()
+        {
+        }
+
         [XmlIgnoreAttribute]
         public Size Size
         {
