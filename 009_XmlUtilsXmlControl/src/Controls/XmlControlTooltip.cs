@@ -262,8 +262,9 @@ namespace XmlUtils.XmlControl.Controls {
 
         public void InvokePaint(PaintEventArgs e)
         {
-            // The using block disposes the caller's Graphics once drawing has finished.
-            using(_gxbuffer = e.Graphics) {
+            // Draws with the caller's Graphics; the caller keeps ownership of it.
+            _gxbuffer = e.Graphics;
+            {
                 OnDrawControl(_gxbuffer);
 
                 var e1 = new PaintEventArgs(_gxbuffer, e.ClipRectangle);
