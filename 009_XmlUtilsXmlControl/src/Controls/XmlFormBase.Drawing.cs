@@ -127,8 +127,12 @@ namespace XmlUtils.XmlControl.Controls
 			fcd = GraphicsManager.Greyscale(fc);
 			bcd = GraphicsManager.Greyscale(bc);
 			gcd = GraphicsManager.Greyscale(gc);
-			// New pens and brushes are created on every draw and the previous ones are replaced
-			// without being disposed.
+			// New pens and brushes are created on every draw and the previous ones are disposed
+			// before being replaced.
+			if (_Pen != null) { _Pen.Dispose(); }
+			if (_BorderPen != null) { _BorderPen.Dispose(); }
+			if (_Brush != null) { _Brush.Dispose(); }
+			if (_TextBrush != null) { _TextBrush.Dispose(); }
 			_Pen = new Pen(fc);
 			_BorderPen = new Pen(bdc);
 			if (Enabled)
@@ -543,7 +547,7 @@ namespace XmlUtils.XmlControl.Controls
 			{
 				return;
 			}
-			if (!_graphical)
+			if (!_graphical && OffsetBitmap != null)
 			{
 				using (_gxbuffer = Graphics.FromImage(OffsetBitmap))
 				{
@@ -568,6 +572,10 @@ namespace XmlUtils.XmlControl.Controls
 				return;
 			}
 			if (e.Graphics == null)
+			{
+				return;
+			}
+			if (OffsetBitmap == null)
 			{
 				return;
 			}
@@ -603,11 +611,16 @@ namespace XmlUtils.XmlControl.Controls
 		{
 			get
 			{
+				if (_bOffset != null && _bOffset.Size != this.ClientSize)
+				{
+					_bOffset.Dispose();
+					_bOffset = null;
+				}
 				if (_bOffset == null)
 				{
 					Size sz = this.ClientSize;
-					// Returns null while the client area is empty, and the cached bitmap keeps its
-					// first size after any later resize.
+					// Returns null while the client area is empty, and the cached bitmap is
+					// recreated when the client size changes.
 					if (!sz.IsEmpty)
 					{
 						_bOffset = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
