@@ -190,7 +190,7 @@ namespace XmlUtils.XmlControl.Controls
 			//free
 			IsClosing = true;
 			//system.windows.form
-			if (_dialog)
+			if (!_dialog)
 			{
 				Msg("Hide", true, "");
 				Hide(); //hide control async
