@@ -433,21 +433,22 @@ namespace XmlUtils.XmlControl.Controls
 			}
 			if (this.Handle != IntPtr.Zero)
 			{
-				// The delegate is held in a static field so the garbage collector cannot reclaim
-				// it while native code still holds its function pointer.
+				// The delegate is held in a field of this instance so the garbage collector cannot
+				// reclaim it while native code still holds its function pointer.
 				_newproc = new Win32.WndProcDelegate(this.WndProc);
-				// The previous window procedure is static, so it is shared by every instance;
-				// subclassing a second form overwrites the value stored for the first.
-				_oldproc = Win32.GetWindowLong(
+				// Each instance keeps its own previous window procedure; the static copy exposed
+				// through OldWindowProc holds the value stored by the most recent form.
+				_prevproc = Win32.GetWindowLong(
 					this.Handle,
 					-4 //GWL_WNDPROC
 				);
+				_oldproc = _prevproc;
 				//
 				// Once we subclass the window, we're no longer notified
 				// when the handles are created or destroyed so make sure
 				// the window is created before we do this
 				//
-				if (_oldproc != IntPtr.Zero)
+				if (_prevproc != IntPtr.Zero)
 				{
 					Win32.SetWindowLong(
 						this.Handle,
@@ -459,7 +460,10 @@ namespace XmlUtils.XmlControl.Controls
 		}
 
 		// [new proc delegate]
-		private static Win32.WndProcDelegate _newproc = null;
+		private Win32.WndProcDelegate _newproc = null;
+
+		// [previous proc of this window]
+		private IntPtr _prevproc = IntPtr.Zero;
 
 		// [load]
 		private void XmlFormBase_Load(object sender, EventArgs e)
@@ -473,6 +477,10 @@ namespace XmlUtils.XmlControl.Controls
 			IsClosing = true;
 			// Releasing the delegate on close means the window must not receive further messages
 			// through the replaced procedure after this point.
+			if (_newproc != null && _prevproc != IntPtr.Zero)
+			{
+				Win32.SetWindowLong(this.Handle, -4, _prevproc);
+			}
 			_newproc = null;
 			// Cancel and Yes are both turned into OK once the form has closed, so callers of
 			// ShowDialog never see those two results.
@@ -492,13 +500,13 @@ namespace XmlUtils.XmlControl.Controls
 			switch (msg)
 			{
 				case 0x0006: //WM_ACTIVATE:
-					lr = Win32.CallWindowProc(_oldproc, hwnd, msg, wParam, lParam);
+					lr = Win32.CallWindowProc(_prevproc, hwnd, msg, wParam, lParam);
 					break;
 				// Showing fires once, after the first full paint, so handlers see a window that
 				// has already been drawn; it fires only if a handler was attached before that
 				// paint.
 				case 0x000F: //WM_PAINT
-					lr = Win32.CallWindowProc(_oldproc, hwnd, msg, wParam, lParam);
+					lr = Win32.CallWindowProc(_prevproc, hwnd, msg, wParam, lParam);
 					if (showing != null)
 					{
 						if (!_shown)
@@ -532,7 +540,7 @@ namespace XmlUtils.XmlControl.Controls
 		// [app wndproc]
 		protected virtual IntPtr OnWindowProc(IntPtr hwnd, uint msg, IntPtr wParam, IntPtr lParam)
 		{
-			return (Win32.CallWindowProc(_oldproc, hwnd, msg, wParam, lParam));
+			return (Win32.CallWindowProc(_prevproc, hwnd, msg, wParam, lParam));
 		}
 
 	}
