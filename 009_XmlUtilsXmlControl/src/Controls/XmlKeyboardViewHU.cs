@@ -130,8 +130,8 @@ namespace XmlUtils.XmlControl.Controls
             // In this layout SPACE and the "123" switch get false as the last argument, while in
             // the letter layouts they use the default.
             buttons.Add(new XmlKeyboardButton(' ', "SPACE", XmlKeyboardFunctionEnum.SPACE, false));
-            // The "123" key is present even on the numeric layout, so every layout except the
-            // uppercase accented one offers the same function key block.
+            // The "123" key is present even on the numeric layout, so every layout offers the
+            // same function key block.
             buttons.Add(new XmlKeyboardButton(' ', "123", XmlKeyboardFunctionEnum.SWITCHNUMERIC, false));
             buttons.Add(new XmlKeyboardButton(' ', "<-", XmlKeyboardFunctionEnum.BACKSPACE));
             buttons.Add(new XmlKeyboardButton(' ', "ENTER", XmlKeyboardFunctionEnum.ENTER));
@@ -336,9 +336,8 @@ namespace XmlUtils.XmlControl.Controls
         /// <returns>XmlKeyboardView <see cref="XmlKeyboardView"/></returns>
         public static XmlKeyboardView KeyboardUpperCaseAccent()
         {
-            // The view gives 17 buttons: the same 14 character keys as the lowercase accented
-            // view, in capitals, then SPACE, BACKSPACE and ENTER. It has no switch keys and no
-            // "123" key.
+            // The view gives 20 buttons: the same 14 character keys as the lowercase accented
+            // view, in capitals, then the same six function keys in the same order.
             XmlKeyboardView keyboard = new XmlKeyboardView();
             IList<IXmlKeyboardButton> buttons = new List<IXmlKeyboardButton>();
             buttons.Add(new XmlKeyboardButton('/', "/", XmlKeyboardFunctionEnum.KEY));
@@ -355,9 +354,11 @@ namespace XmlUtils.XmlControl.Controls
             buttons.Add(new XmlKeyboardButton(',', ",", XmlKeyboardFunctionEnum.KEY));
             buttons.Add(new XmlKeyboardButton('-', "-", XmlKeyboardFunctionEnum.KEY));
             buttons.Add(new XmlKeyboardButton('*', "*", XmlKeyboardFunctionEnum.KEY));
-            // Only three function keys follow here, in the same relative order as in the other
-            // views.
+            // The function keys follow here, in the same order as in the other views.
+            buttons.Add(new XmlKeyboardButton(' ', "«", XmlKeyboardFunctionEnum.SWITCHLEFT));
+            buttons.Add(new XmlKeyboardButton(' ', "»", XmlKeyboardFunctionEnum.SWITCHRIGHT));
             buttons.Add(new XmlKeyboardButton(' ', "SPACE", XmlKeyboardFunctionEnum.SPACE));
+            buttons.Add(new XmlKeyboardButton(' ', "123", XmlKeyboardFunctionEnum.SWITCHNUMERIC));
             buttons.Add(new XmlKeyboardButton(' ', "<-", XmlKeyboardFunctionEnum.BACKSPACE));
             buttons.Add(new XmlKeyboardButton(' ', "ENTER", XmlKeyboardFunctionEnum.ENTER));
             keyboard.Name = ACCENT_UPPERCASE_KEYBOARD_NAME;
