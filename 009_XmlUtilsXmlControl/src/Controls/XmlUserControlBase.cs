@@ -676,6 +676,10 @@ namespace XmlUtils.XmlControl.Controls
             //
             // Create Pen and Brush
             //
+            if (_Pen != null) _Pen.Dispose();
+            if (_BorderPen != null) _BorderPen.Dispose();
+            if (_Brush != null) _Brush.Dispose();
+            if (_TextBrush != null) _TextBrush.Dispose();
             _Pen = new Pen(fc);
             _BorderPen = new Pen(bdc);
             if (Enabled)
@@ -723,10 +727,10 @@ namespace XmlUtils.XmlControl.Controls
                     if (Parent is IXmlPaintControl)
                     {
                         IXmlPaintControl p = Parent as IXmlPaintControl;
-                        // The chain is walked on Parent, but the test is made on Parent.Parent. If
+                        // The chain is walked and tested on Parent. If
                         // the parent is transparent, its own parent's colour is used. If it is
                         // opaque and buffered, its offscreen image is copied and painting stops.
-                        if (p.Parent is IXmlPaintBackground)
+                        if (Parent is IXmlPaintBackground)
                         {
                             IXmlPaintBackground pp = Parent as IXmlPaintBackground;
                             if (pp.BackgroundTransparent)
@@ -740,8 +744,8 @@ namespace XmlUtils.XmlControl.Controls
                             {
                                 if (p.OffsetBitmap != null)
                                 {
-                                    gx.DrawImage(p.OffsetBitmap, p.ClientRectangle,
-                                        new Rectangle(0, 0, p.OffsetBitmap.Width, p.OffsetBitmap.Height),
+                                    gx.DrawImage(p.OffsetBitmap, clip,
+                                        Bounds,
                                         GraphicsUnit.Pixel);
                                     return;
                                 }
@@ -1170,6 +1174,7 @@ namespace XmlUtils.XmlControl.Controls
 
                 // The loaded flag must be set before Translate, because Translate returns early
                 // while it is false.
+                _isclose = false;
                 _isloaded = true;
                 Translate();
                 return DialogResult.OK;
@@ -1209,8 +1214,8 @@ namespace XmlUtils.XmlControl.Controls
                     return;
                 }
             }
-            // Once closed, the closing flag is never reset, so OnPaint and Translate stay inactive
-            // even if the control is opened again.
+            // Once closed, OnPaint and Translate stay inactive until the control is initialised
+            // again.
             _isclose = true;
             _isshow = false;
             Msg("Hide", true, "");
@@ -1356,7 +1361,7 @@ namespace XmlUtils.XmlControl.Controls
             {
                 return;
             }
-            if (Graphical)
+            if (Graphical || OffsetBitmap == null)
             {
                 return;
             }
@@ -1389,7 +1394,7 @@ namespace XmlUtils.XmlControl.Controls
             {
                 return;
             }
-            if (e.Graphics == null)
+            if (e.Graphics == null || OffsetBitmap == null)
             {
                 return;
             }
