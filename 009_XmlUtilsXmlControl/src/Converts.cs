@@ -15,10 +15,10 @@ namespace XmlUtils.XmlControl
 		/// <returns></returns>
 		public static Int16 ToInt16(UInt16 input)
 		{
-			// Here > is a comparison, not a shift; Convert.ToInt32 of a bool gives 0 or 1.
-			int btemp = Convert.ToInt32((input | 0xffff0000) > 8);
-			// The result is 0–255 or 256–511; the low byte of input is always kept.
-			Int16 ret = Convert.ToInt16((btemp << 8) + (input & 0xff));
+			// Here >> shifts the high byte of input down.
+			int btemp = input >> 8;
+			// Both bytes of input are kept and the value is reinterpreted as signed.
+			Int16 ret = unchecked((Int16)((btemp << 8) + (input & 0xff)));
 			return ret;
 		}
 		/// <summary>
@@ -28,7 +28,7 @@ namespace XmlUtils.XmlControl
 		/// <returns></returns>
 		public static UInt16 ToUInt16(UInt16 input)
 		{
-			int btemp = Convert.ToInt32((input | 0xffff0000) > 8);
+			int btemp = input >> 8;
 			UInt16 ret = Convert.ToUInt16((btemp << 8) + (input & 0xff));
 			return ret;
 		}
