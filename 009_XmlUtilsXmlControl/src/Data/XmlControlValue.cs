@@ -120,14 +120,14 @@ namespace XmlUtils.XmlControl.Data
 			}
 		}
 		/// <summary>
-		/// Throws if Value was never assigned and ClearValue was never called, because _oldValue is
-		/// still null.
+		/// Compares Value with the baseline recorded by the first assignment or by ClearValue; a
+		/// baseline that was never set compares as null.
 		/// </summary>
 		public Boolean IsNewValue
 		{
 			get
 			{
-				if (!this._oldValue.Equals(this._value))
+				if (!String.Equals(this._oldValue, this._value))
 				{
 					return true;
 				}
