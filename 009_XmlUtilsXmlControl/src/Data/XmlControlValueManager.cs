@@ -391,8 +391,9 @@ namespace XmlUtils.XmlControl.Data
             }
             finally
             {
-                // Source bookkeeping is updated only on success: the file is remembered and any
-                // earlier DataRow is dropped, so SetRowValues then has nothing to write to.
+                // The file is remembered only on success, and any earlier DataRow is always
+                // dropped, so SetRowValues then has nothing to write to.
+                this.DataItems = null;
                 if (HashValues)
                 {
                     _itemFile = filename;
@@ -479,6 +480,7 @@ namespace XmlUtils.XmlControl.Data
             }
             finally
             {
+                this.DataItems = null;
                 if (HashValues)
                 {
                     _itemFile = String.Empty;
