@@ -54,8 +54,8 @@ namespace XmlUtils.XmlControl.Drawing
                                 if (parent.OffsetBitmap != null)
                                 {
                                     gx.DrawImage(parent.OffsetBitmap,
-                                        c.ClientRectangle,
-                                        new Rectangle(0, 0, parent.OffsetBitmap.Width, parent.OffsetBitmap.Height),
+                                        r,
+                                        c.Bounds,
                                         GraphicsUnit.Pixel);
                                     return;
                                 }
@@ -101,7 +101,7 @@ namespace XmlUtils.XmlControl.Drawing
                     }
                     else
                     {
-                        gx.Clear(c.BackColor);
+                        gx.FillRectangle(new SolidBrush(c.BackColor), r);
                         // Keret rajzolása
                         if (c.BorderStyle != BorderStyle.None)
                             gx.DrawRectangle(new Pen(c.BorderColor), new Rectangle(r.X, r.Y, r.Width - 1, r.Height - 1));
