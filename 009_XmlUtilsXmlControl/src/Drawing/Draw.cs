@@ -190,11 +190,9 @@ namespace XmlUtils.XmlControl.Drawing
         #region Draw Support Object
         internal static void Diamond(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            // These are half the width and height, measured from the rectangle's own origin rather
-            // than from X and Y, so the shape is centered relative to (0,0) in the rectangle's
-            // size.
-            int x = (rct.Right - rct.Left) / 2;
-            int y = (rct.Bottom - rct.Top) / 2;
+            // The center is the rectangle's X and Y plus half its width and height.
+            int x = rct.X + (rct.Right - rct.Left) / 2;
+            int y = rct.Y + (rct.Bottom - rct.Top) / 2;
             DiamondAtPoint(g, new Point(x, y), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
         /// <summary>
@@ -283,8 +281,8 @@ namespace XmlUtils.XmlControl.Drawing
 
         internal static void Square(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            int x = (rct.Right - rct.Left) / 2;
-            int y = (rct.Bottom - rct.Top) / 2;
+            int x = rct.X + (rct.Right - rct.Left) / 2;
+            int y = rct.Y + (rct.Bottom - rct.Top) / 2;
             SquareAtPoint(g, new Point(x, y), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
         internal static void SquareAtPoint(Graphics g, Point point, Size size, Color color, bool showBorder, Color borderColor)
@@ -300,8 +298,8 @@ namespace XmlUtils.XmlControl.Drawing
 
         internal static void Circle(Graphics g, Rectangle rct, Color color, bool showBorder, Color borderColor)
         {
-            int x = (rct.Right - rct.Left) / 2;
-            int y = (rct.Bottom - rct.Top) / 2;
+            int x = rct.X + (rct.Right - rct.Left) / 2;
+            int y = rct.Y + (rct.Bottom - rct.Top) / 2;
             CircleAtPoint(g, new Point(x, y), new Size(rct.Width, rct.Height), color, showBorder, borderColor);
         }
         internal static void CircleAtPoint(Graphics g, Point point, Size size, Color color, bool showBorder, Color borderColor)
@@ -387,9 +385,22 @@ namespace XmlUtils.XmlControl.Drawing
             //LEFT-BOTTOM
             Point pointLeftBottom = new Point(0, r.Height - LeftBottom);
             Point pointLeftBottom1 = new Point(LeftBottom / 4, r.Height - LeftBottom + LeftBottom / 4);
+            Point pointLeftBottom2 = new Point(LeftBottom / 2, r.Height - LeftBottom / 4);
+            Point pointLeftBottom3 = new Point(LeftBottom, r.Height);
+            //RIGHT-BOTTOM
+            Point pointRightBottom = new Point(r.Width - RightBottom, r.Height);
+            Point pointRightBottom1 = new Point(r.Width - RightBottom / 2, r.Height - RightBottom / 4);
+            Point pointRightBottom2 = new Point(r.Width - RightBottom / 4, r.Height - RightBottom / 2);
+            Point pointRightBottom3 = new Point(r.Width, r.Height - RightBottom);
+            //RIGHT-TOP
+            Point pointRightTop = new Point(r.Width, RightTop);
+            Point pointRightTop1 = new Point(r.Width - RightTop / 4, RightTop / 2);
+            Point pointRightTop2 = new Point(r.Width - RightTop / 2, RightTop / 4);
+            Point pointRightTop3 = new Point(r.Width - RightTop, 0);
 
             Point[] rettangolo ={pointLeftTop, pointLeftTop1, pointLeftTop2, pointLeftTop3, pointLeftBottom,
-   pointLeftBottom1};
+   pointLeftBottom1, pointLeftBottom2, pointLeftBottom3, pointRightBottom, pointRightBottom1,
+   pointRightBottom2, pointRightBottom3, pointRightTop, pointRightTop1, pointRightTop2, pointRightTop3};
             return rettangolo;
         }
         #endregion Draw Support Object
