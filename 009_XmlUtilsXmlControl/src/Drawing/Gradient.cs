@@ -272,9 +272,9 @@ namespace XmlUtils.XmlControl.Drawing
                     int w = 0;
                     if (dt == 1)
                     {
-                        // A band's size is the position step times the full width, not the inset
-                        // width. With Width 200 and steps 0.0 to 0.25, w is 50.
-                        w = (int)((blend.Positions[i] - blend.Positions[i - 1]) * rc.Width);
+                        // A band's size is the position step times the inset gradient width. With
+                        // an inset width of 200 and steps 0.0 to 0.25, w is 50.
+                        w = (int)((blend.Positions[i] - blend.Positions[i - 1]) * rc1.Width);
                         rct = new Rectangle(rct.Left, rct.Top, w, rct.Height);
                         FillRectangle(gx, rct, blend.Colors[i - 1], blend.Colors[i], dt);
                         // Each following band starts one pixel before the end of the previous one,
@@ -283,21 +283,27 @@ namespace XmlUtils.XmlControl.Drawing
                     }
                     else
                     {
-                        w = (int)((blend.Positions[i] - blend.Positions[i - 1]) * rc.Height);
+                        w = (int)((blend.Positions[i] - blend.Positions[i - 1]) * rc1.Height);
                         rct = new Rectangle(rct.Left, rct.Top, rct.Width, w);
                         FillRectangle(gx, rct, blend.Colors[i - 1], blend.Colors[i], dt);
                         rct.Y += w - 1;
                     }
                 }
             }
-            // Any leftover space below the last band is filled with the final colour. The check
-            // compares Y with rc.Height, not rc.Bottom.
-            if (rct.Y < rc.Height)
+            // Any leftover space after the last band is filled with the final colour, up to the
+            // end of the gradient area saved in rc1.
+            if (dt == 1 && rct.X < rc1.Right)
             {
-                rct = new Rectangle(rct.Left, rct.Top, rct.Width, rc.Height - rct.Y);
+                rct = new Rectangle(rct.Left, rct.Top, rc1.Right - rct.X, rct.Height);
                 FillRectangle(gx, rct, blend.Colors[blend.Colors.Length - 1],
                     blend.Colors[blend.Colors.Length - 1], dt);
-                rct.Y = rc.Height;
+            }
+            else if (dt != 1 && rct.Y < rc1.Bottom)
+            {
+                rct = new Rectangle(rct.Left, rct.Top, rct.Width, rc1.Bottom - rct.Y);
+                FillRectangle(gx, rct, blend.Colors[blend.Colors.Length - 1],
+                    blend.Colors[blend.Colors.Length - 1], dt);
+                rct.Y = rc1.Bottom;
             }
             // Side border lines are drawn only for rounded rectangles, along the inset gradient
             // area saved in rc1.
