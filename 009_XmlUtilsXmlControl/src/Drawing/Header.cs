@@ -33,6 +33,7 @@ namespace XmlUtils.XmlControl.Drawing
                         g.DrawString(t, f, fontBrush, (bmp.Width - fs.Width) / 2, (bmp.Height - fs.Height) / 2);
                     }
                     Alpha.Draw(gx, bmp, (byte)100, 30, 0);
+                    bmp.Dispose();
                 }
                 else //Alapból rajzol
                     gx.DrawString(t, f, fontBrush,
