@@ -10,7 +10,7 @@ namespace XmlUtils.XmlControl.Utils
     public enum ErrorTypeEnum
     {
         /// <summary>
-        /// Each value needs an entry in InitMessage, or ErrorText throws for it.
+        /// Each value needs an entry in InitMessage, or ErrorText returns its enum name instead.
         /// MSG_ERR_ERR_NOT_BAD_BARCODE_TYPE currently has none.
         /// </summary>
         MSG_ERR_INVALID_PARAM = 100020,
@@ -110,9 +110,8 @@ namespace XmlUtils.XmlControl.Utils
 
         public string ErrorText(ErrorTypeEnum id)
         {
-            // An id with no message gives null from the indexer, and ToString then throws
-            // NullReferenceException.
-            return _errors[id].ToString();
+            // An id with no message gives null from the indexer, so the enum name is used instead.
+            return (_errors[id] ?? id).ToString();
         }
 
         /// <summary>
