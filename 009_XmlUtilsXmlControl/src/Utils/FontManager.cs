@@ -284,7 +284,7 @@ namespace XmlUtils.XmlControl.Utils
         int digit = value / @base;
         value = value - (digit * @base);
         if (digit > 0)
-          result.Append(roman[digit - 1, n]);
+          result.Append(n == 0 ? new string('M', digit) : roman[digit - 1, n]);
       }
       return result.ToString();
     }
