@@ -153,6 +153,7 @@ namespace XmlUtils.XmlControl.Utils
             // The cast truncates toward zero, so the sign stays on the degrees only. Minutes and
             // seconds come from absolute values, e.g. -47.5125 becomes -47°30'45".
             int val_deg = (int)val;
+            string val_deg_text = (val < 0 && val_deg == 0) ? "-0" : val_deg.ToString(CultureInfo.InvariantCulture);
             double val_drmm = ((Math.Abs(val) - Math.Abs(val_deg)) * 60);
             int val_min = (int)val_drmm;
             double val_mmss = ((val_drmm - val_min) * 60);
@@ -160,15 +161,15 @@ namespace XmlUtils.XmlControl.Utils
 
             if (format == "F")
             {
-                s = string.Format("{0}°", Math.Round(val, 7));
+                s = string.Format(CultureInfo.InvariantCulture, "{0}°", Math.Round(val, 7));
             }
             else if (format == "FP")
             {
-                s = string.Format("{0}°{1}'", val_deg, Math.Round(val_drmm, 5));
+                s = string.Format(CultureInfo.InvariantCulture, "{0}°{1}'", val_deg_text, Math.Round(val_drmm, 5));
             }
             else
             {
-                s = string.Format("{0}°{1}'{2}{3}", val_deg, val_min, Math.Round(val_mmss, 3), '"');
+                s = string.Format(CultureInfo.InvariantCulture, "{0}°{1}'{2}{3}", val_deg_text, val_min, Math.Round(val_mmss, 3), '"');
             }
 
             return s;
@@ -201,13 +202,12 @@ namespace XmlUtils.XmlControl.Utils
                     int min = val.IndexOf("'");
                     if (deg != -1 && min != -1)
                     {
-                        // The degrees use the current culture and are always added, so for a
-                        // negative value the minutes raise the result toward zero instead of away
-                        // from it.
+                        // The degrees use the current culture; for a negative value the minutes
+                        // are subtracted, so the result moves away from zero.
                         int d = Convert.ToInt32(val.Substring(0, deg));
                         string m = val.Substring(deg + 1, min - deg - 1);
                         double v = Convert.ToDouble(m, numberFormatInfo);
-                        r = d + v / 60;
+                        r = val.TrimStart().StartsWith("-", StringComparison.Ordinal) ? d - v / 60 : d + v / 60;
                     }
                 }
                 else if (format == "FPM")
@@ -224,7 +224,7 @@ namespace XmlUtils.XmlControl.Utils
                         double vs = Convert.ToDouble(s, numberFormatInfo);
                         // Seconds go to minutes and then to degrees, e.g. 47°30'45" = 47 + (30 +
                         // 45/60)/60 = 47.5125.
-                        r = d + (vm + vs / 60) / 60;
+                        r = val.TrimStart().StartsWith("-", StringComparison.Ordinal) ? d - (vm + vs / 60) / 60 : d + (vm + vs / 60) / 60;
                     }
                 }
                 else
