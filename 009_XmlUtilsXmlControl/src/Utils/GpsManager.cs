@@ -144,11 +144,12 @@ namespace XmlUtils.XmlControl.Utils
                 _info = new GpsInformation(null);
                 return;
             }
-            if (_gps != null && _gps.Opened == true)
+            GPS.Gps gps = _gps;
+            if (gps != null && gps.Opened == true)
             {
                 lock (this)
                 {
-                    _position = _gps.GetPosition();
+                    _position = gps.GetPosition();
                     _info = new GpsInformation(_position);                                      
                 }
             }
