@@ -81,8 +81,8 @@ namespace XmlUtils.XmlControl.Utils
         }
         public void Log(object o) { Log(o.ToString()); }
         /// <summary>
-        /// In LOG_MEMORY_USAGE_TOO mode this overload writes nothing; use Log(text, level) to write
-        /// in that mode.
+        /// In LOG_MEMORY_USAGE_TOO mode this overload adds the tick and memory status to the line;
+        /// Log(text, level) writes the text as it is.
         /// </summary>
         public void Log(string text)
         {
@@ -92,6 +92,7 @@ namespace XmlUtils.XmlControl.Utils
                     Log(text, LogLevel.DEBUG);
                     break;
                 case LogMode.LOG_MEMORY_USAGE_TOO:
+                    Log(CompleteLogMessageWithMemoryStatus(text), LogLevel.DEBUG);
                     break;
                 default: return;
             }
@@ -142,12 +143,12 @@ namespace XmlUtils.XmlControl.Utils
         {
             starttimetick = System.Environment.TickCount;
             // Pads the tick to 15 characters and inserts a comma before the last three digits. For
-            // example, 123456789 becomes "      123456,789". The line goes through Log(string), so
-            // it is written only in NORMAL mode.
+            // example, 123456789 becomes "      123456,789". The line already carries the memory
+            // status, so it is written as it is in both modes.
             Log(starttimetick.ToString().PadLeft(15).Insert(12, ",")
                 + " MemoryUsed(Managed):" + SystemManager.GetUsedMemory("KB")
                 + " MemoryFree:" + SystemManager.GetFreeMemory("KB")
-                + " ->" + log);
+                + " ->" + log, LogLevel.DEBUG);
         }
         public void LogMeasureEnd(string log)
         {
@@ -156,7 +157,7 @@ namespace XmlUtils.XmlControl.Utils
                 + " Elapsed: " + (curr - starttimetick)
                 + " MemoryUsed(Managed):" + SystemManager.GetUsedMemory("KB")
                 + " MemoryFree:" + SystemManager.GetFreeMemory("KB")
-                + " ->" + log);
+                + " ->" + log, LogLevel.DEBUG);
         }
     }
     public sealed class TextWriterTraceListenerWithTime : TextWriterTraceListener
