@@ -365,8 +365,8 @@ namespace XmlUtils.XmlControl.Utils
                 return string.Empty;
             }
 
-            // The whole string is upper-cased rather than only the first letter.
-            var testvalue = value.ToUpper();
+            // Each word gets an upper-case first letter and a lower-case remainder.
+            var testvalue = Regex.Replace(value, "\\w+", m => CapitalizeMatch(m.Value));
             return testvalue;
         }
 
