@@ -26,7 +26,7 @@ namespace XmlUtils.XmlControl.Utils
 
         /// <summary>
         /// The style starts as Custom. Because _ct is null at this point on a fresh instance, the
-        /// table and the empty texture map are always created here.
+        /// table and the filled texture map are always created here.
         /// </summary>
         public TextureManager()
         {
@@ -35,6 +35,7 @@ namespace XmlUtils.XmlControl.Utils
             {
                 _ct = GraphicsManager.GetColorTable(_style);
                 _textures = new Hashtable();
+                LoadButtons();
             }
         }
 
@@ -55,22 +56,22 @@ namespace XmlUtils.XmlControl.Utils
         private Hashtable _textures;
   
         /// <summary>
-        /// Rebuilds the colour table and an empty map only when there is no map yet or the style
-        /// differs. Calling it again with the same style keeps the current textures.
+        /// Rebuilds the colour table and a filled map only when there is no filled map yet or the
+        /// style differs. Calling it again with the same style keeps the current textures.
         /// </summary>
         public void Open(ColorTableEnum style)
         {
-            if (_textures == null || _style != style)
+            if (_textures == null || _textures.Count == 0 || _style != style)
             {
                 _style = style;
                 _ct = GraphicsManager.GetColorTable(_style);
                 _textures = new Hashtable();
+                LoadButtons();
             }
         }
 
         /// <summary>
-        /// Disposes every cached brush and empties the map but keeps the map object, so a later
-        /// Open with the same style would keep an empty cache.
+        /// Disposes every cached brush and empties the map, so a later Open fills it again.
         /// </summary>
         public void Close()
         {
