@@ -477,9 +477,9 @@ namespace XmlUtils.XmlControl
             try
             {
 
-                // The search starts from the document root ("//"), but the following lines use
-                // node's direct child of this name.
-                child = node.SelectSingleNode(String.Format("//{0}", Name));
+                // The search looks for node's direct child of this name, which the following
+                // lines use.
+                child = node[Name];
                 if (child == null)
                 {
                     newChild = doc.CreateNode(XmlNodeType.Element, Name, doc.NamespaceURI);
@@ -711,7 +711,7 @@ namespace XmlUtils.XmlControl
                 {
                     RefreshByDBList();
                 }
-                else if (_nextchars.Count > 0)
+                else if (_nextchars.Count > 0 || _nextEnter)
                 {
                     RefreshByNextChars();
                 }
@@ -1023,6 +1023,7 @@ namespace XmlUtils.XmlControl
                         if (IsLoaded && 
                             !_selecting && 
                             MinFilterItem > 0 && 
+                            cnt > 0 &&
                             cnt <= MinFilterItem &&  
                             _minlength <= _input.Length)
                         {
@@ -1045,9 +1046,9 @@ namespace XmlUtils.XmlControl
 
                         try
                         {
-                            // A row whose reduced text is no longer than the prefix throws here,
-                            // and the catch then disables every key.
-                            List<Char> nx = p.Select(n => new { NextChar = n.rdName[prefix.Length] }).Distinct().Select(n => n.NextChar).ToList();
+                            // A row whose reduced text is no longer than the prefix offers no
+                            // next key.
+                            List<Char> nx = p.Where(n => n.rdName.Length > prefix.Length).Select(n => new { NextChar = n.rdName[prefix.Length] }).Distinct().Select(n => n.NextChar).ToList();
                             nextchars = nx;
 
 
