@@ -589,9 +589,9 @@ namespace XmlUtils.XmlControl
             System.Xml.XmlNode xn = null;
             try
             {
-                // The "//" XPath searches the whole document, not only the children of node; the
-                // element, though, is appended to node and read back through node[...].
-                input = node.SelectSingleNode("//" + mMenu.Name);
+                // Only the direct children of node are searched, since the element is appended
+                // to node and read back through node[...].
+                input = node[mMenu.Name];
                 #region Input Element
 
                 // létrehozzuk az input elemet
