@@ -694,7 +694,11 @@ namespace XmlUtils.XmlControl
             gcd = GraphicsManager.Greyscale(gc);
 
             // Pens and brushes are rebuilt on every paint, so colour changes always take effect on
-            // the next paint.
+            // the next paint; the previous ones are disposed first.
+            if (_Pen != null) _Pen.Dispose();
+            if (_BorderPen != null) _BorderPen.Dispose();
+            if (_Brush != null) _Brush.Dispose();
+            if (_TextBrush != null) _TextBrush.Dispose();
             _Pen = new Pen(fc);
             _BorderPen = new Pen(bdc);
             if (base.Enabled)
@@ -749,9 +753,9 @@ namespace XmlUtils.XmlControl
                                 if (xmlp.OffsetBitmap != null)
                                 {
                                     // An opaque self-painting parent supplies its offscreen image,
-                                    // which is stretched into this control's client area. This
-                                    // replaces the colour fill entirely.
-                                    gx.DrawImage(xmlp.OffsetBitmap, this.ClientRectangle, new Rectangle(0, 0, xmlp.OffsetBitmap.Width, xmlp.OffsetBitmap.Height), GraphicsUnit.Pixel);
+                                    // whose area behind this control is copied into this control's
+                                    // client area. This replaces the colour fill entirely.
+                                    gx.DrawImage(xmlp.OffsetBitmap, this.ClientRectangle, this.Bounds, GraphicsUnit.Pixel);
                                     return;
                                 }
                             }
@@ -1054,7 +1058,7 @@ namespace XmlUtils.XmlControl
 
             if (this.ClientSize.IsEmpty || this.ClientSize.Width <= 0 || this.ClientSize.Height <= 0)
             {
-                OffsetBitmap = new Bitmap(0, 0);
+                OffsetBitmap = null;
             }
             else
             {
