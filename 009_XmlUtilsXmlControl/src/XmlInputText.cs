@@ -107,13 +107,13 @@ namespace XmlUtils.XmlControl
 							this.MaxLength = Convert.ToInt32(reader.ReadString());
 							break;
 						case "ReadOnly":
-							this.ReadOnly = reader.ReadElementContentAsBoolean();
+							this.ReadOnly = XmlConvert.ToBoolean(reader.ReadString());
 							// A read-only box is also disabled, so it is painted with the disabled
 							// colours.
 							this.Enabled = !this.ReadOnly;
 							break;
 						case "Reduce":
-							this.Reduce = reader.ReadElementContentAsBoolean();
+							this.Reduce = XmlConvert.ToBoolean(reader.ReadString());
 							break;
 						default: break;
 					}
@@ -495,7 +495,7 @@ namespace XmlUtils.XmlControl
 
 		private void TextGet(XmlControlTextEventArgs e)
 		{
-			e.Text = this.Text;
+			e.Text = base.Text;
 			e.TextAlign = this._align;
 
 		}
@@ -506,7 +506,11 @@ namespace XmlUtils.XmlControl
 			{
 				return;
 			}
-			base.Text = e.Text;
+			// Mono's TextBox compares with the masked getter, so an unchanged text is not set again.
+			if (base.Text != e.Text)
+			{
+				base.Text = e.Text;
+			}
 			this._align = e.TextAlign;
 			this.Invalidate();
 		} // --------------------------------------------------------------
@@ -650,6 +654,10 @@ namespace XmlUtils.XmlControl
 				this.bcd = this._backcolordisabled;
 			}
 
+			if (this._Brush != null) this._Brush.Dispose();
+			if (this._TextBrush != null) this._TextBrush.Dispose();
+			if (this._Pen != null) this._Pen.Dispose();
+			if (this._BorderPen != null) this._BorderPen.Dispose();
 			this._Brush = new SolidBrush(this.bc);
 			this._TextBrush = new SolidBrush(this.fc);
 			this._Pen = new Pen(this.fc);
@@ -658,11 +666,14 @@ namespace XmlUtils.XmlControl
 			// disabled also changes the fill.
 			if (this._promptuse)
 			{
+				this._TextBrush.Dispose();
 				this._TextBrush = new SolidBrush(this.fcd);
 			}
 			if (!this.Enabled)
 			{
+				this._Brush.Dispose();
 				this._Brush = new SolidBrush(this.bcd);
+				this._TextBrush.Dispose();
 				this._TextBrush = new SolidBrush(this.fcd);
 			}
 
