@@ -452,10 +452,11 @@ namespace XmlUtils.XmlControl
                                 {
                                     enters.Add(ib);
                                     // Remove and Add push every following button down one index.
-                                    // The loop does not step i back here, so the button that
-                                    // slides into position i is not checked in this pass.
+                                    // The loop steps i back here, so the button that slides into
+                                    // position i is checked in this pass.
                                     kbview.Buttons.Remove(ib);
                                     kbview.Buttons.Add(ib);
+                                    i--;
                                     backFinded = true;
                                 }
                                 break;
@@ -471,6 +472,7 @@ namespace XmlUtils.XmlControl
                                     enters.Add(ib);
                                     kbview.Buttons.Remove(ib);
                                     kbview.Buttons.Add(ib);
+                                    i--;
                                     enterFinded = true;
                                 }
                                 break;
@@ -486,6 +488,7 @@ namespace XmlUtils.XmlControl
                                     enters.Add(ib);
                                     kbview.Buttons.Remove(ib);
                                     kbview.Buttons.Add(ib);
+                                    i--;
                                     spaceFinded = true;
                                 }
                                 break;
@@ -526,10 +529,10 @@ namespace XmlUtils.XmlControl
         {
             Messages.Msg(this, "UpdateKeyboard", true);
 
-            // Removing from Controls while enumerating it changes the collection under the loop.
-            foreach (Control ctrl in Controls)
+            // Controls are removed from the end so removal does not shift the ones still to visit.
+            for (int c = Controls.Count - 1; c >= 0; c--)
             {
-                Controls.Remove(ctrl);
+                Controls.Remove(Controls[c]);
             }
 
             if (_currentKeyborardView != null)
@@ -810,6 +813,7 @@ namespace XmlUtils.XmlControl
         XmlKeyboardData _next;
         XmlKeyboardData _backs;
         XmlKeyboardData _num;
+        XmlKeyboardDataCollection _funcview = null;
 
         public override int LoadControls()
         {
@@ -887,9 +891,9 @@ namespace XmlUtils.XmlControl
                 CollectColors();
 
                 Point location = _backs.Location;
-                // A function key still at X = 0 has not been placed for this collection, so it is
-                // placed now using the size of the first key.
-                if (location.X == 0)
+                // A function key still at X = 0, or placed for another collection, has not been
+                // placed for this collection, so it is placed now using the size of the first key.
+                if (location.X == 0 || _funcview != _currdata)
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     SetFunctionButtonSize(_currdata.ClientSize, _currdata, 1, 1, _currdata[0].Size);
@@ -1189,12 +1193,8 @@ namespace XmlUtils.XmlControl
                 }
             }
 
-            // Once set, _vert is never reset to false here, so one wide layout affects all later
-            // ones.
-            if (rows-1 < cols)
-            {
-                _vert = true;
-            }
+            // _vert is worked out again for each layout.
+            _vert = (rows-1 < cols);
 
             Size size = new Size();
 
@@ -1239,6 +1239,7 @@ namespace XmlUtils.XmlControl
 
         private void SetFunctionButtonSize(Rectangle clientRectangle, XmlKeyboardDataCollection view, int horizontalSpace, int verticalSpace, Size buttonsize)
         {
+            _funcview = view;
             _backs.Size = _back.Size = _next.Size = _num.Size = _enter.Size = buttonsize;
 
             _backs.Font = FontManager.Instance.MaximumSizeFont("<-", buttonsize);
@@ -1441,9 +1442,9 @@ namespace XmlUtils.XmlControl
 
         public bool HitTest(int x, int y)
         {
-            // The test uses the control's own ClientRectangle, but the points come from the
-            // owner's mouse events.
-            return ClientRectangle.Contains(x, y);
+            // The test uses the control's Bounds, as the points come from the owner's mouse
+            // events.
+            return Bounds.Contains(x, y);
         }
 
         public IEnumerator<IXmlKeyboardButton> GetEnumerator()
