@@ -1557,7 +1557,7 @@ namespace XmlUtils.XmlControl
             {
                 y = -1 * (int)((-0.75 + Math.Abs(distance)) * Items[f].Rectangle.Height);
             }
-            MoveY(y);
+            MoveY(_start.Y + y);
         }
 
         public void ScrollBegin()
@@ -1700,16 +1700,22 @@ namespace XmlUtils.XmlControl
             Graphical = true;
 
             IntPtr hdc = gx.GetHdc();
+            try
+            {
             using (Graphics gxbuffer = _gxbuffer = Graphics.FromHdc(hdc)) 
             {
-                OnDrawControl(gx);
+                OnDrawControl(gxbuffer);
                 if (paint != null)
                 {
                     // Handlers attached through Paint run after the menu, with the client area as
                     // the clip rectangle.
-                    PaintEventArgs e = new PaintEventArgs(gx, this._clientArea);
+                    PaintEventArgs e = new PaintEventArgs(gxbuffer, this._clientArea);
                     paint(this, e);
                 }
+            }
+            }
+            finally
+            {
                 gx.ReleaseHdc(hdc);
             }
         }
