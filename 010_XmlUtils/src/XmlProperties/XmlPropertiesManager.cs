@@ -269,6 +269,23 @@ namespace XmlUtils.XmlProperties
 				}
 				if (change)
 				{
+					if (Decrypting)
+					{
+						XmlDocument enc = (XmlDocument)_doc.CloneNode(true);
+						System.Security.Cryptography.CspParameters cspParams = new System.Security.Cryptography.CspParameters();
+						cspParams.KeyContainerName = "XmlProperties";
+						System.Security.Cryptography.RSACryptoServiceProvider rsaKey = new System.Security.Cryptography.RSACryptoServiceProvider(cspParams);
+						try
+						{
+							XmlSecurity.Encrypt(enc, "Properties", "Encrypting", rsaKey, "RSA");
+							enc.Save(CompletePath);
+						}
+						finally
+						{
+							rsaKey.Clear();
+						}
+						return true;
+					}
 					_doc.Save(CompletePath);
 					return true;
 				}
@@ -340,6 +357,7 @@ namespace XmlUtils.XmlProperties
 			// The file name is set directly, so Title is not updated from it as the XmlFile setter
 			// would do.
 			_file = filename;
+			_parm = null;
 			return GetParameters();
 		}
 
@@ -662,9 +680,7 @@ namespace XmlUtils.XmlProperties
 				{
 					string _att = "";
 					_att = XmlHandler.GetAttributeValue(_parm[i], "id");
-					// Unlike the lookup methods, this has no null check, so an item without an
-					// "id" attribute ends in the catch with false.
-					if (_att.ToLower() == sid.ToLower())
+					if (_att != null && _att.ToLower() == sid.ToLower())
 					{
 						if (!XmlHandler.SetAttributeValue(_parm[i], "value", value))
 							return false;
@@ -695,7 +711,7 @@ namespace XmlUtils.XmlProperties
 				{
 					string _att = "";
 					_att = XmlHandler.GetAttributeValue(_parm[i], "name");
-					if (_att.ToLower() == name.ToLower())
+					if (_att != null && _att.ToLower() == name.ToLower())
 					{
 						if (!XmlHandler.SetAttributeValue(_parm[i], "value", value))
 							return false;
