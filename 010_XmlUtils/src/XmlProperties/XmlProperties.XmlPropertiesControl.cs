@@ -220,11 +220,11 @@ namespace XmlUtils.XmlProperties
                         if (!Encrypt(doc)) throw new Exception();
                     doc.Save(this._filename);
                 }
-                catch
+                catch (Exception ex)
                 {
-                    // Any failure, including a bad group index or a write error, ends the save
-                    // quietly. The grid keeps the edited value either way.
-                    return;
+                    // Any failure, including a bad group index or a write error, is reported. The
+                    // grid keeps the edited value either way.
+                    MessageBox.Show(ex.Message, this._title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
             }
         }
@@ -363,7 +363,8 @@ namespace XmlUtils.XmlProperties
                     this.twType.Refresh();
                     if (this.twType.Nodes.Count > 0)
                         this.twType.SelectedNode = this.twType.Nodes[0];
-                    XmlFillGroup(typeList[0], "0");
+                    if (this.twType.SelectedNode != null)
+                        XmlFillGroup((XmlNode)this.twType.SelectedNode.Tag, this.twType.SelectedNode.Name);
                     // _nodes is set only here. Saving and tree rebuilding both index into it, so
                     // both need a completed load first.
                     this._nodes = typeList;
@@ -405,7 +406,7 @@ namespace XmlUtils.XmlProperties
             }
             this.twType.Refresh();
             //  nem létező nodes visszatérési child node
-            if (sel == null) this.twType.SelectedNode = this.twType.Nodes[0];
+            if (sel == null) { if (this.twType.Nodes.Count > 0) this.twType.SelectedNode = this.twType.Nodes[0]; }
             else this.twType.SelectedNode = sel;
         }
 
