@@ -33,6 +33,8 @@ namespace XmlUtils.XmlControl.Utils
         [DllImport("Coredll.dll", EntryPoint = "PlaySound", SetLastError = true)]
         extern private static int WCE_PlaySound(string szSound, IntPtr hMod, int flags);
 
+        private static GCHandle clickHandle;
+
         public SoundManager()
         {
         }
@@ -65,13 +67,14 @@ namespace XmlUtils.XmlControl.Utils
         public static void Click()
         {
             // The resource bytes are played from memory. With SND_ASYNC the array must stay
-            // reachable while it plays.
+            // in place while it plays, so it is pinned once and kept.
             if (Environment.OSVersion.Platform != PlatformID.WinCE)
             {
                 PlayDesktop(new MemoryStream(Properties.Resources.click));
                 return;
             }
-            WCE_PlaySoundBytes(Properties.Resources.click, IntPtr.Zero, (int)SoundFlags.SND_MEMORY | (int)SoundFlags.SND_ASYNC);
+            if (!clickHandle.IsAllocated) clickHandle = GCHandle.Alloc(Properties.Resources.click, GCHandleType.Pinned);
+            WCE_PlaySoundBytes((byte[])clickHandle.Target, IntPtr.Zero, (int)SoundFlags.SND_MEMORY | (int)SoundFlags.SND_ASYNC);
         }
 
         /// <summary>
