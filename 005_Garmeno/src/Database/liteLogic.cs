@@ -107,6 +107,7 @@ namespace Garmeno.Database
             catch (Exception ex)
             {
                 Garmeno.Base.MessageClass.ShowMessage(ex.Message, "Mentés hiba!!!");
+                return false;
             }
             return true;
         }
