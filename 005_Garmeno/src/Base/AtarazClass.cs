@@ -104,6 +104,8 @@ namespace Garmeno.Base
                         symprn = new Garmeno.PrintLabel.BixolonPrint();
                 }
                 symprn.labels = labels;
+                if (kivalasztott >= labels.labels.Length)
+                    return;
                 symprn.curr_label = labels.labels[kivalasztott];
                 if (kodTabla.Rows.Count > 0)
                 {
