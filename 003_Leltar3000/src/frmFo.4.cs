@@ -186,7 +186,9 @@ namespace Leltar3000
         public void zip_Progress(object sender, ZipProgressEventArgs e)
         {
             // Percent of the archive processed; e.g. position 2500 of 10000 gives 25. A FileLength
-            // of zero gives infinity or NaN, and Convert.ToInt32 throws on those.
+            // of zero would give infinity or NaN, which Convert.ToInt32 throws on, so it is skipped.
+            if (e.FileLength == 0)
+                return;
             int i = Convert.ToInt32(Convert.ToDouble(e.Position) / Convert.ToDouble(e.FileLength) * 100);
             this.ribbonProgressBar1.Value = i;
             this.c1StatusBar1.Update();
