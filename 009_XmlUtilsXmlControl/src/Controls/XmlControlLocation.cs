@@ -14,6 +14,10 @@ namespace XmlUtils.XmlControl.Controls
         private int _x = 0;
         private int _y = 0;
 
+        public XmlControlLocation()
+        {
+        }
+
         public XmlControlLocation(XmlReader reader)
         {
             _x = Convert.ToInt32(reader.GetAttribute("a:x"));
