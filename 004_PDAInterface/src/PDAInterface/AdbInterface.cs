@@ -882,6 +882,8 @@ namespace PDAInterface
                         // The header and item inserts share one transaction, so either both are
                         // stored or neither is.
                         SqlCeTransaction ceTrans = conn.BeginTransaction();
+                        dataAdapterFEJ.InsertCommand.Transaction = ceTrans;
+                        dataAdapterTETEL.InsertCommand.Transaction = ceTrans;
                         try
                         {
                             dataAdapterFEJ.Update(dataSet.Tables["FEJ_ATAD"]);

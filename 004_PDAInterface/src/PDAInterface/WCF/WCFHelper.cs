@@ -411,6 +411,9 @@ namespace PDAInterface.WCF {
                         }
 
                         SqlCeTransaction tran = conn.BeginTransaction();
+                        FEJAdapter.InsertCommand.Transaction = tran;
+                        TETELAdapter.InsertCommand.Transaction = tran;
+                        GyariszamAdapter.InsertCommand.Transaction = tran;
 
                         try
                         {
