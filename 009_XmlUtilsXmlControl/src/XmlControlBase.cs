@@ -299,9 +299,7 @@ namespace XmlUtils.XmlControl
             XmlNode newl = null;
             try
             {
-                // The "//" XPath searches the whole document, not only below node. A match outside
-                // node makes ReplaceChild throw, and the catch reports that as a failure.
-                al = node.SelectSingleNode("//" + this.Name);
+                al = node[this.Name];
                 newl = doc.CreateNode(XmlNodeType.Element, this.Name, doc.NamespaceURI);
                 if (al != null)
                 {

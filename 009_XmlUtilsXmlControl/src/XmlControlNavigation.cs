@@ -957,7 +957,7 @@ namespace XmlUtils.XmlControl
             try
             {
                 //kiolvasás, ha létezik ilyen node
-                xn = node.SelectSingleNode(string.Format("//{0}", this.Name));
+                xn = node[this.Name];
 
                 //node létrehozása
                 if (xn == null)
@@ -1040,7 +1040,7 @@ namespace XmlUtils.XmlControl
             XmlNode xn = null;
             try
             {
-                xn = node.SelectSingleNode(string.Format("//{0}", name));
+                xn = node[name];
                 if (xn == null)
                     return false;
                 else
