@@ -232,6 +232,64 @@ namespace Garmeno.Tests
                 }
             });
         }
+
+        /// <summary>An order whose items come from two suppliers, closed into the text export:
+        /// the second supplier's lines carry the numbered document suffix.</summary>
+        [Fact]
+        public void OrderOfTwoSuppliersNumbersTheSecondSuppliersDocument()
+        {
+            Program_(new Dictionary<int, string> { { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Cur<FomenuClass>().Rendeles_Click(null, null);
+                RendFejClass fej = Cur<RendFejClass>();
+                fej.VisualControl.Rendelesszam.Text = "SZ-1";
+                fej.Tovabb_Click(null, null);
+                KodBeolvasClass kod = Cur<KodBeolvasClass>();
+                kod.VisualControl.KodTextbox.Text = "5990001";
+                kod.Kodbeolvas();
+                Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "1";
+                Cur<RendTetelClass>().Tovabb_Click(null, null);
+                kod.VisualControl.KodTextbox.Text = "5990002";
+                kod.Kodbeolvas();
+                SzallcoValaszto valaszto = Cur<SzallcoValaszto>();
+                valaszto.VisualControl.bindingSource1.Position = valaszto.VisualControl.bindingSource1.Find("KOD", "S-KORTE-2");
+                valaszto.Tovabb_Click(null, null);
+                Cur<RendTetelClass>().VisualControl.Mennyiseg.Text = "1";
+                Cur<RendTetelClass>().Tovabb_Click(null, null);
+                Program.ControlManager.CloseControl();
+                int id = Convert.ToInt32(dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"]);
+                Helper.ClosingDialogs(() => fej.Egyeb_Click(null, null));
+                string psi = File.ReadAllText(Path.Combine(dir, "psiren" + id + ".txt"));
+                Assert.Contains("P1,SZ-1,C1,", psi);
+                Assert.Contains("P2,SZ-1/2,C2,", psi);
+            });
+        }
+
+        /// <summary>An other movement closed on a device with Hungarian settings: the quantity
+        /// keeps its point, so the line keeps its fields.</summary>
+        [Fact]
+        public void OtherMovementExportKeepsItsFieldsUnderHungarianSettings()
+        {
+            Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Key(Keys.D5);
+                Key(Keys.D1);
+                BusinessObject mozgas = Program.ControlManager.CurrentControl.Business;
+                mozgas.Tovabb_Click(null, null);
+                Beolvas("5990001", "2");
+                if (Program.ControlManager.CurrentControl.Business is TetelEgyebClass)
+                    Program.ControlManager.CurrentControl.Business.Tovabb_Click(null, null);
+                Program.ControlManager.CloseControl();
+                System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("hu-HU");
+                try { mozgas.Egyeb_Click(null, null); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultura; }
+                string[] sor = File.ReadAllLines(Path.Combine(dir, "psi_atel0.txt"));
+                Assert.Single(sor);
+                Assert.Equal(new[] { "R1", "1", "C1", "5990001", "2.000" }, sor[0].Split(','));
+            });
+        }
+
         /// <summary>The window type that Valasz answers, which Zaro leaves to it.</summary>
         static Type valaszolt;
 
@@ -575,6 +633,28 @@ namespace Garmeno.Tests
                 Garmeno.PDACommon.ucPartner partner = (Garmeno.PDACommon.ucPartner)Program.ControlManager.CreateControl("ucPartner");
                 partner.ucPartner2(2);
                 Assert.Contains("Győr", Helper.AllText(partner));
+            });
+        }
+
+        /// <summary>Job 9: the partner search of a resumed goods receipt counts only the partners it
+        /// offers, so customers (type V) don't keep the browser from opening.</summary>
+        [Fact]
+        public void PartnerSearchOfAResumedReceiptCountsOnlyTheOfferedPartners()
+        {
+            Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                for (int i = 10; i < 40; i++)
+                    Program.Database.ExecSQL(string.Format("INSERT INTO partner (id,kod,nev,tipus) VALUES ({0},'V{0}','Vevő {0}','V')", i));
+                Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma,bizszam) VALUES (1,'BEV','2026-01-02','B1')");
+                Key(Keys.D1);
+                RendFejClass fej = Cur<RendFejClass>();
+                // the open receipt in edit mode, its partner chosen
+                Key(Keys.D2);
+                fej.Partnervalasztas();
+                // the two suppliers, fewer than 30: the browser opens at once
+                Garmeno.Tallozo.TallozoClass talalatok = Cur<Garmeno.Tallozo.TallozoClass>();
+                Assert.NotNull(talalatok);
+                Assert.Equal(2, talalatok.VisualControl.bindingSource1.Count);
             });
         }
 

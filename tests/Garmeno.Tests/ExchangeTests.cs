@@ -224,6 +224,50 @@ namespace Garmeno.Tests
             }
         }
 
+        [Fact]
+        public void FailedInstallInTheProgramFolderKeepsTheDatabase()
+        {
+            // the database folder in the program's folder, as on a device without a card
+            string tmp = Helper.FreshDbDir();
+            string dir = Path.Combine(SettingsRW.GetCurrentDirectory(), Path.GetFileName(tmp));
+            Directory.CreateDirectory(dir);
+            foreach (string f in Directory.GetFiles(tmp)) File.Copy(f, Path.Combine(dir, Path.GetFileName(f)));
+            Program.dbDir = dir;
+            using (PdaInterface pc = new PdaInterface())
+            {
+                // the PC's new database came out empty: its zip and CRC as the PC program leaves them
+                string uj = Path.Combine(pc.Dir, "garmeno_tmp.sdf");
+                File.WriteAllBytes(uj, new byte[0]);
+                C1.C1Zip.C1ZipFile zip = new C1.C1Zip.C1ZipFile(pc["garmeno.zip"], true);
+                zip.Entries.Add(uj);
+                string crc = zip.Entries["garmeno_tmp.sdf"].CRC32.ToString("X");
+                zip.Close();
+                File.WriteAllText(pc["pdaiface.xml"], File.ReadAllText(pc["pdaiface.xml"]).Replace("<zipcrc32></zipcrc32>", "<zipcrc32>" + crc + "</zipcrc32>"));
+                pc.Start();
+                try
+                {
+                    InDbDir(dir, new string[0], () => Helper.WithParameters(pc.Parameters(), () =>
+                    {
+                        new MainInitClass(null).Init();
+                        Program.Database.ExecSQL("INSERT INTO fej (id,tipus,nyitas_datuma,pda_kod,fejazonosito) VALUES (5,'EGYEB','2026-01-02','DDDDDDDDDDDDDDDDDDDDDDDDDDDDDDDDD','F5')");
+
+                        List<string> uzenetek = Kommunikacio();
+
+                        Assert.Contains(uzenetek, u => u.Contains("Új adatbázis hiba!"));
+                        Assert.True(File.Exists(Path.Combine(dir, "garmeno.sdf")));
+                        Assert.Equal("F5", Program.Database.ExecuteScalar("SELECT fejazonosito FROM fej WHERE id=5"));
+                    }));
+                }
+                finally
+                {
+                    foreach (Form f in new List<Form>(Application.OpenForms.Cast<Form>()))
+                        if (f is Garmeno.MC1000.frmBeforgat) f.Dispose();
+                    Program.Database.Close();
+                    try { Directory.Delete(dir, true); } catch { }
+                }
+            }
+        }
+
         [Theory]
         [InlineData("1")]
         [InlineData("2")]

@@ -214,6 +214,17 @@ namespace Leltar3000.Tests
         }
 
         [Fact]
+        public void Job1_RangeFromALocationThatIsNoNumberStoresNothing()
+        {
+            ucLeltar uc = Open(new ucLeltar(fo));
+            // Tárhely-generálás counts up numbered locations: "A01" to "A03" is refused before
+            // anything is written, and the entry panel stays open to correct it
+            New(uc, "A01", true, "A03");
+            Assert.Equal(0, Convert.ToInt32(Scalar("SELECT COUNT(*) FROM FEJ")));
+            Assert.True(uc.panel1.Visible);
+        }
+
+        [Fact]
         public void Job2_ComparisonShowsTheDifferenceAndCorrectsIt()
         {
             Counts();
@@ -232,6 +243,26 @@ namespace Leltar3000.Tests
             Assert.Equal(3m, Convert.ToDecimal(Scalar("SELECT UJ_MENNY FROM LELTET_MOD WHERE TET_ID = 4")));
             // the list is read again and no difference is left
             Assert.Equal(0, bs.Count);
+        }
+
+        [Fact]
+        public void Job2_CorrectionWithUnitPricesLeavesTheOtherPriceAlone()
+        {
+            Counts();
+            // X has a second unit price, counted 2 first and 3 in the twin
+            Exec("INSERT INTO TETEL (ID, FEJ_ID, CIKKSZAM, ME, MENNYISEG, EGYSEGAR, MINREND) VALUES (5, 1, 'X', 'db', 2, 150, 0)",
+                 "INSERT INTO TETEL (ID, FEJ_ID, CIKKSZAM, ME, MENNYISEG, EGYSEGAR, MINREND) VALUES (6, 2, 'X', 'db', 3, 150, 0)");
+            ucEllenorzo uc = Open(new ucEllenorzo(fo, false));
+            uc.button1.PerformClick();
+            BindingSource bs = Source(uc);
+            bs.Position = bs.Find("CIKKSZAM", "X");
+            Assert.Equal(150m, Convert.ToDecimal(((DataRowView)bs.Current)["EGYSEGAR"]));
+
+            // Javítás: the twin count at 150 is right at 2; the twin's 5 at 140 stays
+            Answer<frmJavit>(f => { f.txtIker.Value = 2m; f.DialogResult = DialogResult.Yes; });
+            uc.TetelModosit();
+            Assert.Equal(2m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 6")));
+            Assert.Equal(5m, Convert.ToDecimal(Scalar("SELECT MENNYISEG FROM TETEL WHERE ID = 3")));
         }
 
         [Fact]

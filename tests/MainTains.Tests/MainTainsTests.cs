@@ -311,6 +311,28 @@ namespace MainTains.Tests
             }
         }
 
+        class FajlosBeallitasForm : BeallitasForm
+        {
+            public string Xml;
+
+            protected override int LoadProperties()
+            {
+                PropertiesObject = (Beallitas)new System.Xml.Serialization.XmlSerializer(typeof(Beallitas)).Deserialize(new System.IO.StringReader(Xml));
+                return 1;
+            }
+        }
+
+        [Fact]
+        public void FrmProperties_UnreadableSettingsCloseTheDialog()
+        {
+            using (FajlosBeallitasForm frm = new FajlosBeallitasForm { PropertiesObject = new Beallitas(), Xml = "<Beallitas><Bolt>293" })
+            {
+                frm.Show();
+                Application.DoEvents();
+                Assert.False(frm.Visible);
+            }
+        }
+
         [Fact]
         public void Job5_FrmProperties_EditsAndSaves()
         {

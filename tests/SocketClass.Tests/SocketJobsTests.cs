@@ -74,6 +74,35 @@ namespace SocketClass.Tests
         }
 
         [Fact]
+        public void Job3_ServerDropsDuringDatabaseDownload_ClientEndsSession()
+        {
+            int port = FreePort();
+            NotifiedClient client = new NotifiedClient(Params(port, "1"));
+            TcpListener server = new TcpListener(IPAddress.Loopback, port);
+            server.Start();
+            try
+            {
+                System.Threading.Tasks.Task<int> session = System.Threading.Tasks.Task.Run(() => client.Connected());
+                using (Socket s = server.AcceptSocket())
+                {
+                    // A new database is offered; the connection drops after 100 of its 1000 bytes.
+                    s.Send(System.Text.Encoding.UTF8.GetBytes("DBCRC 1234ABCD"));
+                    byte[] buf = new byte[16];
+                    Assert.Equal("GET", System.Text.Encoding.UTF8.GetString(buf, 0, s.Receive(buf)));
+                    s.Send(BitConverter.GetBytes(1000L));
+                    s.Send(new byte[100]);
+                    s.Shutdown(SocketShutdown.Both);
+                }
+                Assert.True(session.Wait(20000), "the client still waits for the rest of the database");
+                Assert.Equal(1, session.Result);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
+        [Fact]
         public void Job4_ServerNotRunning_ClientReportsIt()
         {
             NotifiedClient client = new NotifiedClient(Params(FreePort(), "1"));

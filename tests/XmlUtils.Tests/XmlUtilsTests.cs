@@ -77,6 +77,19 @@ namespace XmlUtils.Tests
             Assert.Equal(9090, Manager().GetParamValue(2002, 0));
         }
 
+        [Fact]
+        public void Job2_SetParamValueKeepsAnEncryptedFileEncrypted()
+        {
+            Assert.True(Manager().Encrypt(Path.Combine(dir, "secret.xml")));
+            XmlPropertiesManager m = new XmlPropertiesManager { XmlPath = dir, Decrypting = true };
+            Assert.True(m.GetParameters("secret.xml"), m.Error);
+            Assert.True(m.SetParamValue(2002, 9090));
+            Assert.DoesNotContain("Kapcsolat", File.ReadAllText(Path.Combine(dir, "secret.xml")));
+            XmlPropertiesManager r = new XmlPropertiesManager { XmlPath = dir, Decrypting = true };
+            Assert.True(r.GetParameters("secret.xml"), r.Error);
+            Assert.Equal(9090, r.GetParamValue(2002, 0));
+        }
+
         static IEnumerable<T> Find<T>(Control c) where T : Control
         {
             foreach (Control child in c.Controls)

@@ -168,6 +168,22 @@ namespace XmlUtils.XmlControl.Tests
             }
         }
 
+        // Job 3: the input dialog takes its settings from the screen, as the navigator loads it.
+        [Fact]
+        public void InputReader_ReadOnlyFollowedByMaxLength_KeepsBoth()
+        {
+            XmlControlInfo info = new XmlControlInfo
+            {
+                Name = "adat",
+                OuterXml = "<XmlControl xmlns:a=\"http://www.vendor.example/app\" a:name=\"adat\"><Text>Adat</Text>\n" +
+                    " <XmlInputText a:name=\"nev\">\n  <ReadOnly>false</ReadOnly>\n  <MaxLength>5</MaxLength>\n </XmlInputText>\n</XmlControl>"
+            };
+            XmlControlInputTextReader reader = new XmlControlInputTextReader();
+            reader.Load(info.Reader);
+            Assert.False(reader.ReadOnly);
+            Assert.Equal(5, reader.MaxLength);
+        }
+
         static readonly MethodInfo OnClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
     }
 }

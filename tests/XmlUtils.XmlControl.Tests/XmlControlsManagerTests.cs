@@ -115,6 +115,23 @@ namespace XmlUtils.XmlControl.Tests
             }
         }
 
+        // Job 2: a read-only box in the layout keeps the settings written after ReadOnly.
+        [Fact]
+        public void Manager_LoadsAReadOnlyInputTextWithItsLocation()
+        {
+            string file = PathManager.CompleteWithPath(layout);
+            File.WriteAllText(file, File.ReadAllText(file).Replace("<Text>x</Text>", "<Text>x</Text><ReadOnly>true</ReadOnly>"));
+            using (Form parent = new Form())
+            using (XmlControlsManager m = new XmlControlsManager { InputFile = layout, OutputFile = "T00004.xml", Navigator = false })
+            {
+                parent.Show();
+                Assert.True(m.Load(parent, "T00004"));
+                XmlInputText nev = (XmlInputText)m.CurrentControl.FindByName("pData").Controls["nev"];
+                Assert.True(nev.ReadOnly);
+                Assert.Equal(new System.Drawing.Point(5, 30), nev.Location);
+            }
+        }
+
         // Job 2: in navigator mode the screens are the items of a menu; leaving it writes the record.
         [Fact]
         public void Navigator_ListsTheScreens_AndWritesTheRecordOnExit()

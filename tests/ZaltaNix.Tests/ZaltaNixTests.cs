@@ -146,6 +146,37 @@ namespace ZaltaNix.Tests
             }
         }
 
+        [Fact]
+        public void FrmProperties_UserDoesNotSeeHiddenGroup()
+        {
+            string schema = "zaltanix_" + Guid.NewGuid().ToString("N");
+            string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, schema + ".xml");
+            File.WriteAllText(file,
+                "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<Properties>\n" +
+                "  <group id=\"1\" name=\"Rendszer\" visible=\"0\">\n" +
+                "    <item id=\"1\" name=\"Jelszo\" type=\"System.String\" value=\"1234\"/>\n" +
+                "  </group>\n" +
+                "  <group id=\"2\" name=\"Kapcsolat\">\n" +
+                "    <item id=\"2\" name=\"Server\" type=\"System.String\" value=\"127.0.0.1\"/>\n" +
+                "  </group>\n</Properties>\n");
+            try
+            {
+                using (FrmProperties frm = new FrmProperties())
+                {
+                    frm.Show();
+                    frm.XmlLoad(schema);
+                    TreeView tree = Find<TreeView>(frm, "twType");
+                    Assert.Equal(new[] { "Kapcsolat" }, tree.Nodes.Cast<TreeNode>().Select(n => n.Text).ToArray());
+                    Assert.Equal(new[] { "Server" }, Find<ZaltaNix.Properties.PropertyGridEx>(frm, "prop").Item.Select(p => p.Name).ToArray());
+                    Assert.False(frm.ShowHide);
+                }
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
+
         static System.ComponentModel.PropertyDescriptor PropertyDescriptorOf(PropertyGrid grid, string name)
         {
             return System.ComponentModel.TypeDescriptor.GetProperties(grid.SelectedObject)[name];
