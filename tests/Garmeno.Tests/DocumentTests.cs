@@ -18,7 +18,7 @@ using Xunit;
 namespace Garmeno.Tests
 {
     /// <summary>
-    /// Issue 14: the document screens, from the main menu through scanning to the closed and
+    /// The document screens, from the main menu through scanning to the closed and
     /// exported document, on a fresh SQLite database.
     /// </summary>
     public class DocumentTests

@@ -16,7 +16,7 @@ using Xunit;
 namespace Leltar3000.Tests
 {
     /// <summary>
-    /// The jobs of the main window (issue 10), each driven through the ribbon of a real frmFo under
+    /// The jobs of the main window, each driven through the ribbon of a real frmFo under
     /// Xvfb, on a fresh copy of the database in a temporary working folder. parameter.xml is read
     /// from the program's folder, as the program reads it. The modal questions are answered by
     /// Answer, which a timer runs inside their message loop.
