@@ -58,7 +58,7 @@ namespace XmlUtils.XmlControl
 
         #region Event Handlers
 
-        private XmlControlMenuItemEventHandler ck = null;
+        private XmlControlMenuItemEventHandler itemSelected = null;
 
         #endregion
 
@@ -71,8 +71,8 @@ namespace XmlUtils.XmlControl
         /// </summary>
         public event XmlControlMenuItemEventHandler ItemSelected
         {
-            add { ck += value; }
-            remove { ck -= value; }
+            add { itemSelected += value; }
+            remove { itemSelected -= value; }
         }
         /// <summary>
         /// Default érték
@@ -373,8 +373,8 @@ namespace XmlUtils.XmlControl
                 if (e.MenuItem.Enabled && _items.SelectType == XmlControlSelectTypeEnum.SINGLE && e.MenuItem.SubItems.Count > 0)
                     _item = e.MenuItem;
 
-                if (ck != null)
-                    ck(this, e);
+                if (itemSelected != null)
+                    itemSelected(this, e);
 
                 // teljes képernyő frissítése
                 // a v5.1 telefonoknál probléma a részleges frissítés esetén

@@ -28,11 +28,11 @@ namespace Garmeno.Base
             labels = (global::PrintLabel.labelroot)SettingsRW.Load(SettingsRW.GetCurrentDirectory() + "\\labels.xml", typeof(global::PrintLabel.labelroot));
         }
 
-    	Ataraz co;
+    	Ataraz visualcontrol;
     	public Ataraz VisualControl
     	{
-    		get { return co; }
-    		set { co = value; }
+    		get { return visualcontrol; }
+    		set { visualcontrol = value; }
     	}
 
         public override BaseControl CreateVisualControl()

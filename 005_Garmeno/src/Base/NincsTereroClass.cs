@@ -5,11 +5,11 @@ namespace Garmeno.Base
 {
     public class NincsTereroClass : BusinessObject
     {        
-        Garmeno.PDACommon.NincsTerero cv;
+        Garmeno.PDACommon.NincsTerero visualcontrol;
         public new Garmeno.PDACommon.NincsTerero VisualControl
         {
-            get { return cv; }
-            set { cv = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public override BaseControl CreateVisualControl()

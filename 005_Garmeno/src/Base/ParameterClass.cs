@@ -7,15 +7,15 @@ namespace Garmeno.Base
     /// </summary>
     class ParameterClass : BusinessObject
     {
-        private ParameterControl cn;
+        private ParameterControl visualcontrol;
         public ParameterClass()
         {
         }
 
     	public ParameterControl VisualControl
     	{
-    		get { return cn; }
-    		set { cn = value; }
+    		get { return visualcontrol; }
+    		set { visualcontrol = value; }
     	}
 
         public override BaseControl CreateVisualControl()

@@ -12,11 +12,11 @@ namespace Garmeno.Bolti
     /// </summary>
     class AfaOsszesitesClass : BusinessObject
     {
-        AfaOsszesites cm;
+        AfaOsszesites visualcontrol;
         public AfaOsszesites VisualControl
         {
-            get { return cm; }
-            set { cm = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         const string STR_AFAGONGYOLEG = "AFAGONGYOLEG";

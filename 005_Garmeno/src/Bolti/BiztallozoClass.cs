@@ -14,11 +14,11 @@ namespace Garmeno.Bolti
     {
         public RendFejClass fejclass;
 
-        Garmeno.PDACommon.Biztallozo cu;
+        Garmeno.PDACommon.Biztallozo visualcontrol;
         public new Garmeno.PDACommon.Biztallozo VisualControl
         {
-            get { return cu; }
-            set { cu = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
         public BiztallozoClass()
         {

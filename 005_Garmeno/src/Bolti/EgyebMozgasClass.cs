@@ -18,11 +18,11 @@ namespace Garmeno.Bolti
     /// </summary>
     class EgyebMozgasClass : BusinessObject
     {
-        private EgyebMozgas cl;
+        private EgyebMozgas visualcontrol;
         public EgyebMozgas VisualControl
         {
-            get { return cl; }
-            set { cl = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         

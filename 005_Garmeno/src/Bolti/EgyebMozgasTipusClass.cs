@@ -13,12 +13,12 @@ namespace Garmeno.Bolti
     {
         private static readonly string[] tipusok = { "ATEL", "ATTA", "ATST", "SELE", "KALO", "EGYC", "EGYNS", "ATVTA" };
 
-        EgyebMozgasTipus cm;
+        EgyebMozgasTipus visualcontrol;
 
         public EgyebMozgasTipus VisualControl
         {
-            get { return cm; }
-            set { cm = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public override BaseControl CreateVisualControl()

@@ -12,12 +12,12 @@ namespace Garmeno.Bolti
     /// </summary>
     public class EgyszeruFomenuClass : BusinessObject
     {
-        EgyszeruFomenu cp;
+        EgyszeruFomenu visualcontrol;
 
         public EgyszeruFomenu VisualControl
         {
-            get { return cp; }
-            set { cp = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         /// <summary>

@@ -13,12 +13,12 @@ namespace Garmeno.Bolti
     /// </summary>
     public class FomenuClass : BusinessObject
     {
-        BoltFomenu cp;
+        BoltFomenu visualcontrol;
 
         public BoltFomenu VisualControl
         {
-            get { return cp; }
-            set { cp = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public override void Vissza_Click(object sender, EventArgs e)

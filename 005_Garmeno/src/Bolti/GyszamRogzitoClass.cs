@@ -9,11 +9,11 @@ namespace Garmeno.Bolti
     class GyszamRogzitoClass : BusinessObject
     {
         BindingSource bs;
-        GyszamRogzito cf = null;
+        GyszamRogzito visualcontrol = null;
         public new GyszamRogzito VisualControl
         {
-            get { return cf; }
-            set { cf = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public GyszamRogzitoClass()

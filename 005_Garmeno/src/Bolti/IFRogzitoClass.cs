@@ -16,7 +16,7 @@ namespace Garmeno.Bolti
         /// edited and which keys act.
         /// </summary>
         private statusz _statusz;
-        private Garmeno.PDACommon.IFRogzito cj;
+        private Garmeno.PDACommon.IFRogzito visualcontrol;
 
         public statusz Statusz
         {
@@ -54,8 +54,8 @@ namespace Garmeno.Bolti
 
         public Garmeno.PDACommon.IFRogzito VisualControl
         {
-            get { return cj; }
-            set { cj = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public override BaseControl CreateVisualControl()

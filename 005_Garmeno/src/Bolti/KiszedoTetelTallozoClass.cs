@@ -11,12 +11,12 @@ namespace Garmeno.Bolti
     /// </summary>
     class KiszedoTetelTallozoClass : BusinessObject
     {
-        private PDACommon.KiszedotetelTallozo ck; 
+        private PDACommon.KiszedotetelTallozo visualcontrol; 
 
         public Garmeno.PDACommon.KiszedotetelTallozo VisualControl
         {
-            get { return ck; }
-            set { ck = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         public override void SetBinding()

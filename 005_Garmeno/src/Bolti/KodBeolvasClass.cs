@@ -12,16 +12,16 @@ namespace Garmeno.Bolti
     {
         DataTable kodTabla;
         BindingSource bsTetel;
-        BoltKodbeolvas ce = null;
+        BoltKodbeolvas visualcontrol = null;
         public new BoltKodbeolvas VisualControl
         {
             get
             {
-                return ce;
+                return visualcontrol;
             }
             set
             {
-                ce = value;
+                visualcontrol = value;
             }
         }
         char[] elonulla = {'0'};

@@ -17,11 +17,11 @@ namespace Garmeno.Bolti
         DataTable kodTabla;
         DataTable tetelTabla;
 
-        private BoltTetel cg;
+        private BoltTetel visualcontrol;
         public BoltTetel VisualControl
         {
-            get { return cg; }
-            set { cg = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
 
         /// <summary>

@@ -10,12 +10,12 @@ namespace Garmeno.Bolti
     {
         DataTable kodTabla;
         DataTable tetelTabla;
-        private PDACommon.BoltRendTetel cw;
+        private PDACommon.BoltRendTetel visualcontrol;
 
         public PDACommon.BoltRendTetel VisualControl
         {
-            get { return cw; }
-            set { cw = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         }
         
         public RendTetelClass()

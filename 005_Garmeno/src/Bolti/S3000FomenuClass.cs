@@ -6,11 +6,11 @@ namespace Garmeno.Bolti
 {
 	class S3000FomenuClass : BusinessObject
     {
-        private S3000Fomenu cr;
+        private S3000Fomenu visualcontrol;
         public S3000Fomenu VisualControl
         {
-            get { return cr; }
-            set { cr = value; }
+            get { return visualcontrol; }
+            set { visualcontrol = value; }
         } 
 
 		public override void Vissza_Click(object sender, EventArgs e)

@@ -18,7 +18,7 @@ namespace Garmeno.Bolti
         private System.Data.DataTable fejTable;
         private System.Data.DataTable tetelTable;
 
-        private PDACommon.BoltLeltarfej dh=null;
+        private PDACommon.BoltLeltarfej visualcontrol=null;
         #endregion
 
         #region Property
@@ -44,8 +44,8 @@ namespace Garmeno.Bolti
         }
 
         public PDACommon.BoltLeltarfej VisualControl {
-            get { return dh; }
-            set{ dh = value; } }
+            get { return visualcontrol; }
+            set{ visualcontrol = value; } }
         #endregion
 
         #region PublikusMetodusok

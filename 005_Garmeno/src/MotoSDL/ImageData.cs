@@ -14,7 +14,7 @@ namespace MotoSDL
 		private Image image;
 		private byte[] rawData;
 
-		private ImageCallbackDelegate cy = null;
+		private ImageCallbackDelegate imageInvoke = null;
 
 		/// <summary>
 		/// The handler list is changed under a lock so adding and removing from several threads
@@ -25,12 +25,12 @@ namespace MotoSDL
 			[MethodImpl(MethodImplOptions.Synchronized)]
 			add
 			{
-				cy += value;
+				imageInvoke += value;
 			}
 			[MethodImpl(MethodImplOptions.Synchronized)]
             remove
 			{
-				cy -= value;
+				imageInvoke -= value;
 			}
 		}
 
@@ -49,12 +49,12 @@ namespace MotoSDL
 		/// </summary>
 		public void ImageCallback( Image e )
 		{
-			if ( cy != null)
+			if ( imageInvoke != null)
 			{
 				if (invokeCtl.InvokeRequired)
-					invokeCtl.Invoke(new ImageCallbackDelegate(cy), new object[] {e});
+					invokeCtl.Invoke(new ImageCallbackDelegate(imageInvoke), new object[] {e});
 				else
-					cy(e);
+					imageInvoke(e);
 			}
 		}
 
