@@ -2274,10 +2274,10 @@ namespace Leltar3000.Database {
             private global::System.Data.DataColumn columnEAR_BRUTTO;
             private global::System.Data.DataColumn columnROGZ_ERTEK;
             private global::System.Data.DataColumn columnROGZ_ERTEK1;
-            private LELIV_ROGZARRowChangeEventHandler cf;
-            private LELIV_ROGZARRowChangeEventHandler cg;
-            private LELIV_ROGZARRowChangeEventHandler ch;
-            private LELIV_ROGZARRowChangeEventHandler ci;
+            private LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowChangingEvent;
+            private LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowChangedEvent;
+            private LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowDeletingEvent;
+            private LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowDeletedEvent;
             public LELIV_ROGZARDataTable() {
                 this.TableName = "LELIV_ROGZAR";
                 this.BeginInit();
@@ -2341,14 +2341,14 @@ namespace Leltar3000.Database {
             private global::System.Data.DataColumn columnGYKOD;
             private global::System.Data.DataColumn columnSORTCIKKSZAM;
             private global::System.Data.DataColumn columnAFAKOD;
-            private LELIV_EGYARKULONRowChangeEventHandler u;
-            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChanging { add { this.u += value; } remove { this.u -= value; } }
-            private LELIV_EGYARKULONRowChangeEventHandler v;
-            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChanged { add { this.v += value; } remove { this.v -= value; } }
-            private LELIV_EGYARKULONRowChangeEventHandler w;
-            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeleting { add { this.w += value; } remove { this.w -= value; } }
-            private LELIV_EGYARKULONRowChangeEventHandler x;
-            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeleted { add { this.x += value; } remove { this.x -= value; } }
+            private LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChangingEvent;
+            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChanging { add { this.LELIV_EGYARKULONRowChangingEvent += value; } remove { this.LELIV_EGYARKULONRowChangingEvent -= value; } }
+            private LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChangedEvent;
+            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowChanged { add { this.LELIV_EGYARKULONRowChangedEvent += value; } remove { this.LELIV_EGYARKULONRowChangedEvent -= value; } }
+            private LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeletingEvent;
+            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeleting { add { this.LELIV_EGYARKULONRowDeletingEvent += value; } remove { this.LELIV_EGYARKULONRowDeletingEvent -= value; } }
+            private LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeletedEvent;
+            public event LELIV_EGYARKULONRowChangeEventHandler LELIV_EGYARKULONRowDeleted { add { this.LELIV_EGYARKULONRowDeletedEvent += value; } remove { this.LELIV_EGYARKULONRowDeletedEvent -= value; } }
             public LELIV_EGYARKULONDataTable() {
                 this.TableName = "LELIV_EGYARKULON";
                 this.BeginInit();
@@ -3076,10 +3076,10 @@ namespace Leltar3000.Database {
             private global::System.Data.DataColumn columnDW_BRUTTO_ERTEK;
             private global::System.Data.DataColumn columnHT;
             private global::System.Data.DataColumn columnSZOVEG;
-            private LELIV_MENNYISEGRowChangeEventHandler h;
-            private LELIV_MENNYISEGRowChangeEventHandler i;
-            private LELIV_MENNYISEGRowChangeEventHandler j;
-            private LELIV_MENNYISEGRowChangeEventHandler k;
+            private LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowChangingEvent;
+            private LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowChangedEvent;
+            private LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowDeletingEvent;
+            private LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowDeletedEvent;
             public LELIV_MENNYISEGDataTable() {
                 this.TableName = "LELIV_MENNYISEG";
                 this.BeginInit();
@@ -4708,14 +4708,14 @@ namespace Leltar3000.Database {
             private global::System.Data.DataColumn columnSZALL_KTG;
             private global::System.Data.DataColumn columnFIZNAP;
             private global::System.Data.DataColumn columnFIZMOD;
-            private PARTNER_FULLRowChangeEventHandler ev;
-            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChanging { add { this.ev += value; } remove { this.ev -= value; } }
-            private PARTNER_FULLRowChangeEventHandler ew;
-            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChanged { add { this.ew += value; } remove { this.ew -= value; } }
-            private PARTNER_FULLRowChangeEventHandler ex;
-            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeleting { add { this.ex += value; } remove { this.ex -= value; } }
-            private PARTNER_FULLRowChangeEventHandler ey;
-            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeleted { add { this.ey += value; } remove { this.ey -= value; } }
+            private PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChangingEvent;
+            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChanging { add { this.PARTNER_FULLRowChangingEvent += value; } remove { this.PARTNER_FULLRowChangingEvent -= value; } }
+            private PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChangedEvent;
+            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowChanged { add { this.PARTNER_FULLRowChangedEvent += value; } remove { this.PARTNER_FULLRowChangedEvent -= value; } }
+            private PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeletingEvent;
+            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeleting { add { this.PARTNER_FULLRowDeletingEvent += value; } remove { this.PARTNER_FULLRowDeletingEvent -= value; } }
+            private PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeletedEvent;
+            public event PARTNER_FULLRowChangeEventHandler PARTNER_FULLRowDeleted { add { this.PARTNER_FULLRowDeletedEvent += value; } remove { this.PARTNER_FULLRowDeletedEvent -= value; } }
             public PARTNER_FULLDataTable() {
                 this.TableName = "PARTNER_FULL";
                 this.BeginInit();

@@ -106,37 +106,37 @@ namespace Leltar3000.Database {
             
             public event LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowChanging {
                 add {
-                    this.h += value;
+                    this.LELIV_MENNYISEGRowChangingEvent += value;
                 }
                 remove {
-                    this.h -= value;
+                    this.LELIV_MENNYISEGRowChangingEvent -= value;
                 }
             }
             
             public event LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowChanged {
                 add {
-                    this.i += value;
+                    this.LELIV_MENNYISEGRowChangedEvent += value;
                 }
                 remove {
-                    this.i -= value;
+                    this.LELIV_MENNYISEGRowChangedEvent -= value;
                 }
             }
             
             public event LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowDeleting {
                 add {
-                    this.j += value;
+                    this.LELIV_MENNYISEGRowDeletingEvent += value;
                 }
                 remove {
-                    this.j -= value;
+                    this.LELIV_MENNYISEGRowDeletingEvent -= value;
                 }
             }
             
             public event LELIV_MENNYISEGRowChangeEventHandler LELIV_MENNYISEGRowDeleted {
                 add {
-                    this.k += value;
+                    this.LELIV_MENNYISEGRowDeletedEvent += value;
                 }
                 remove {
-                    this.k -= value;
+                    this.LELIV_MENNYISEGRowDeletedEvent -= value;
                 }
             }
             
@@ -357,32 +357,32 @@ namespace Leltar3000.Database {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.i != null)) {
-                    this.i(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
+                if ((this.LELIV_MENNYISEGRowChangedEvent != null)) {
+                    this.LELIV_MENNYISEGRowChangedEvent(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.h != null)) {
-                    this.h(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
+                if ((this.LELIV_MENNYISEGRowChangingEvent != null)) {
+                    this.LELIV_MENNYISEGRowChangingEvent(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.k != null)) {
-                    this.k(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
+                if ((this.LELIV_MENNYISEGRowDeletedEvent != null)) {
+                    this.LELIV_MENNYISEGRowDeletedEvent(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.j != null)) {
-                    this.j(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
+                if ((this.LELIV_MENNYISEGRowDeletingEvent != null)) {
+                    this.LELIV_MENNYISEGRowDeletingEvent(this, new LELIV_MENNYISEGRowChangeEvent(((LELIV_MENNYISEGRow)(e.Row)), e.Action));
                 }
             }
             

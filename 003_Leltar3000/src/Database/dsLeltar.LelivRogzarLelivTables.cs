@@ -8,44 +8,44 @@ namespace Leltar3000.Database {
             public event LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowChanging {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.cf += value;
+                    this.LELIV_ROGZARRowChangingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.cf -= value;
+                    this.LELIV_ROGZARRowChangingEvent -= value;
                 }
             }
             
             public event LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowChanged {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.cg += value;
+                    this.LELIV_ROGZARRowChangedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.cg -= value;
+                    this.LELIV_ROGZARRowChangedEvent -= value;
                 }
             }
             
             public event LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowDeleting {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ch += value;
+                    this.LELIV_ROGZARRowDeletingEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ch -= value;
+                    this.LELIV_ROGZARRowDeletingEvent -= value;
                 }
             }
             
             public event LELIV_ROGZARRowChangeEventHandler LELIV_ROGZARRowDeleted {
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 add {
-                    this.ci += value;
+                    this.LELIV_ROGZARRowDeletedEvent += value;
                 }
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
                 remove {
-                    this.ci -= value;
+                    this.LELIV_ROGZARRowDeletedEvent -= value;
                 }
             }
             
@@ -167,32 +167,32 @@ namespace Leltar3000.Database {
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.cg != null)) {
-                    this.cg(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
+                if ((this.LELIV_ROGZARRowChangedEvent != null)) {
+                    this.LELIV_ROGZARRowChangedEvent(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.cf != null)) {
-                    this.cf(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
+                if ((this.LELIV_ROGZARRowChangingEvent != null)) {
+                    this.LELIV_ROGZARRowChangingEvent(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ci != null)) {
-                    this.ci(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
+                if ((this.LELIV_ROGZARRowDeletedEvent != null)) {
+                    this.LELIV_ROGZARRowDeletedEvent(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCode()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ch != null)) {
-                    this.ch(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
+                if ((this.LELIV_ROGZARRowDeletingEvent != null)) {
+                    this.LELIV_ROGZARRowDeletingEvent(this, new LELIV_ROGZARRowChangeEvent(((LELIV_ROGZARRow)(e.Row)), e.Action));
                 }
             }
             

@@ -112,32 +112,32 @@ namespace Leltar3000.Database {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.ew != null)) {
-                    this.ew(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
+                if ((this.PARTNER_FULLRowChangedEvent != null)) {
+                    this.PARTNER_FULLRowChangedEvent(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.ev != null)) {
-                    this.ev(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
+                if ((this.PARTNER_FULLRowChangingEvent != null)) {
+                    this.PARTNER_FULLRowChangingEvent(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.ey != null)) {
-                    this.ey(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
+                if ((this.PARTNER_FULLRowDeletedEvent != null)) {
+                    this.PARTNER_FULLRowDeletedEvent(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.ex != null)) {
-                    this.ex(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
+                if ((this.PARTNER_FULLRowDeletingEvent != null)) {
+                    this.PARTNER_FULLRowDeletingEvent(this, new PARTNER_FULLRowChangeEvent(((PARTNER_FULLRow)(e.Row)), e.Action));
                 }
             }
             

@@ -664,24 +664,24 @@ namespace Leltar3000.Database {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanged(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanged(e);
-                if ((this.v != null)) {
-                    this.v(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
+                if ((this.LELIV_EGYARKULONRowChangedEvent != null)) {
+                    this.LELIV_EGYARKULONRowChangedEvent(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowChanging(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowChanging(e);
-                if ((this.u != null)) {
-                    this.u(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
+                if ((this.LELIV_EGYARKULONRowChangingEvent != null)) {
+                    this.LELIV_EGYARKULONRowChangingEvent(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
                 }
             }
             
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleted(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleted(e);
-                if ((this.x != null)) {
-                    this.x(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
+                if ((this.LELIV_EGYARKULONRowDeletedEvent != null)) {
+                    this.LELIV_EGYARKULONRowDeletedEvent(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
                 }
             }
             
@@ -692,8 +692,8 @@ namespace Leltar3000.Database {
             [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
             protected override void OnRowDeleting(global::System.Data.DataRowChangeEventArgs e) {
                 base.OnRowDeleting(e);
-                if ((this.w != null)) {
-                    this.w(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
+                if ((this.LELIV_EGYARKULONRowDeletingEvent != null)) {
+                    this.LELIV_EGYARKULONRowDeletingEvent(this, new LELIV_EGYARKULONRowChangeEvent(((LELIV_EGYARKULONRow)(e.Row)), e.Action));
                 }
             }
             
