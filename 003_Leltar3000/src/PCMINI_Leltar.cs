@@ -207,13 +207,13 @@ namespace Leltar3000
             prop = ((frmFo)Fo).prop;
             String scsakPda = "";
             String se = "";
-            prop.GetParamValue(1018, ref scsakPda);
+            prop.GetParamValue(PropertyName.CsakPDA, ref scsakPda);
             bCsakPDA = scsakPda.Equals("3");
             prop.GetParamValue(5002, ref se);
             // Parameter 5002 must hold an integer; Convert.ToInt16 throws on an empty or
             // non-numeric value.
             iDecKiir = Convert.ToInt16(se);
-            prop.GetParamValue(331, ref sExpFilesDir);
+            prop.GetParamValue(PropertyName.EXPORTDIR, ref sExpFilesDir);
             // Ensures a trailing backslash so file names can be appended, e.g. "C:\exp" becomes
             // "C:\exp\".
             sExpFilesDir += sExpFilesDir.EndsWith("\\") ? "" : "\\";
@@ -301,19 +301,19 @@ namespace Leltar3000
             PDA_Fomenu.lblBoltInfo.Text = sMego + " : " + sId;
             
             String sHozzaad = "";
-            prop.GetParamValue(5001,ref sHozzaad);
+            prop.GetParamValue(PropertyName.ELADASRISZEKCIOS,ref sHozzaad);
             // Parameter 5001 "1" makes quantities add up: the quantity field gets a trailing "+".
             PDA_Leltartetel.Hozzaad = sHozzaad.Equals("1");
             
             String sRakerdez = "";
-            prop.GetParamValue(5003, ref sRakerdez);
+            prop.GetParamValue(PropertyName.RAKERDEZ, ref sRakerdez);
             // Parameter 5003 "1" makes the scan ask what to do when the article already has a line
             // in the package.
             PDA_Cikkbeker.Rakerdez = sRakerdez.Equals("1");
 
-            prop.GetParamValue(5003, ref sRakerdez);
+            prop.GetParamValue(PropertyName.RAKERDEZ, ref sRakerdez);
             String sketkoros = "";
-            prop.GetParamValue(1014, ref sketkoros);
+            prop.GetParamValue(PropertyName.TIPUS, ref sketkoros);
             // Parameter 1014 "2" enables the second count round.
             bKetkoros = sketkoros.Equals("2");
         }
@@ -448,7 +448,7 @@ namespace Leltar3000
                 if (((DataTable)PDA_LeltarFej.cbDolgozo.DataSource).Rows.Count == 1) PDA_LeltarFej.cbDolgozo.SelectedIndex = 0;
                 if (((DataTable)PDA_LeltarFej.cbRaktar.DataSource).Rows.Count == 1) PDA_LeltarFej.cbRaktar.SelectedIndex = 0;
                 String sEI = "";
-                prop.GetParamValue(1014, ref sEI);
+                prop.GetParamValue(PropertyName.TIPUS, ref sEI);
                 // In single-round mode (1014 = "1") the round is forced to the first entry and
                 // locked.
                 if (sEI == "1")
@@ -606,7 +606,7 @@ namespace Leltar3000
                         Valasztas("A csomag lezárás megtörtént", "Rendben", "");
 
                         String spda = string.Empty;
-                        prop.GetParamValue(126, ref spda);
+                        prop.GetParamValue(PropertyName.MODTIPUS, ref spda);
                         // The handheld link is notified only when parameter 126 is "1" and a
                         // client exists.
                         if (spda == "1" && frmFo.sclient != null) frmFo.sclient.Connected();

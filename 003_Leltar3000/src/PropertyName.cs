@@ -1,8 +1,7 @@
 namespace Leltar3000
 {
     /// <summary>
-    /// Ids of the parameter.xml items that PCPDA_Leltar reads by name (PCMINI_Leltar reads the
-    /// same items by number).
+    /// Ids of the parameter.xml items that the program reads by name.
     /// </summary>
     public static class PropertyName
     {

@@ -37,7 +37,7 @@ namespace Leltar3000
 
             prop = new XmlUtils.XmlProperties.XmlPropertiesManager();
             prop.GetParameters("parameter.xml");
-            prop.GetParamValue(331, ref sExpFilesDir);
+            prop.GetParamValue(PropertyName.EXPORTDIR, ref sExpFilesDir);
             prop.GetParamValue(332, ref sImpFilesDir);
             prop.GetParamValue(121, ref sFogep);
             prop.GetParamValue(1015, ref sBoltkod);
@@ -55,7 +55,7 @@ namespace Leltar3000
             prop = _prop;
 
             prop.GetParameters("parameter.xml");
-            prop.GetParamValue(331, ref sExpFilesDir);
+            prop.GetParamValue(PropertyName.EXPORTDIR, ref sExpFilesDir);
             prop.GetParamValue(332, ref sImpFilesDir);
             prop.GetParamValue(121, ref sFogep);
             prop.GetParamValue(1015, ref sBoltkod);

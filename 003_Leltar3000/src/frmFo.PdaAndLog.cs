@@ -78,7 +78,7 @@ namespace Leltar3000
                 frmJegyzek frm = new frmJegyzek(this);
                 cEI_Tarh_Elter jp = new cEI_Tarh_Elter(frm);
                 string p = "";
-                prop.GetParamValue(1014, ref p);
+                prop.GetParamValue(PropertyName.TIPUS, ref p);
                 // Parameter 1014 set to "2" turns on the option passed to ProcessJegyzek.
                 bool b = p=="2";
                 jp.ProcessJegyzek(b);

@@ -218,7 +218,7 @@ namespace Leltar3000
                 AtadKozpGepnek.Visible = katkod == "2";
             }
             string s1018 = "";
-            prop.GetParamValue(1018, ref s1018);
+            prop.GetParamValue(PropertyName.CsakPDA, ref s1018);
             // The package group is shown for mode "1" and mode "3" only.
             LeltarcsomagGroup.Visible = s1018 == "1" || s1018 == "3";
             string atvetel = "";

@@ -129,7 +129,7 @@ namespace Leltar3000
 
             //#CsomagosLeltar
             String csomagos = "";
-            prop.GetParamValue(1018, ref csomagos);
+            prop.GetParamValue(PropertyName.CsakPDA, ref csomagos);
             if (csomagos == "3")
             {
                 PCMINI_Leltar frmPciMini = new PCMINI_Leltar(this);

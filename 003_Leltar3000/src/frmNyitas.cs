@@ -36,7 +36,7 @@ namespace Leltar3000
             prop.GetParamValue(1013, ref s);
             dtErvenyes.Value = DateTime.TryParse(s, out d) ? d : DateTime.Today;
             s = string.Empty;
-            prop.GetParamValue(1014, ref s);
+            prop.GetParamValue(PropertyName.TIPUS, ref s);
             rbKetkoros.Checked = s == "2";
             rbEgykoros.Checked = !rbKetkoros.Checked;
         }
@@ -100,7 +100,7 @@ namespace Leltar3000
             prop.SetParamValue(11, txtBolt.Text);
             prop.SetParamValue(1012, dtFordulonap.Value.ToString("yyyy-MM-dd"));
             prop.SetParamValue(1013, dtErvenyes.Value.ToString("yyyy-MM-dd"));
-            prop.SetParamValue(1014, rbKetkoros.Checked ? "2" : "1");
+            prop.SetParamValue(PropertyName.TIPUS, rbKetkoros.Checked ? "2" : "1");
             prop.SetParamValue((int)Prop.Property.LELTAR_NYITVA, "0");
             this.DialogResult = DialogResult.OK;
         }

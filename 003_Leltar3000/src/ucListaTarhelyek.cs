@@ -166,7 +166,7 @@ namespace Leltar3000
             this.c1TrueDBGrid1.ColumnFooters = true;
             string vevo = "";
             // An unset parameter leaves vevo empty, so the "Iker" columns stay hidden.
-            _fomenu.prop.GetParamValue(1014, ref vevo);
+            _fomenu.prop.GetParamValue(PropertyName.TIPUS, ref vevo);
             bool vdijas = vevo == "2";
             this.c1TrueDBGrid1.Splits[0].DisplayColumns["Iker bruttó érték"].Visible = vdijas;
             this.c1TrueDBGrid1.Splits[0].DisplayColumns["Iker nettó érték"].Visible = vdijas;

@@ -185,7 +185,7 @@ namespace Garmeno
 
             // Parameter 6001 values "1" and "4" skip the WLAN join in startTimer_Tick. For any
             // other value, the first tick comes after 200 ms instead of the designer's 1000 ms.
-            if (Parameter.Instance.GetValue(6001) != "1" && Parameter.Instance.GetValue(6001) != "4")
+            if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "1" && Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "4")
                 startTimer.Interval = 200;
             startTimer.Enabled = true;
 
@@ -483,7 +483,7 @@ namespace Garmeno
 
             try
             {
-                if (Parameter.Instance.GetValue(6001) != "1" && Parameter.Instance.GetValue(6001) != "4")
+                if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "1" && Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "4")
                 {
                     if (WlanInit() && !(Program.ControlManager.CurrentControl is NincsTerero))
                     {

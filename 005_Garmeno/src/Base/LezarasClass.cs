@@ -277,7 +277,7 @@ namespace Garmeno.Base
                         break;
                     // The transfer file is written only in export modes 1 and 4.
                     case "ARUT":
-                        if (Parameter.Instance.GetValue(6001) == "1" || Parameter.Instance.GetValue(6001) == "4")
+                        if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "1" || Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "4")
                             Arut();
                         break;
                     case "EGYEB":
@@ -292,9 +292,9 @@ namespace Garmeno.Base
                             LelPsion(p);
                         else
                         {
-                            if (Parameter.Instance.GetValue(6001) == "1" || Parameter.Instance.GetValue(6001) == "4")
+                            if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "1" || Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "4")
                                 Lel();
-                            else if (Parameter.Instance.GetValue(6001) == "3")
+                            else if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "3")
                             {
                                 Program.Database.ExecSQL(String.Format("UPDATE fej SET lezarva=now() WHERE id={0}", Convert.ToString(Database.dbLogic.Ds.Tables["FEJ"].Rows[0]["ID"])));
                             }
@@ -667,9 +667,9 @@ namespace Garmeno.Base
             // Unless the export mode is 1 or 4, the text is not left as a file. Apart from mode 3,
             // it is stored in the fileadat table with quotes doubled, and the file is then
             // deleted.
-            if (Parameter.Instance.GetValue(6001) != "1" && Parameter.Instance.GetValue(6001) != "4")
+            if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "1" && Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "4")
             {
-                if (Parameter.Instance.GetValue(6001) != "3")
+                if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "3")
                     Program.Database.ExecSQL(String.Format("INSERT INTO fileadat (filename,fileadat) VALUES ('{0}','{1}')", Path.GetFileName(p).Replace("'", "''"), sbPackage.ToString().Replace("'", "''")));
                 if (File.Exists(p)) File.Delete(p);
             }

@@ -107,7 +107,7 @@ namespace Garmeno.Bolti
                 DataTable tbl;
                 // Parameter 6001 = "2" forces the variant without the offer period. Its only
                 // difference from the next branch is VARCHAR in place of NVARCHAR.
-                if (Parameter.Instance.GetValue(6001) == "2")
+                if (Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) == "2")
                 {
                     tbl = Program.Database.CreateTable("TETEL", "SELECT tetel.*," +
                                                                 "cikk.nev as CIKKNEV,cikk.szavatossag,cikk.egyedi,cikk.id as cikkid,tetel.egysegar,tetel.rendelt_mennyiseg,cikk.egesz,cikk.ear_beszer," +
@@ -116,7 +116,7 @@ namespace Garmeno.Bolti
                                                                 "LEFT OUTER JOIN cikk ON (cikk.cikkszam=tetel.cikkszam) WHERE tetel.fej_id=@fej_id ORDER BY tetel.id",
                                                                 new sqlpar[] { new sqlpar { nev = "@fej_id", tipus = typeof(int) } }, true);
                 }
-                else if (rendakcF != "2" && Parameter.Instance.GetValue(6001) != "3" && Convert.ToInt32(Program.Database.ExecuteScalar("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='CIKK' AND COLUMN_NAME='AKC_TOL'"))==0)
+                else if (rendakcF != "2" && Parameter.Instance.GetValue(Parameter.paramNames.WORKMODE) != "3" && Convert.ToInt32(Program.Database.ExecuteScalar("SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE TABLE_NAME='CIKK' AND COLUMN_NAME='AKC_TOL'"))==0)
                 {
                     // The offer period is left empty (AKCERV null) unless parameter 6006 is "2",
                     // or 6001 is "3", or CIKK has an AKC_TOL column. The check reads
