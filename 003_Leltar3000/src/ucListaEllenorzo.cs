@@ -255,7 +255,7 @@ namespace Leltar3000
 
         private void FillGrid()
         {
-            object[] objArray1 = new object[] { null, null, 0m, 0m };
+            object[] key = new object[] { null, null, 0m, 0m };
             // The filter is cleared first so that positions in the binding source follow the table
             // rows. rowIndex is taken from the table and then used to index the binding source.
             eLLENORZOBindingSource.Filter = this.dsLeltar.ELLENORZO.DefaultView.RowFilter = "";
@@ -265,11 +265,11 @@ namespace Leltar3000
             int columnIndex = this.dsLeltar.ELLENORZO.Columns.IndexOf("itetelid");
             foreach (Database.dsLeltar.ELLENORZO_IKERRow row in this.dsLeltar.ELLENORZO_IKER)
             {
-                objArray1[0] = row.TARHELY;
-                objArray1[1] = row.CIKKSZAM;
+                key[0] = row.TARHELY;
+                key[1] = row.CIKKSZAM;
                 // Find looks the row up by the table's primary key: TARHELY, CIKKSZAM, then the
                 // unit and purchase price, which are 0 in the no-price fill.
-                Database.dsLeltar.ELLENORZORow dataRow = (Database.dsLeltar.ELLENORZORow)this.dsLeltar.ELLENORZO.Rows.Find(objArray1);
+                Database.dsLeltar.ELLENORZORow dataRow = (Database.dsLeltar.ELLENORZORow)this.dsLeltar.ELLENORZO.Rows.Find(key);
                 int rowIndex = this.dsLeltar.ELLENORZO.Rows.IndexOf(dataRow);
                 if (dataRow == null)
                 {
@@ -467,8 +467,8 @@ namespace Leltar3000
                 // The header below is looked up for the opposite side.
                 this.tetelTableAdapter1.FillByDuplikal(this.dsLeltar.TETEL, row.TARHELY, row.CIKKSZAM,
                                                        row.IsIMENNYNull() ? "E" : "I");
-                object obj2 = this.eLLENORZO_JAVITTableAdapter.FejID_Duplikal(row.TARHELY, row.IsIMENNYNull() ? "I" : "E");
-                int num2 = Convert.ToInt32(this.tetelTableAdapter1.MaxId());
+                object fejId = this.eLLENORZO_JAVITTableAdapter.FejID_Duplikal(row.TARHELY, row.IsIMENNYNull() ? "I" : "E");
+                int nextId = Convert.ToInt32(this.tetelTableAdapter1.MaxId());
                 for (int i = 0; i < this.dsLeltar.TETEL.Rows.Count; i++)
                 {
                     // SetAdded makes Update insert the filled rows as new lines instead of
@@ -476,9 +476,9 @@ namespace Leltar3000
                     this.dsLeltar.TETEL[i].SetAdded();
                     // New IDs count upward from MaxId, and every copied line is moved under the
                     // target side's header.
-                    this.dsLeltar.TETEL[i].ID = num2;
-                    num2++;
-                    this.dsLeltar.TETEL[i].FEJ_ID = Convert.ToInt32(obj2);
+                    this.dsLeltar.TETEL[i].ID = nextId;
+                    nextId++;
+                    this.dsLeltar.TETEL[i].FEJ_ID = Convert.ToInt32(fejId);
                 }
                 this.tetelTableAdapter1.Update(this.dsLeltar.TETEL);
                 ucListaEllenorzo_Shown(null, null);
@@ -492,18 +492,18 @@ namespace Leltar3000
             // storage place is looked up. A null result leaves the id null.
             foreach (Database.dsLeltar.ELLENORZORow row in this.dsLeltar.ELLENORZO.Rows)
             {
-                object obj2;
+                object fejId;
                 if (row.IsfejidNull())
                 {
-                    obj2 = this.eLLENORZOTableAdapter.EIFejID("E", row.TARHELY);
-                    if (obj2 != null)
-                        row.fejid = Convert.ToInt32(obj2);
+                    fejId = this.eLLENORZOTableAdapter.EIFejID("E", row.TARHELY);
+                    if (fejId != null)
+                        row.fejid = Convert.ToInt32(fejId);
                 }
                 if (row.IsifejidNull())
                 {
-                    obj2 = this.eLLENORZOTableAdapter.EIFejID("I", row.TARHELY);
-                    if (obj2 != null)
-                        row.ifejid = Convert.ToInt32(obj2);
+                    fejId = this.eLLENORZOTableAdapter.EIFejID("I", row.TARHELY);
+                    if (fejId != null)
+                        row.ifejid = Convert.ToInt32(fejId);
                 }
             }
         }

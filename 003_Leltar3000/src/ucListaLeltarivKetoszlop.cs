@@ -49,8 +49,8 @@ namespace Leltar3000 {
         /// </summary>
         void CalcFooter() {
             ErtOssz = 0;
-            int iii = c1TrueDBGrid1.RowCount;
-            if (iii > 0) {
+            int rowCount = c1TrueDBGrid1.RowCount;
+            if (rowCount > 0) {
                 // Stops one short of the end because each row is compared with the next.
                 for (int i = 0; i < lELIVBindingSource.Count - 1; i++) {
                     Leltar3000.Database.dsLeltar.LELIV_KETOSZLOPRow row1 = (lELIVBindingSource[i] as DataRowView).Row as Leltar3000.Database.dsLeltar.LELIV_KETOSZLOPRow;
@@ -72,18 +72,18 @@ namespace Leltar3000 {
                     if (row1.SORSZAM == "-1")
                         row1.Delete();
                 }
-                int jjj = 1;
+                int sorszam = 1;
                 for (int i = 0; i < lELIVBindingSource.Count; i++) {
                     Leltar3000.Database.dsLeltar.LELIV_KETOSZLOPRow row1 = (lELIVBindingSource[i] as DataRowView).Row as Leltar3000.Database.dsLeltar.LELIV_KETOSZLOPRow;
                     // One counter runs across both columns, five digits wide: a paired row gets
                     // 00001 and 00002, and the next row 00003.
-                    row1.SORSZAM = jjj.ToString("00000");
-                    jjj++;
+                    row1.SORSZAM = sorszam.ToString("00000");
+                    sorszam++;
                     if (row1.IsCIKKSZAM2Null())
                         row1.SORSZAM2 = string.Empty;
                     else {
-                        row1.SORSZAM2 = jjj.ToString("00000");
-                        jjj++;
+                        row1.SORSZAM2 = sorszam.ToString("00000");
+                        sorszam++;
                     }
 
                 }

@@ -176,32 +176,32 @@ namespace Leltar3000 {
                 // The ID comes from the adapter's MaxId query, read before the new row is saved.
                 int currId = Convert.ToInt32(lELCSOM_ROGZSZTableAdapter.MaxId());
                 int rowCnt = dsLeltar.LELCSOM_ROGZSZ.Rows.Count;
-                DataRow row = dsLeltar.LELCSOM_ROGZSZ.Rows[rowCnt - 1];
+                DataRow lastRow = dsLeltar.LELCSOM_ROGZSZ.Rows[rowCnt - 1];
                 lELCSOMROGZSZBindingSource.AllowNew = true;
                 lELCSOMROGZSZBindingSource.AddNew();
-                DataRow row2 = ((DataRowView)lELCSOMROGZSZBindingSource.Current).Row;
-                row2["EI"] = row["EI"];
-                row2["TARHELY"] = row["TARHELY"];
-                row2["DOLGOZO"] = row["DOLGOZO"];
-                row2["ID"] = currId;
-                row2["FEJ_ID"] = row["FEJ_ID"];
-                row2["VONALKOD"] = f.tbCikkod.Value.ToString();
+                DataRow newRow = ((DataRowView)lELCSOMROGZSZBindingSource.Current).Row;
+                newRow["EI"] = lastRow["EI"];
+                newRow["TARHELY"] = lastRow["TARHELY"];
+                newRow["DOLGOZO"] = lastRow["DOLGOZO"];
+                newRow["ID"] = currId;
+                newRow["FEJ_ID"] = lastRow["FEJ_ID"];
+                newRow["VONALKOD"] = f.tbCikkod.Value.ToString();
                 if (egysegaras)
-                    row2["EGYSEGAR"] = f.txtEgysegar.Value;
+                    newRow["EGYSEGAR"] = f.txtEgysegar.Value;
                 else
-                    row2["EGYSEGAR"] = 0;
-                row2["MENNYISEG"] = f.txtMennyiseg.Value;
-                row2["CIKKSZAM"] = f.cikkRow["CIKKSZAM"];
-                row2["ME"] = f.cikkRow["ME"];
-                row2["CIKKNEV"] = f.cikkRow["NEV"];
-                row2["EAR_BRUTTO"] = f.cikkRow["EAR_BRUTTO"];
-                row2["EAR_ABRUTTO"] = f.cikkRow["EAR_ABRUTTO"];
+                    newRow["EGYSEGAR"] = 0;
+                newRow["MENNYISEG"] = f.txtMennyiseg.Value;
+                newRow["CIKKSZAM"] = f.cikkRow["CIKKSZAM"];
+                newRow["ME"] = f.cikkRow["ME"];
+                newRow["CIKKNEV"] = f.cikkRow["NEV"];
+                newRow["EAR_BRUTTO"] = f.cikkRow["EAR_BRUTTO"];
+                newRow["EAR_ABRUTTO"] = f.cikkRow["EAR_ABRUTTO"];
                 // Continues the numbering after the existing rows; with 12 rows the new row gets
                 // 13.
-                row2["SSZ"] = rowCnt + 1;
+                newRow["SSZ"] = rowCnt + 1;
                 // A negative ERED_MENNYISEG marks a row added here; FetchRowStyle paints it
                 // yellow.
-                row2["ERED_MENNYISEG"] = -1;
+                newRow["ERED_MENNYISEG"] = -1;
                 lELCSOMROGZSZBindingSource.EndEdit();
                 lELCSOM_ROGZSZTableAdapter.Update(dsLeltar.LELCSOM_ROGZSZ);
                 c1TrueDBGrid1.AllowAddNew = false;

@@ -28,9 +28,9 @@ namespace ZaltaNix.Browser
         {
             ExpListItem itemX;
             ExpListItem itemY;
-            string str;
-            string str2;
-            int num;
+            string textX;
+            string textY;
+            int result;
             itemX = (ExpListItem)x;
             itemY = (ExpListItem)y;
             // In the grouped My Computer view, the Type column is ranked by drive kind, not by its
@@ -39,34 +39,34 @@ namespace ZaltaNix.Browser
             {
                 return this.CompareMyComputer(itemX.CShItem, itemY.CShItem);
             }
-            str = itemX.SubItems[this.m_column.Index].Text;
-            str2 = itemY.SubItems[this.m_column.Index].Text;
+            textX = itemX.SubItems[this.m_column.Index].Text;
+            textY = itemY.SubItems[this.m_column.Index].Text;
             // Blank cells go last when ascending and first when descending. This check runs before
             // the folder test, so a blank cell outranks folder-first ordering.
-            if (str == str2)
+            if (textX == textY)
             {
-                num = 0;
+                result = 0;
             }
-            else if(str == "" && str2 != "")
+            else if(textX == "" && textY != "")
             {
                     if(this.m_sortOrder == SortOrder.Ascending)
                     {
-                        num = 1;
+                        result = 1;
                     }
                     else
                     {
-                    num = -1;
+                    result = -1;
                     }
             }
-            else if(str2 == "" && str != "")
+            else if(textY == "" && textX != "")
             {
                     if(this.m_sortOrder == SortOrder.Ascending)
                     {
-                        num = -1;
+                        result = -1;
                     }
                     else
                     {
-                    num = 1;
+                    result = 1;
                     }
             }
             else
@@ -118,16 +118,16 @@ namespace ZaltaNix.Browser
                         {
                             try
                             {
-                                DateTime time;
-                                DateTime time2;
+                                DateTime dateX;
+                                DateTime dateY;
                                 
-                                time = Convert.ToDateTime(str);
-                                time2 = Convert.ToDateTime(str2);
+                                dateX = Convert.ToDateTime(textX);
+                                dateY = Convert.ToDateTime(textY);
                                 if (this.m_sortOrder == SortOrder.Ascending)
                                 {
-                                    return DateTime.Compare(time, time2);
+                                    return DateTime.Compare(dateX, dateY);
                                 }
-                                return DateTime.Compare(time2, time);
+                                return DateTime.Compare(dateY, dateX);
                             }
                             catch (Exception)
                             {
@@ -137,16 +137,16 @@ namespace ZaltaNix.Browser
                     case ExpListColumnType.Created:
                         try
                         {
-                            DateTime time3;
-                            DateTime time4;
+                            DateTime dateX;
+                            DateTime dateY;
                                
-                            time3 = Convert.ToDateTime(str);
-                            time4 = Convert.ToDateTime(str2);
+                            dateX = Convert.ToDateTime(textX);
+                            dateY = Convert.ToDateTime(textY);
                             if (this.m_sortOrder == SortOrder.Ascending)
                             {
-                                return DateTime.Compare(time3, time4);
+                                return DateTime.Compare(dateX, dateY);
                             }
-                            return DateTime.Compare(time4, time3);
+                            return DateTime.Compare(dateY, dateX);
                          }
                          catch (Exception)
                          {
@@ -156,25 +156,25 @@ namespace ZaltaNix.Browser
                     // (2 - 10 = -8, giving -1), unlike a text compare.
                     case ExpListColumnType.CustomNumeric:
                     {
-                        double num2;
+                        double difference;
 
                         try
                         {
-                            num2 = Convert.ToDouble(str) - Convert.ToDouble(str2);
+                            difference = Convert.ToDouble(textX) - Convert.ToDouble(textY);
                         }
                         catch (Exception)
                         {
-                            throw new Exception("Error comparing " + str + " and " + str2 + ".");
+                            throw new Exception("Error comparing " + textX + " and " + textY + ".");
                         }
                         if (this.m_sortOrder == SortOrder.Ascending)
                         {
-                            if (num2 >= 0.0)
+                            if (difference >= 0.0)
                             {
                                 return 1;
                             }
                             return -1;
                         }
-                        if (num2 >= 0.0)
+                        if (difference >= 0.0)
                         {
                             return -1;
                         }
@@ -185,14 +185,14 @@ namespace ZaltaNix.Browser
                 // arguments instead of negating the result.
                 if (this.m_sortOrder == SortOrder.Ascending)
                 {
-                    num = string.Compare(str, str2);
+                    result = string.Compare(textX, textY);
                 }
                 else
                 {
-                    num = string.Compare(str2, str);
+                    result = string.Compare(textY, textX);
                 }
             }
-            return num;
+            return result;
         }
 
         /// <summary>
@@ -202,87 +202,86 @@ namespace ZaltaNix.Browser
         /// </summary>
         private int CompareMyComputer(CShItem itemX, CShItem itemY)
         {
-            int num;
-            int num2;
+            int rankX;
+            int rankY;
             // Removable is tested before IsDisk, so a removable disk always ranks 3.
             if (itemY.IsRemovable)
             {
-                num2 = 3;
+                rankY = 3;
             }
             else if (itemY.IsDisk)
             {
                 if (itemY.IsNetworkDrive)
                 {
-                    num2 = 4;
+                    rankY = 4;
                 }
                 else
                 {
-                    num2 = 2;
+                    rankY = 2;
                 }
             }
             else if (itemY.IsFolder)
             {
                 if (itemY.TypeName == CShItem.strSystemFolder)
                 {
-                    num2 = 5;
+                    rankY = 5;
                 }
                 else
                 {
-                    num2 = 1;
+                    rankY = 1;
                 }
             }
             else
             {
-                num2 = 5;
+                rankY = 5;
             }
             if (itemX.IsRemovable)
             {
-                num = 3;
+                rankX = 3;
             }
             else if (itemX.IsDisk)
             {
                 if (itemX.IsNetworkDrive)
                 {
-                    num = 4;
+                    rankX = 4;
                 }
                 else
                 {
-                    num = 2;
+                    rankX = 2;
                 }
             }
             else if (itemX.IsFolder)
             {
                 if (itemX.TypeName == CShItem.strSystemFolder)
                 {
-                    num = 5;
+                    rankX = 5;
                 }
                 else
                 {
-                    num = 1;
+                    rankX = 1;
                 }
             }
             else
             {
-                num = 5;
+                rankX = 5;
             }
-            int num3 = num - num2;
-            SortOrder m_sortOrder = this.m_sortOrder;
-            if (m_sortOrder == SortOrder.Ascending)
+            int rankDifference = rankX - rankY;
+            if (this.m_sortOrder == SortOrder.Ascending)
             {
                 // Items of the same rank are ordered by TypeName.
-                if (num3 == 0)
+                if (rankDifference == 0)
                 {
                     return string.Compare(itemX.TypeName, itemY.TypeName);
                 }
-                return num3;
+                return rankDifference;
             }
-            if (m_sortOrder == SortOrder.Descending)
+            if (this.m_sortOrder == SortOrder.Descending)
             {
-                if (num3 == 0)
+                if (rankDifference == 0)
                 {
                     return string.Compare(itemY.TypeName, itemX.TypeName);
                 }
-                return -num3;
+                return -rankDifference;
             }
             // Any other SortOrder, such as None, treats every pair as equal.
             return 0;
