@@ -89,7 +89,7 @@ namespace Leltar3000
             {
                 lboxDolgozo.Text= fejRow["DOLGOZO"].ToString() ;
                 lboxRaktar.Text = fejRow["RAKTAR"].ToString();
-                lboxEI.Text =  fejRow["EI"].ToString().ToString();
+                lboxEI.Text =  fejRow["EI"].ToString();
                 lboxTarhely.Text =  fejRow["TARHELY"].ToString();
             }
             // The count is taken from the whole result, not from the filtered view.

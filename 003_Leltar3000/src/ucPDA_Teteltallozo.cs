@@ -93,7 +93,7 @@ namespace Leltar3000
 			{
 				this.lboxDolgozo.Text = r["DOLGOZO"].ToString();
 				this.lboxRaktar.Text = r["RAKTAR"].ToString();
-				this.lboxEI.Text = r["EI"].ToString().ToString();
+				this.lboxEI.Text = r["EI"].ToString();
 				this.lboxTarhely.Text = r["TARHELY"].ToString();
 			}
 

@@ -110,10 +110,8 @@ namespace XmlUtils.XmlControl
         /// <returns></returns>
         public static string GetString(byte[] aData, int Offset, int Length)
         {
-            string str;
             // Decodes UTF-16, so Length is a count of bytes, two per character.
-            str = Encoding.Unicode.GetString(aData, Offset, Length);
-            return str;
+            return Encoding.Unicode.GetString(aData, Offset, Length);
         }
 
         /// <summary>

@@ -396,7 +396,7 @@ namespace ZaltaNix.Browser
 
 		protected virtual void OnColumnAdded(EventArgs e)
 		{
-			if (ColumnAddedEvent!=null) ColumnAddedEvent((object)this, e) ;
+			if (ColumnAddedEvent!=null) ColumnAddedEvent(this, e) ;
 		}
 
 		/// <summary>
@@ -405,7 +405,7 @@ namespace ZaltaNix.Browser
 
 		protected virtual void OnColumnRemoved(EventArgs e)
 		{
-			if (ColumnRemovedEvent!=null) ColumnRemovedEvent((object)this, e) ;
+			if (ColumnRemovedEvent!=null) ColumnRemovedEvent(this, e) ;
 		}
 
 		/// <summary>

@@ -251,19 +251,19 @@ namespace ZaltaNix.Inputs
                                     // The upper bound uses the binding manager's count so the
                                     // tooltip never reads a row beyond the bound list; negative
                                     // indexes come from headers and empty space.
-                                    if ((int)hti.RowIndex < (int)bm.Count && (int)hti.RowIndex >= 0 && (int)hti.ColumnIndex >= 0)
+                                    if (hti.RowIndex < bm.Count && hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                                     {
                                         SetTooltipData(hti);
                                     }
                                 }
                                 else
                                 {
-                                    if ((int)hti.RowIndex < (int)bm.Count && (int)hti.RowIndex >= 0 && (int)hti.ColumnIndex >= 0)
+                                    if (hti.RowIndex < bm.Count && hti.RowIndex >= 0 && hti.ColumnIndex >= 0)
                                     {
                                         // Only a move to a different cell rebuilds the tooltip, so
                                         // it is not reset on every mouse move inside the same
                                         // cell.
-                                        if ((int)hti.RowIndex != (int)m_Hit.RowIndex || (int)hti.ColumnIndex != (int)m_Hit.ColumnIndex)
+                                        if (hti.RowIndex != m_Hit.RowIndex || hti.ColumnIndex != m_Hit.ColumnIndex)
                                         {
                                             SetTooltipData(hti);
                                         }
@@ -297,7 +297,7 @@ namespace ZaltaNix.Inputs
         {
             // Column 0 is skipped as well as header rows, so the first column never shows a
             // tooltip.
-            if ((int)hti.ColumnIndex <= 0 || (int)hti.RowIndex < 0)
+            if (hti.ColumnIndex <= 0 || hti.RowIndex < 0)
             {
             }
             else
@@ -530,7 +530,7 @@ namespace ZaltaNix.Inputs
 
                 // Out-of-range rows leave the position unchanged; the old position is returned in
                 // every case.
-                if ((int)row < 0 || (int)row > bm.Count - 1)
+                if (row < 0 || row > bm.Count - 1)
                 {
                     return EmPos;
                 }
@@ -546,7 +546,7 @@ namespace ZaltaNix.Inputs
                 // Without a data source only the first cell of the row is selected, and -1 is
                 // returned instead of the old row.
                 EmPos = CurrentRow == null ? -1 : CurrentRow.Index;
-                if ((int)row < 0 || (int)row > Rows.Count - 1)
+                if (row < 0 || row > Rows.Count - 1)
                 {
                     return EmPos;
                 }
@@ -696,8 +696,8 @@ namespace ZaltaNix.Inputs
                         m_FindedInsensitive = insensitive;
                         m_FindedColName = columnname;
                         m_FindedFirstStart = beginindex;
-                        m_FindedStart = (int)beginindex;
-                        m_FindedEnd = (int)endindex;
+                        m_FindedStart = beginindex;
+                        m_FindedEnd = endindex;
                         m_FindedText = searchtext;
                         return this.Finded();
                     }
@@ -719,13 +719,13 @@ namespace ZaltaNix.Inputs
             BindingManagerBase bm = BindingContext[DataSource, DataMember];
             // The range is checked against the binding manager's count, so an empty list gives -1
             // as the end index and the call returns -4.
-            return Find(columnname, searchtext, 0, bm.Count - 1, (bool)insensitive, (bool)whole);
+            return Find(columnname, searchtext, 0, bm.Count - 1, insensitive, whole);
         }
 
         public int Find(string columnname, string searchtext, bool insensitive)
         {
             BindingManagerBase bm = BindingContext[DataSource, DataMember];
-            return Find(columnname, searchtext, 0, bm.Count - 1, (bool)insensitive, false);
+            return Find(columnname, searchtext, 0, bm.Count - 1, insensitive, false);
         }
 
         public int Find(string columnname, string searchtext)
@@ -775,8 +775,8 @@ namespace ZaltaNix.Inputs
                         m_FindedWholeWord = whole;
                         m_FindedCol = column;
                         m_FindedFirstStart = beginindex;
-                        m_FindedStart = (int)beginindex;
-                        m_FindedEnd = (int)endindex;
+                        m_FindedStart = beginindex;
+                        m_FindedEnd = endindex;
                         m_FindedText = searchtext;
                         return Finded();
                     }
@@ -799,7 +799,7 @@ namespace ZaltaNix.Inputs
         public int Find(int column, string searchtext, bool insensitive, bool whole)
         {
             BindingManagerBase bm = BindingContext[DataSource, DataMember];
-            return Find(column, searchtext, 0, bm.Count - 1, (bool)insensitive, (bool)whole);
+            return Find(column, searchtext, 0, bm.Count - 1, insensitive, whole);
         }
         public int Find(int column, string searchtext, bool insensitive)
         {

@@ -232,8 +232,7 @@ namespace PDAInterface
         {
             if (level == 2)
                 return null;
-            string result = null;
-            return result;
+            return null;
         }
 
         /// <summary>

@@ -350,7 +350,7 @@ namespace XmlUtils.XmlControl.Utils
         private static string CapitalizeMatch(string value)
         {
             // match[0] needs a non-empty string, so an empty value throws here.
-            var match = ((object)value).ToString();
+            var match = value;
             match = (System.Char.ToUpper(match[0]) + match.Substring(1, (match.Length - 1)).ToLower());
             return match;
         }
@@ -398,7 +398,7 @@ namespace XmlUtils.XmlControl.Utils
             replace.Replace('ű', 'u');
             replace.Replace('ü', 'u');
             replace.Replace('ú', 'u');
-            return ((object)replace).ToString();
+            return replace.ToString();
         }
 
         /// <summary>
