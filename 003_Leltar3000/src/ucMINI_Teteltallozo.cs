@@ -204,7 +204,7 @@ namespace Leltar3000
                     {
                         sb.Append(" AND ");
                     }
-                    sb.Append(c.DataField + " like '%" + EscapeLikeValue(c.FilterText) + "%'");
+                    sb.Append(c.DataField + " like '%" + EscapeLikeText(c.FilterText) + "%'");
                 }
             }
 
@@ -214,7 +214,7 @@ namespace Leltar3000
             lboxCurrent.Text = "";
         }
  
-        private static string EscapeLikeValue(string value)
+        private static string EscapeLikeText(string value)
         {
             StringBuilder esc = new StringBuilder();
             foreach (char ch in value)
