@@ -470,13 +470,13 @@ namespace MainTains
         {
             try
             {
-                // AcceptChanges marks all pending rows as unchanged; if it throws, Reset empties
-                // the whole DataSet, tables and schema included. Undo runs in both cases.
+                // AcceptChanges marks all pending rows as unchanged; if it throws, RejectChanges
+                // takes back the pending changes and keeps the tables. Undo runs in both cases.
                 _ds.AcceptChanges();
             }
             catch
             {
-                _ds.Reset();
+                _ds.RejectChanges();
             }
             finally
             {

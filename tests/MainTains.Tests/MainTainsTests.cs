@@ -157,6 +157,20 @@ namespace MainTains.Tests
             }
         }
 
+        [Fact]
+        public void Job1_ucMaintain_RefusedSaveKeepsTheTable()
+        {
+            DataSet ds = Cikkek();
+            DataTable t = ds.Tables[0];
+            t.PrimaryKey = new[] { t.Columns["KOD"] };
+            ucMaintain m = new ucMaintain { _DataSet = ds };
+            t.Rows[1].BeginEdit();
+            t.Rows[1]["KOD"] = "A1";
+            m.Save();
+            Assert.Same(t, ds.Tables["CIKK"]);
+            Assert.Equal(new[] { "A1", "B2", "C3" }, t.Select().Select(r => (string)r["KOD"]).ToArray());
+        }
+
         /// <summary>A header-item maintainer as its users write it: FillItems loads the items of the chosen header.</summary>
         class FejTetel : ucDBUpGrid
         {
