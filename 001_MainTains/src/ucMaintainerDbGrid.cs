@@ -210,8 +210,10 @@ namespace MainTains
                     Undo();
                     break;
 
-                // Print has no handler of its own and falls through to Cancel.
                 case EventTypeEnums.Print:
+                    PrintPreviewSimple();
+                    break;
+
                 case EventTypeEnums.Cancel:
                     Cancel();
                     break;

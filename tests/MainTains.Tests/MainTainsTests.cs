@@ -158,6 +158,21 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job1_ucMaintain_PrintKeepsTheWindowOpen()
+        {
+            using (Form f = new Form())
+            {
+                ucMaintain m = new ucMaintain { Dock = DockStyle.Fill, _MessageCancel = false };
+                f.Controls.Add(m);
+                f.Show();
+                m._DataSet = Cikkek();
+                m.SetButtonStyle(MainTains.Enums.MainTainButtons.Standard);
+                Click(Find<ucMaintainFooter>(m, "ucFooter"), "btPrint");
+                Assert.True(f.Visible);
+            }
+        }
+
+        [Fact]
         public void Job1_ucMaintain_RefusedSaveKeepsTheTable()
         {
             DataSet ds = Cikkek();
