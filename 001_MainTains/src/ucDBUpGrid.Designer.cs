@@ -1768,7 +1768,7 @@ namespace MainTains
 
 				this._cdi.DataRowItem(this._currentrow, ControlDataInfoEnum.Update);
 	
-				dr = this._dsHeader.Select(this._filterHead);
+				dr = this._typed == Enums.MainTainType.Multi ? this._dsItem.Select(this._filterItem) : this._dsHeader.Select(this._filterHead);
 				_dsUpdate.ImportRow(dr[0]);
 
 			}

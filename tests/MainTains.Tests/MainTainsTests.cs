@@ -277,6 +277,27 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_UpdateOfAnItemTakesTheItem()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                f.Controls.Add(up);
+                f.Show();
+                up._ImportHeaderFilter.Add("ID|=|");
+                up._ImportItemsFilter.Add("ID|=|");
+                up._VirtualMode = true;
+                up.SetControlData(new Component());
+                up.SetDataBindingHeader();
+                up.GetGridHeader.Row = 1;
+                Application.DoEvents();
+                up.GetGridItems.Row = 1;
+                up.GetGridItems.ContextMenuStrip.Items["cmUpdate"].PerformClick();
+                Assert.Equal("c", up._DataSetUpdate.Rows[0]["NEV"]);
+            }
+        }
+
+        [Fact]
         public void Job3_PrintPreview_ShowsTheCaptionAndPageHeaderAndFooter()
         {
             using (Form f = new Form { Size = new Size(700, 600) })
