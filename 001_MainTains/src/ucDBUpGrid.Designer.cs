@@ -885,7 +885,7 @@ namespace MainTains
             if (!this._showinfo) return;
 			if (txt == null) txt = "";
 
-            if (this._info == null)
+            if (this._info == null || this._info.IsDisposed)
                 this._info = new FrmInfoCancelBase("");
 
             if (txt.Length > 0)

@@ -298,6 +298,17 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
+        {
+            using (ucDBUpGrid up = new ucDBUpGrid())
+            {
+                up.ShowInfo("");
+                up.ShowInfo("Adatok betöltése...");
+                up.ShowInfo("");
+            }
+        }
+
+        [Fact]
         public void Job3_PrintPreview_ShowsTheCaptionAndPageHeaderAndFooter()
         {
             using (Form f = new Form { Size = new Size(700, 600) })
