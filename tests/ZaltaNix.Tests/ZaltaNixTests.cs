@@ -102,6 +102,26 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void FrmFiles_ReturnOpensTypedName()
+        {
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.txt"), "b");
+            using (FrmFiles frm = new FrmFiles())
+            using (Timer t = new Timer { Interval = 200 })
+            {
+                frm.Show();
+                Assert.True(frm.SelectFolder(dir));
+                TextBox name = Find<TextBox>(frm, "txtFileName");
+                name.Text = "b.txt";
+                // A "not found" warning is closed, so the key press returns.
+                t.Tick += delegate { foreach (Form f in Application.OpenForms.Cast<Form>().Where(o => o != frm).ToArray()) f.Close(); };
+                t.Start();
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(name, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.Equal(Path.Combine(dir, "b.txt"), frm.FileName);
+            }
+        }
+
+        [Fact]
         public void Job2_FrmProperties_LoadAndSave()
         {
             string schema = "zaltanix_" + Guid.NewGuid().ToString("N");

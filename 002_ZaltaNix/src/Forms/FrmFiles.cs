@@ -1868,20 +1868,23 @@ namespace ZaltaNix.Forms
 					if (txtFileName.Text.IndexOf("\\") < 0 && txtFileName.Text.IndexOf("/") < 0)
 					{
 						string[] fileNames = txtFileName.Text.Split(';');
+						bool match;
 						for (int i = 0; i <= fileNames.Length - 1; i++)
 						{
 							fileNames[i] = fileNames[i].Trim().ToLower();
+							match = false;
 							foreach (ExpListItem item in ExpListItems)
 							{
-								if (Array.IndexOf(fileNames, item.Text.ToLower()) > -1)
+								if (item.Text.ToLower() == fileNames[i])
 								{
 									item.Selected = true;
+									match = true;
 								}
-								else
-								{
-									MessageBox.Show(this, MSG_FILENOTFOUND + "\r\n" + fileNames[i], Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-									return;
-								}
+							}
+							if (!match)
+							{
+								MessageBox.Show(this, MSG_FILENOTFOUND + "\r\n" + fileNames[i], Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								return;
 							}
 						}
 						bOk.PerformClick();
