@@ -86,6 +86,26 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void FrmFiles_BackAndForwardAfterRevisit()
+        {
+            string a = Path.Combine(dir, "a");
+            Directory.CreateDirectory(a);
+            using (FrmFiles frm = new FrmFiles())
+            {
+                frm.Show();
+                foreach (string folder in new[] { dir, a, dir, a })
+                    Assert.True(frm.SelectFolder(folder));
+                List<string> visited = new List<string>();
+                foreach (Action step in new Action[] { frm.Back, frm.Back, frm.Back, frm.Forward, frm.Forward })
+                {
+                    step();
+                    visited.Add(frm.SelectedComboItem.CShItem.Path);
+                }
+                Assert.Equal(new[] { dir, a, dir, a, dir }, visited);
+            }
+        }
+
+        [Fact]
         public void FrmFiles_EmptyNameDisablesOk()
         {
             using (FrmFiles frm = new FrmFiles())

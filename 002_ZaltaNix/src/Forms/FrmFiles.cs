@@ -968,7 +968,7 @@ namespace ZaltaNix.Forms
 				if (cbExplorer.Items.Contains(item))
 				{
 					cbExplorer.SelectedItem = item;
-					m_forwardList.Remove(item);
+					m_forwardList.RemoveAt(m_forwardList.Count - 1);
 					m_backList.Add(item);
 				}
 				else
@@ -1001,7 +1001,7 @@ namespace ZaltaNix.Forms
 				if (cbExplorer.Items.Contains(prevItem))
 				{
 					cbExplorer.SelectedItem = prevItem;
-					m_backList.Remove(selItem);
+					m_backList.RemoveAt(m_backList.Count - 1);
 					m_forwardList.Add(selItem);
 				}
 				else
