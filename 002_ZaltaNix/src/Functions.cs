@@ -311,7 +311,7 @@ namespace ZaltaNix.Browser
     interface IExtractImage
     {
         void GetLocation([Out, MarshalAs(UnmanagedType.LPWStr)] StringBuilder pszPathBuffer, Int32 cch, ref Int32 pdwPriority, ref Size prgSize, Int32 dwRecClrDepth, ref Int32 pdwFlags);
-        void Extract([Out] IntPtr phBmpThumbnail);
+        void Extract(out IntPtr phBmpThumbnail);
     }
 
 }
