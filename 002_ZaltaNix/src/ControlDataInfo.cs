@@ -21,7 +21,7 @@ namespace ZaltaNix
         private bool _isdelete = false;
         private string _numberformat = "###,###.00";
         private string _sdateformat = "yyyy.MM.dd";
-        private string _ldateformat = "yyyy.MM.dd hh:mm:ss";
+        private string _ldateformat = "yyyy.MM.dd HH:mm:ss";
         private ControlDataInfoDateEnum _dttype = ControlDataInfoDateEnum.Short;
 
         private string _value = "";
@@ -239,7 +239,7 @@ namespace ZaltaNix
                 return _sdateformat;
             }
         }
-        [DefaultValue("yyyy.MM.dd hh:mm:ss")]
+        [DefaultValue("yyyy.MM.dd HH:mm:ss")]
         public string DateFormatLong
         {
             set

@@ -275,6 +275,23 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void ControlDataInfo_LongDateShowsAfternoonHour()
+        {
+            DataTable t = new DataTable();
+            t.Columns.Add("DATUM", typeof(DateTime));
+            DataRow row = t.Rows.Add(new DateTime(2024, 3, 1, 14, 30, 0));
+
+            TextBox datum = new TextBox { Name = "datum", Tag = "IU" };
+            ControlDataInfoCollection cdi = new ControlDataInfoCollection();
+            int index = cdi.Add(datum);
+            cdi[index].Column = "DATUM";
+            cdi[index].DateFormatType = ControlDataInfoDateEnum.Long;
+
+            Assert.Equal(1, cdi.DataRowItem(row, ControlDataInfoEnum.Update));
+            Assert.Equal("2024.03.01 14:30:00", datum.Text);
+        }
+
+        [Fact]
         public void Job4_ucGridView_FindAndFilter()
         {
             DataTable t = new DataTable();
