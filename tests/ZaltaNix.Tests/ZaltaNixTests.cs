@@ -325,6 +325,23 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void ucFlatButton_DisabledKeepsImageAlign()
+        {
+            using (Form form = new Form())
+            using (Bitmap image = new Bitmap(16, 16))
+            {
+                ucFlatButton button = new ucFlatButton { Image = image, ImageAlign = ContentAlignment.BottomLeft, Size = new Size(80, 40) };
+                form.Controls.Add(button);
+                form.Show();
+                button.Enabled = false;
+                using (Bitmap shot = new Bitmap(80, 40))
+                    button.DrawToBitmap(shot, new Rectangle(0, 0, 80, 40));
+                button.Enabled = true;
+                Assert.Equal(ContentAlignment.BottomLeft, button.ImageAlign);
+            }
+        }
+
+        [Fact]
         public void Job5_ucPDALabel_StylesAndBinding()
         {
             // style, font size, bold, back colour (empty: the parent's), fore colour

@@ -368,9 +368,8 @@ namespace ZaltaNix.Buttons
                     colorMatrix.Matrix22 = 0.33333334f;
 
                     imageAttrib.SetColorMatrix(colorMatrix);
-                    // Only TopCenter and MiddleCenter are handled while disabled. Any other
-                    // alignment is permanently changed to MiddleCenter by the default branch, so
-                    // it stays that way when the button is enabled again.
+                    // The image keeps the place it has while enabled. As above, only an
+                    // out-of-range value reaches the default branch.
                     switch (this.ImageAlign)
                     {
                         case ContentAlignment.TopCenter:
@@ -378,6 +377,27 @@ namespace ZaltaNix.Buttons
                             break;
                         case ContentAlignment.MiddleCenter:
                             pevent.Graphics.DrawImage(this.Image, new Rectangle(Convert.ToInt32((Width - this.Image.Width) / 2), Convert.ToInt32((Height - this.Image.Height) / 2), this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.BottomCenter:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(Convert.ToInt32((Width - this.Image.Width) / 2), Height - this.Image.Height - 5, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.BottomLeft:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(5, Height - this.Image.Height - 5, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.BottomRight:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(Width - this.Image.Width - 5, Height - this.Image.Height - 5, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.MiddleLeft:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(5, Convert.ToInt32((Height - this.Image.Height) / 2), this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.MiddleRight:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(Width - this.Image.Width - 5, Convert.ToInt32((Height - this.Image.Height) / 2), this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.TopLeft:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(5, 5, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
+                            break;
+                        case ContentAlignment.TopRight:
+                            pevent.Graphics.DrawImage(this.Image, new Rectangle(Width - this.Image.Width - 5, 5, this.Image.Width, this.Image.Height), 0, 0, this.Image.Width, this.Image.Height, GraphicsUnit.Pixel, imageAttrib);
                             break;
                         default:
                             //if no value was specified, just alter it to default value 
