@@ -82,7 +82,7 @@ namespace Leltar3000
         {
             InitializeComponent();
 
-            SajatInicialize(null);
+            SajatInicialize(Program.fomenu);
         }
 
         public PCMINI_Leltar(Form pFrm)
