@@ -83,7 +83,7 @@ namespace Leltar3000 {
 
         public PCPDA_Leltar() {
             InitializeComponent();
-            SajatInicialize(null);
+            SajatInicialize(Program.fomenu);
         }
 
         public PCPDA_Leltar(Form pFrm) {
