@@ -157,6 +157,7 @@ namespace Leltar3000
                         com.Parameters.Add("p2", System.Data.SqlDbType.Decimal);
 
                         var tran = ta.Connection.BeginTransaction();
+                        ta.Transaction = com.Transaction = tran;
                         try
                         {
                             // The old stock is deleted inside the same transaction, so it is only

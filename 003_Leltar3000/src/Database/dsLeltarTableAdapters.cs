@@ -59,6 +59,15 @@ namespace Leltar3000.Database.dsLeltarTableAdapters {
             }
         }
 
+        // The caller's transaction for the queries, so what they change is rolled back with it.
+        public SqlCeTransaction Transaction {
+            set {
+                foreach (SqlCeCommand c in this.CommandCollection) {
+                    c.Transaction = value;
+                }
+            }
+        }
+
         protected SqlCeCommand[] CommandCollection {
             get {
                 if ((this._commandCollection == null)) {
