@@ -658,6 +658,29 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>Counts the opening and the showing of its screen.</summary>
+        class Szamlalo : BusinessObject
+        {
+            public int nyitas, megjelenes;
+            public override void OnOpen() { nyitas++; }
+            public override void VisibleChange(bool visible) { if (visible) megjelenes++; }
+        }
+
+        /// <summary>Job 9: a screen opened by name for the first time, with its business object, is
+        /// opened and shown once.</summary>
+        [Fact]
+        public void ScreenOpenedByNameOpensOnce()
+        {
+            Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Szamlalo szamlalo = new Szamlalo();
+                Program.ControlManager.OpenControl("ucPartner", szamlalo);
+                Assert.Same(szamlalo, Program.ControlManager.CurrentControl.Business);
+                Assert.Equal(1, szamlalo.nyitas);
+                Assert.Equal(1, szamlalo.megjelenes);
+            });
+        }
+
         static void ucCikkInfo(int cikk)
         {
             Garmeno.PDACommon.ucCikk info = (Garmeno.PDACommon.ucCikk)Program.ControlManager.CreateControl("ucCikk");

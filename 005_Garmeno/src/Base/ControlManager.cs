@@ -192,18 +192,12 @@ namespace Garmeno.Base
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
-                if (ControlList.Count > 0)
-                    SetLastVisible(false);
                 BO bo = new BO();
                 bo.Business = business;
                 bo.Control = control;
                 bo.Control.Name = "Control" + ControlList.Count.ToString();
-                // The inner OpenControl already calls OnOpen and SetLastVisible, so both run twice
-                // on this path.
+                // The inner OpenControl hides the previous screen, calls OnOpen and shows this one.
                 OpenControl(bo, null);
-                ControlList[ControlList.Count - 1].Business.OnOpen();
-
-                SetLastVisible(true);
             }
             finally
             {
