@@ -265,6 +265,28 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>An order's supplier cleared in edit mode: the items scanned afterwards are offered
+        /// every supplier's code.</summary>
+        [Fact]
+        public void OrderWhoseSupplierIsClearedOffersEverySupplier()
+        {
+            Program_(new Dictionary<int, string> { { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Cur<FomenuClass>().Rendeles_Click(null, null);
+                RendFejClass fej = Cur<RendFejClass>();
+                fej.VisualControl.PartnerKod.Text = "P1";
+                fej.Tovabb_Click(null, null);
+                Program.ControlManager.CloseControl();
+                fej.Egyeb2_Click(null, null);
+                fej.VisualControl.PartnerKod.Text = "";
+                fej.Tovabb_Click(null, null);
+                KodBeolvasClass kod = Cur<KodBeolvasClass>();
+                kod.VisualControl.KodTextbox.Text = "5990002";
+                kod.Kodbeolvas();
+                Assert.NotNull(Cur<SzallcoValaszto>());
+            });
+        }
+
         /// <summary>An other movement closed on a device with Hungarian settings: the quantity
         /// keeps its point, so the line keeps its fields.</summary>
         [Fact]

@@ -137,12 +137,13 @@ namespace Garmeno.Bolti
        }
        public void PartnerBeir(string partnerkod)
        {
-           // Clearing the code also clears the resolved partner; the bound PARTNER_ID column is
-           // left unchanged here.
+           // Clearing the code also clears the resolved partner, on screen and in the header row
+           // (PARTNERNEV, PARTNER_ID).
            if (partnerkod == string.Empty)
            {
                VisualControl.PartnerNev.Text = string.Empty;
                partner_id = -1;
+               (VisualControl.bindingSource1.Current as DataRowView).Row["PARTNERNEV"] = (VisualControl.bindingSource1.Current as DataRowView).Row["PARTNER_ID"] = DBNull.Value;
            }
            else
            {
