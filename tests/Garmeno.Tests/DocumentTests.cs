@@ -265,6 +265,24 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>An order's header viewed with its supplier set: a scanned item of another
+        /// supplier leaves the supplier as it was.</summary>
+        [Fact]
+        public void ScanOnAViewedOrderHeaderKeepsItsSupplier()
+        {
+            Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Cur<FomenuClass>().Rendeles_Click(null, null);
+                RendFejClass fej = Cur<RendFejClass>();
+                fej.VisualControl.PartnerKod.Text = "P2";
+                fej.Tovabb_Click(null, null);
+                Program.ControlManager.CloseControl();
+                fej.BarcodeRead("5990001");
+                Assert.Equal("P2", fej.VisualControl.PartnerKod.Text);
+                Assert.Equal(2L, Convert.ToInt64(dbLogic.Ds.Tables["FEJ"].Rows[0]["PARTNER_ID"]));
+            });
+        }
+
         /// <summary>An order's supplier cleared in edit mode: the items scanned afterwards are offered
         /// every supplier's code.</summary>
         [Fact]

@@ -338,12 +338,13 @@ namespace Garmeno.Bolti
 
 
            // A scanned item barcode sets the supplier to that item's recorded supplier; an unknown
-           // barcode or item without a supplier leaves the partner unchanged.
+           // barcode, an item without a supplier or a locked partner box (see Statusz) leaves the
+           // partner unchanged.
            object result = Program.Database.ExecuteScalar("SELECT cikk_id FROM Cikk_kod WHERE cikk_kod.kod='" + barcode.Replace("'", "''") + "'");
            if (result != null)
            {
                object partnerkod = Program.Database.ExecuteScalar("SELECT partner.kod FROM Cikk_kod JOIN Partner ON (partner.id=cikk_kod.szallito) WHERE cikk_kod.cikk_id=" + Convert.ToString(result));
-               if (partnerkod != null)
+               if ((partnerkod != null) && VisualControl.PartnerKod.Enabled)
                {
                    PartnerBeir(Convert.ToString(partnerkod));
                }
