@@ -305,6 +305,29 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>An order line whose quantity is typed as "3+.": leaving the field keeps the text,
+        /// and the line is refused.</summary>
+        [Fact]
+        public void QuantityThatIsNoSumIsRefused()
+        {
+            Program_(new Dictionary<int, string>(), "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Cur<FomenuClass>().Rendeles_Click(null, null);
+                Cur<RendFejClass>().Tovabb_Click(null, null);
+                Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = "5990001";
+                Cur<KodBeolvasClass>().Kodbeolvas();
+                RendTetelClass tetel = Cur<RendTetelClass>();
+                foreach (char c in "3+.")
+                    typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(tetel.VisualControl.Mennyiseg,
+                        new object[] { Message.Create(tetel.VisualControl.Mennyiseg.Handle, 0x102, (IntPtr)c, IntPtr.Zero) });
+                tetel.Mennyiseg_Validating(tetel.VisualControl.Mennyiseg, new System.ComponentModel.CancelEventArgs());
+                Assert.Equal("3+.", tetel.VisualControl.Mennyiseg.Text);
+                tetel.Tovabb_Click(null, null);
+                Assert.Same(tetel, Cur<RendTetelClass>());
+                Assert.Equal(0L, Szam("SELECT COUNT(*) FROM tetel"));
+            });
+        }
+
         /// <summary>An other movement closed on a device with Hungarian settings: the quantity
         /// keeps its point, so the line keeps its fields.</summary>
         [Fact]

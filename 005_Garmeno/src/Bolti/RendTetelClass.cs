@@ -412,16 +412,23 @@ namespace Garmeno.Bolti
         public void Mennyiseg_Validating(object sender, System.ComponentModel.CancelEventArgs e)
         {
            // Sums are worked out when the field loses focus, so the pack-size conversion sees a
-           // plain number.
+           // plain number. A text that gives no number is left, its trailing signs dropped, for
+           // Tovabb_Click to refuse.
            if (VisualControl.Mennyiseg.Text.Contains("+") || VisualControl.Mennyiseg.Text.Contains("-"))
                 {
                     VisualControl.Mennyiseg.Text = VisualControl.Mennyiseg.Text.TrimEnd(muveletek);
-                    EB.Math.Function function = new EB.Math.Function();
-                    function.Parse(VisualControl.Mennyiseg.Text);
-                    function.Infix2Postfix();
-                    function.EvaluatePostfix();
-                    decimal mennyi = Convert.ToDecimal(function.Result);
-                    VisualControl.Mennyiseg.Text = mennyi.ToString();
+                    try
+                    {
+                        EB.Math.Function function = new EB.Math.Function();
+                        function.Parse(VisualControl.Mennyiseg.Text);
+                        function.Infix2Postfix();
+                        function.EvaluatePostfix();
+                        decimal mennyi = Convert.ToDecimal(function.Result);
+                        VisualControl.Mennyiseg.Text = mennyi.ToString();
+                    }
+                    catch
+                    {
+                    }
                 }
         }
 
