@@ -299,14 +299,21 @@ namespace Garmeno.PDACommon
       {
 
         this.Mennyiseg.Text = this.Mennyiseg.Text.TrimEnd(muveletek);
-        EB.Math.Function f = new EB.Math.Function();
-        f.Parse(this.Mennyiseg.Text);
-        f.Infix2Postfix();
-        f.EvaluatePostfix();
-        // Setting Text here raises TextChanged again, so the business object then receives the
-        // total.
-        decimal osszeg = Convert.ToDecimal(f.Result);
-        this.Mennyiseg.Text = osszeg.ToString();
+        try
+        {
+          EB.Math.Function f = new EB.Math.Function();
+          f.Parse(this.Mennyiseg.Text);
+          f.Infix2Postfix();
+          f.EvaluatePostfix();
+          // Setting Text here raises TextChanged again, so the business object then receives the
+          // total.
+          decimal osszeg = Convert.ToDecimal(f.Result);
+          this.Mennyiseg.Text = osszeg.ToString();
+        }
+        catch
+        {
+          // a text that gives no number is left for Tovabb_Click to refuse
+        }
       }
 
     }
