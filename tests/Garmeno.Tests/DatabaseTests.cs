@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using Garmeno.Base;
 using Garmeno.Database;
+using FirebirdSql.Data.FirebirdClient;
 using Xunit;
 
 namespace Garmeno.Tests
@@ -50,6 +52,28 @@ namespace Garmeno.Tests
                     Assert.NotNull(hiba);
                 }
             });
+        }
+
+        /// <summary>Firebird (on the server that .ci/run starts, in a fresh database): a table whose
+        /// parameter is a date is built and filled.</summary>
+        [Fact]
+        public void FirebirdTableWithADateParameterIsFilled()
+        {
+            string cs = "DataSource=127.0.0.1;Database=" + Path.Combine(Path.GetTempPath(), "garmeno-fb-" + Guid.NewGuid().ToString("N") + ".fdb") + ";User=SYSDBA;Password=masterkey;Charset=UTF8";
+            FbConnection.CreateDatabase(cs);
+            try
+            {
+                Helper.FreshDbDir();
+                Program.Database = new fbLogic(cs);
+                Program.Database.CreateTable("NAP", "SELECT CAST(@nap AS DATE) AS nap FROM rdb$database", new sqlpar[] { new sqlpar { tipus = typeof(DateTime), nev = "@nap" } }, false);
+                Assert.Equal(1, Program.Database.Fill("NAP", new DateTime(2024, 3, 1)));
+                Assert.Equal(new DateTime(2024, 3, 1), dbLogic.Ds.Tables["NAP"].Rows[0]["NAP"]);
+            }
+            finally
+            {
+                FbConnection.ClearAllPools();
+                FbConnection.DropDatabase(cs);
+            }
         }
     }
 }

@@ -232,8 +232,8 @@ namespace Garmeno.Database
                         foreach (sqlpar par in parameters)
                         {
                             // Int32, Int64 and string map to Firebird types. Any other type is
-                            // passed as the parameter value instead of a type, so the provider
-                            // infers the type from that Type object.
+                            // added without a value, so the provider takes its type from the
+                            // value each fill binds.
                             if (par.tipus == typeof(Int32))
                                 cm.Parameters.Add(par.nev, FbDbType.Integer).SourceColumn = par.nev.TrimStart('@');
                             else if(par.tipus == typeof(Int64))
@@ -241,7 +241,7 @@ namespace Garmeno.Database
                             else if(par.tipus==typeof(string))
                                 cm.Parameters.Add(par.nev, FbDbType.VarChar).SourceColumn = par.nev.TrimStart('@');
                             else
-                                cm.Parameters.Add(par.nev, (object)par.tipus).SourceColumn = par.nev.TrimStart('@');
+                                cm.Parameters.Add(par.nev, DBNull.Value).SourceColumn = par.nev.TrimStart('@');
                         }
                         da=new FbDataAdapter(cm);
                     }
