@@ -111,6 +111,29 @@ namespace SocketClass.Tests
             Assert.Equal("Nem sikerült a szerverre csatlakozni!", client.Notifier.ContentText);
         }
 
+        [Fact]
+        public void Job4_AfterGetServerIP_SessionStillReachesTheServer()
+        {
+            int port = FreePort();
+            NotifiedClient client = new NotifiedClient(Params(port, "1"));
+            TcpListener server = new TcpListener(IPAddress.Loopback, port);
+            server.Start();
+            try
+            {
+                client.GetServerIP();
+                System.Threading.Tasks.Task<int> session = System.Threading.Tasks.Task.Run(() => client.Connected());
+                Assert.True(server.Server.Poll(10000000, SelectMode.SelectRead), "the client did not connect");
+                using (Socket s = server.AcceptSocket())
+                    s.Send(System.Text.Encoding.UTF8.GetBytes("END"));
+                Assert.True(session.Wait(20000));
+                Assert.Equal(1, session.Result);
+            }
+            finally
+            {
+                server.Stop();
+            }
+        }
+
         private sealed class NotifiedClient : ClientClass
         {
             public NotifiedClient(XmlPropertiesManager prop) : base(prop) { }

@@ -65,14 +65,14 @@ namespace SocketClass
         public string GetServerIP()
         {
             IPAddress ipadd = IPAddress.Broadcast;
-            // This overwrites the shared endpoint with the broadcast address. Connected and the
-            // Manual methods use the same endpoint afterwards.
-            ipEnd = new IPEndPoint(ipadd, Convert.ToInt32(sPort));
+            // A local endpoint: the shared ipEnd keeps the server address that Connected and the
+            // Manual methods use.
+            IPEndPoint ipBroadcast = new IPEndPoint(ipadd, Convert.ToInt32(sPort));
 
             Socket udsock = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
             
             udsock.EnableBroadcast = true;
-            udsock.Connect(ipEnd);
+            udsock.Connect(ipBroadcast);
             udsock.Send(Encoding.UTF8.GetBytes("GETIP"));
 
 
