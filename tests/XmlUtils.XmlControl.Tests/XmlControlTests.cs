@@ -119,6 +119,21 @@ namespace XmlUtils.XmlControl.Tests
             Assert.True(Math.Sqrt(north * north + east * east) < 1.0, north + " / " + east);
         }
 
+        // Job 4: the GPS position read again after the manager's UnLoad has closed the GPS.
+        [Fact]
+        public void GpsManager_InfoReadRightAfterClose_ShowsNoPosition()
+        {
+            GpsManager.Instance.Close();
+            try
+            {
+                Assert.Equal(GpsInformation.GPS_NA, GpsManager.Instance.Info.LatitudeDMS);
+            }
+            finally
+            {
+                GpsManager.Instance.Close();
+            }
+        }
+
         // Job 5: LogManager writes through FileStreamWithBackup and TextWriterTraceListenerWithTime.
         [Fact]
         public void LogManager_WritesTimedLinesToItsLogFile()

@@ -156,8 +156,8 @@ namespace XmlUtils.XmlControl.Utils
         }
 
         /// <summary>
-        /// Sets Info to null, so readers right after Close can see null until the next Open or
-        /// timer tick.
+        /// Resets Info to an empty position, so readers right after Close see "N/A" until the
+        /// next timer tick.
         /// </summary>
         public void Close()
         {
@@ -169,7 +169,7 @@ namespace XmlUtils.XmlControl.Utils
                 _gps = null;
             }
             _position = null;
-            _info = null;
+            _info = new GpsInformation(null);
             
             if (_stateTimer != null)
                 _stateTimer.Dispose();
