@@ -134,6 +134,14 @@ namespace XmlUtils.XmlControl.Tests
             }
         }
 
+        // StringManager's check of a typed text against the field's limits.
+        [Fact]
+        public void StringManager_TextOfMaxLength_IsValid()
+        {
+            StringManager s = new StringManager("20240315") { MaxLength = 8 };
+            Assert.Equal(StringManager.StringErrorStateEnum.NONE, s.Valid());
+        }
+
         // Job 5: LogManager writes through FileStreamWithBackup and TextWriterTraceListenerWithTime.
         [Fact]
         public void LogManager_WritesTimedLinesToItsLogFile()

@@ -148,9 +148,9 @@ namespace XmlUtils.XmlControl.Utils
             // other negatives also leave the check off.
             if ((_maxlength > -1))
             {
-                // The test is >=, so a text exactly MaxLength long already counts as LONGER. With
-                // MaxLength 10, only lengths 0 to 9 pass.
-                if ((n >= _maxlength))
+                // The test is >, so a text exactly MaxLength long still passes. With MaxLength 10,
+                // lengths 0 to 10 pass.
+                if ((n > _maxlength))
                 {
                     return StringErrorStateEnum.LONGER;
                 }
