@@ -123,9 +123,8 @@ namespace XmlUtils.XmlControl
         public static void SetString(byte[] aData, int Offset, string Value)
         {
             byte[] bData;
-            // Writes one byte per character, while GetString reads two bytes per character, so the
-            // two methods do not round-trip. Characters outside ASCII become '?'.
-            bData = Encoding.ASCII.GetBytes(Value);
+            // Encodes UTF-16, two bytes per character, as GetString reads them back.
+            bData = Encoding.Unicode.GetBytes(Value);
             Buffer.BlockCopy(bData, 0, aData, Offset, bData.Length);
         }
 	}

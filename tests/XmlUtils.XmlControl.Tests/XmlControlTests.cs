@@ -142,6 +142,15 @@ namespace XmlUtils.XmlControl.Tests
             Assert.Equal(StringManager.StringErrorStateEnum.NONE, s.Valid());
         }
 
+        // Converts: a name written into a time-zone record and read back.
+        [Fact]
+        public void Converts_SetStringThenGetString_GivesTheTextBack()
+        {
+            byte[] data = new byte[64];
+            Converts.SetString(data, 4, "Közép-Európa");
+            Assert.Equal("Közép-Európa", Converts.GetString(data, 4, 24));
+        }
+
         // Job 5: LogManager writes through FileStreamWithBackup and TextWriterTraceListenerWithTime.
         [Fact]
         public void LogManager_WritesTimedLinesToItsLogFile()
