@@ -342,6 +342,17 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void ucFlatButton_UncheckRestoresBackColor()
+        {
+            using (ucFlatButton button = new ucFlatButton { BackColor = Color.Navy })
+            {
+                button.Checked = true;
+                button.Checked = false;
+                Assert.Equal(Color.Navy, button.BackColor);
+            }
+        }
+
+        [Fact]
         public void Job5_ucPDALabel_StylesAndBinding()
         {
             // style, font size, bold, back colour (empty: the parent's), fore colour

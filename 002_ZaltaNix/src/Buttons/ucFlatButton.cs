@@ -22,9 +22,9 @@ namespace ZaltaNix.Buttons
         {
             InitializeComponent();
 
-            // Field initialisers have already run here, so this copies the DimGray default, not a
-            // value set later in the designer. Restoring colours after hover, focus or Checked
-            // always goes back to this copy, so BackColor set afterwards is not restored.
+            // Field initialisers have already run here, so this copies the DimGray default. A
+            // BackColor set later while the button is neither hovered, focused nor checked, as the
+            // designer sets it, replaces this copy, which hover, focus and Checked go back to.
             m_obackColor = m_backColor;
 
             //store the original _backColor value for the button
@@ -193,10 +193,13 @@ namespace ZaltaNix.Buttons
             }
             set
             {
-                // Only the field is stored at run time and base.BackColor is left unchanged.
+                // Only the fields are stored at run time and base.BackColor is left unchanged.
                 // OnPaint fills with this getter, but no repaint is requested here, so a new
                 // colour appears on the next paint.
                 m_backColor = value;
+                // Set outside hover, focus and Checked, it is the colour those states go back to.
+                if (!m_mouseEntered && !m_focus && !m_checked)
+                    m_obackColor = value;
 
                 if (this.DesignMode)
                 {
