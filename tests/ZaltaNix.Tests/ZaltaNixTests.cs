@@ -106,6 +106,22 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void FrmFiles_SecondFilterReplacesFirst()
+        {
+            File.WriteAllText(Path.Combine(dir, "a.txt"), "a");
+            File.WriteAllText(Path.Combine(dir, "b.log"), "b");
+            using (FrmFiles frm = new FrmFiles())
+            {
+                frm.Show();
+                Assert.True(frm.SelectFolder(dir));
+                frm.Filter = "Szöveg (*.txt)|*.txt";
+                frm.Filter = "Napló (*.log)|*.log";
+                Assert.Equal(new[] { "b.log" }, Names(frm));
+                Assert.Equal(1, Find<ComboBox>(frm, "cbFileType").Items.Count);
+            }
+        }
+
+        [Fact]
         public void FrmFiles_EmptyNameDisablesOk()
         {
             using (FrmFiles frm = new FrmFiles())

@@ -2169,15 +2169,20 @@ namespace ZaltaNix.Forms
 
 		/// <summary>
 		/// Filter is read as display|value pairs. "Text (*.txt)|*.txt|All|*.*" gives two rows. An
-		/// odd number of parts throws, and an empty filter leaves the combo as it is.
+		/// odd number of parts throws, and an empty filter leaves the combo as it is. A later filter
+		/// replaces the rows of the one before.
 		/// </summary>
 		private void SetFilter()
 		{
 			if (m_filter == "")
 				return;
 		
-			dsFilter.Tables.Add(dtFilter);
-			dtFilter.Columns.AddRange(new System.Data.DataColumn[] {dcDisplay, dcValue});		
+			if (dsFilter.Tables.Count == 0)
+			{
+				dsFilter.Tables.Add(dtFilter);
+				dtFilter.Columns.AddRange(new System.Data.DataColumn[] {dcDisplay, dcValue});		
+			}
+			dtFilter.Rows.Clear();
 
 			string[] parse = m_filter.Split('|');
 			for (int i = 0;;)
