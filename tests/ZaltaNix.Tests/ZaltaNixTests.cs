@@ -122,6 +122,23 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void FrmFiles_SaveAddsExtensionInDottedFolder()
+        {
+            string folder = Path.Combine(dir, "v1.0");
+            Directory.CreateDirectory(folder);
+            using (FrmFiles frm = new FrmFiles())
+            {
+                frm.DialogType = DialogTypeEnum.Save;
+                frm.Filter = "Szöveg (*.txt)|*.txt";
+                frm.Show();
+                Assert.True(frm.SelectFolder(folder));
+                Find<TextBox>(frm, "txtFileName").Text = "jelentes";
+                Find<ucButtonBase>(frm, "bOk").PerformClick();
+                Assert.Equal(Path.Combine(folder, "jelentes.txt"), frm.FileName);
+            }
+        }
+
+        [Fact]
         public void FrmFiles_EmptyNameDisablesOk()
         {
             using (FrmFiles frm = new FrmFiles())

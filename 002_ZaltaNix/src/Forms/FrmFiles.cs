@@ -2101,7 +2101,7 @@ namespace ZaltaNix.Forms
 				if (m_append)
 				{
 					// Only append extension is user did not specify one
-					if ((m_fileName.LastIndexOf('.') == -1) && (cbFileType.SelectedValue != null) )
+					if ((txtFileName.Text.LastIndexOf('.') == -1) && (cbFileType.SelectedValue != null) )
 					{
 						// The extension comes from the selected filter value after its last '.'.
 						// For example, "*.txt" gives "txt", so "report" becomes "report.txt". A
