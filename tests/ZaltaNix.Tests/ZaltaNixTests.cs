@@ -139,6 +139,22 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void FrmFiles_OkOnTypedFolderNameStaysOpen()
+        {
+            Directory.CreateDirectory(Path.Combine(dir, "alma"));
+            foreach (bool multi in new[] { false, true })
+                using (FrmFiles frm = new FrmFiles { MultiSelect = multi })
+                {
+                    frm.Show();
+                    Assert.True(frm.SelectFolder(dir));
+                    Find<TextBox>(frm, "txtFileName").Text = "alma";
+                    Find<ucButtonBase>(frm, "bOk").PerformClick();
+                    frm.Close();
+                    Assert.True(frm.Visible);
+                }
+        }
+
+        [Fact]
         public void FrmFiles_EmptyNameDisablesOk()
         {
             using (FrmFiles frm = new FrmFiles())

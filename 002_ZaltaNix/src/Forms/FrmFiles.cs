@@ -2000,6 +2000,7 @@ namespace ZaltaNix.Forms
 								if (item.CShItem.IsFolder)
 								{
 									txtFileName.Text = "";
+									m_cancel = true;
 								}
 								else
 								{
@@ -2035,7 +2036,8 @@ namespace ZaltaNix.Forms
 						ExpListItem litem = (ExpListItem)li;
 						ExpListItem item = (ExpListItem)litem;
 						// In single-select mode the name is matched without regard to case. If the
-						// name matches a folder, the text box is cleared and no file name is set.
+						// name matches a folder, the text box is cleared, no file name is set and the
+						// dialog stays open.
 						if (item.Text.ToLower() == txtFileName.Text.ToLower().Trim())
 						{
 							CShItem sitem = item.CShItem;
@@ -2043,6 +2045,7 @@ namespace ZaltaNix.Forms
 							if (sitem.IsFolder)
 							{
 								txtFileName.Text = "";
+								m_cancel = true;
 							}
 							else
 							{
