@@ -391,6 +391,17 @@ namespace ZaltaNix.Tests
         }
 
         [Fact]
+        public void ucFlatButton_PaintLeavesGenericTypographic()
+        {
+            using (ucFlatButton button = new ucFlatButton { Text = "Asztal", TextAlign = ContentAlignment.BottomRight, Size = new Size(80, 40) })
+            using (Bitmap shot = new Bitmap(80, 40))
+            {
+                button.DrawToBitmap(shot, new Rectangle(0, 0, 80, 40));
+                Assert.Equal(StringAlignment.Near, StringFormat.GenericTypographic.Alignment);
+            }
+        }
+
+        [Fact]
         public void ucFlatButton_UncheckRestoresBackColor()
         {
             using (ucFlatButton button = new ucFlatButton { BackColor = Color.Navy })

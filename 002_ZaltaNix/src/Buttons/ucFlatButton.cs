@@ -445,9 +445,9 @@ namespace ZaltaNix.Buttons
                 }
 
                 //Create some parameters for the text
-                StringFormat stringFormat = StringFormat.GenericTypographic;
-                // This assignment changes the shared GenericTypographic instance that the property
-                // hands back.
+                StringFormat stringFormat = new StringFormat(StringFormat.GenericTypographic);
+                // These assignments change a copy, so the shared GenericTypographic instance that
+                // the property hands back stays as it is for other text drawing.
                 stringFormat.Trimming = StringTrimming.Word;
                 stringFormat.FormatFlags = StringFormatFlags.LineLimit;
 
