@@ -328,6 +328,26 @@ namespace Garmeno.Tests
             });
         }
 
+        /// <summary>A new order line refused for its minimum, then left with Vissza: the line leaves
+        /// the document, so the next line saved does not take it along.</summary>
+        [Fact]
+        public void OrderLineRefusedForItsMinimumIsDroppedOnBack()
+        {
+            Program_(new Dictionary<int, string> { { 5022, "1" } }, "Garmeno.Bolti.FomenuClass", dir =>
+            {
+                Cur<FomenuClass>().Rendeles_Click(null, null);
+                Cur<RendFejClass>().Tovabb_Click(null, null);
+                Cur<KodBeolvasClass>().VisualControl.KodTextbox.Text = "5990001";
+                Cur<KodBeolvasClass>().Kodbeolvas();
+                RendTetelClass tetel = Cur<RendTetelClass>();
+                tetel.VisualControl.Mennyiseg.Text = "0.5";
+                tetel.Tovabb_Click(null, null);
+                Assert.Same(tetel, Cur<RendTetelClass>());
+                tetel.Vissza_Click(null, null);
+                Assert.Equal(0, dbLogic.Ds.Tables["TETEL"].Rows.Count);
+            });
+        }
+
         /// <summary>An other movement closed on a device with Hungarian settings: the quantity
         /// keeps its point, so the line keeps its fields.</summary>
         [Fact]

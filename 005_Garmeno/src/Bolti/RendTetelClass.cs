@@ -366,6 +366,11 @@ namespace Garmeno.Bolti
         {
             // Drops uncommitted edits, including a line added with AddNew and not yet ended.
             VisualControl.bindingSource1.CancelEdit();
+            // A line that Tovább ended but did not save, as its quantity was refused, is undone
+            // too: a new line leaves the table, an existing one gets its saved values back.
+            DataRowView sor = VisualControl.bindingSource1.Current as DataRowView;
+            if (sor != null && sor.Row.RowState != DataRowState.Unchanged)
+                sor.Row.RejectChanges();
             base.Vissza_Click(sender, e);
         }
 
