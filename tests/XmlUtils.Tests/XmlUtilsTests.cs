@@ -183,6 +183,20 @@ namespace XmlUtils.Tests
         }
 
         [Fact]
+        public void ContextMenuOpensOnAnEmptyGroup()
+        {
+            string file = Path.Combine(dir, "parameter.xml");
+            File.WriteAllText(file, Parameters.Replace("</Properties>", "  <group id=\"3\" name=\"Üres\"/>\n</Properties>"));
+            Assert.Equal(1, Edit(file, (form, grid) =>
+            {
+                TreeView tree = Find<TreeView>(form).First();
+                tree.SelectedNode = tree.Nodes[2];
+                grid.ContextMenuStrip.Show(grid, System.Drawing.Point.Empty);
+                grid.ContextMenuStrip.Close();
+            }));
+        }
+
+        [Fact]
         public void Job5_MergeAddsNewItemsAndKeepsValues()
         {
             string orig = Path.Combine(dir, "parameter.xml");

@@ -51,7 +51,7 @@ namespace XmlUtils.XmlProperties
         /// </summary>
         private void cMenu_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            if (this.prop.SelectedGridItem.PropertyDescriptor is CustomProperty.CustomPropertyDescriptor)
+            if (this.prop.SelectedGridItem != null && this.prop.SelectedGridItem.PropertyDescriptor is CustomProperty.CustomPropertyDescriptor)
             {
                 CustomProperty.CustomPropertyDescriptor cp = (CustomProperty.CustomPropertyDescriptor)this.prop.SelectedGridItem.PropertyDescriptor;
                 CustomProperty p = (CustomProperty)cp.Property;
