@@ -2443,7 +2443,7 @@ namespace MainTains
 			{
 				StandardEventArgs se = new StandardEventArgs();
 				se.EventType = EventTypeEnums.DefaultNull;
-				this._DataHeaderTextChanged(this, se);
+				if (this._DataHeaderTextChanged != null) this._DataHeaderTextChanged(this, se); else se.ReturnValue = 1;
 
 				if (se.ReturnValue != 1) 
 				{
@@ -2495,7 +2495,7 @@ namespace MainTains
 			{
 				StandardEventArgs se = new StandardEventArgs();
 				se.EventType = EventTypeEnums.DefaultNull;
-				this._DataItemsTextChanged(this, se);
+				if (this._DataItemsTextChanged != null) this._DataItemsTextChanged(this, se); else se.ReturnValue = 1;
 
 				if (se.ReturnValue != 1) 
 				{

@@ -298,6 +298,25 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_BindsAndTitlesWithoutTextHandlers()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel md = MasterDetail();
+                FejTetel up = new FejTetel { Dock = DockStyle.Fill, Tetelek = md.Tetelek, _Type = MainTains.Enums.MainTainType.Multi };
+                up._CustomTitleHeader = new[] { "Azonosító" };
+                up._CustomTitleItems = new[] { "Tétel" };
+                up._DataSetHeader = md._DataSetHeader;
+                f.Controls.Add(up);
+                f.Show();
+                Assert.Equal(2, up.SetDataBindingHeader());
+                up.GetGridHeader.Row = 1;
+                Application.DoEvents();
+                Assert.Equal("Tétel", up.GetGridItems.Columns[0].Caption);
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
