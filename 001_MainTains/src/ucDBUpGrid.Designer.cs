@@ -2463,7 +2463,7 @@ namespace MainTains
 					return 1;
 				}
 
-				return 0;
+				return 1;
 			}
 			catch
 			{

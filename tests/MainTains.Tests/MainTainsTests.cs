@@ -317,6 +317,19 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_BindsTheHeaderWithoutTitles()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                up._CustomTitleHeader = new string[0];
+                f.Controls.Add(up);
+                f.Show();
+                Assert.Equal(2, up.SetDataBindingHeader());
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
