@@ -2275,7 +2275,7 @@ namespace MainTains
 					if (txt.Length > 0) txt		+= " AND ";
 					txt += "(" + column + " " + result[1] + " ";
 
-					txt = txt + this._currentrow.ItemArray.GetValue(ds.Columns.IndexOf(column)).ToString() + ")";
+					txt = txt + "'" + this._currentrow.ItemArray.GetValue(ds.Columns.IndexOf(column)).ToString().Replace("'", "''") + "')";
 				}
 			}
 

@@ -330,6 +330,23 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_TextKeyFindsTheRow()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                up._Type = MainTains.Enums.MainTainType.Simple;
+                f.Controls.Add(up);
+                f.Show();
+                up._ImportHeaderFilter.Add("NEV|=|");
+                up.SetDataBindingHeader();
+                up.GetGridHeader.Row = 1;
+                up.SetFilterText();
+                Assert.Equal(new[] { up._DataSetHeader.Rows[1] }, up._DataSetHeader.Select(up._ImportHeaderFilterText));
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
