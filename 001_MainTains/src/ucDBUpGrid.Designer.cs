@@ -3381,11 +3381,12 @@ namespace MainTains
 				this._zoomItem = pcnt;
 			}
 
-			// Oszlopszélességek eltárolása
+			// Oszlopszélességek eltárolása (a rács mostani betűméretéről 100%-ra visszaszámolva)
 
+			this._colWidths.Clear();
 			foreach(C1DisplayColumn dc in grid.Splits[0].DisplayColumns)
 			{
-				this._colWidths.Add((float)dc.Width);
+				this._colWidths.Add(dc.Width * fontsize / grid.Styles["Normal"].Font.Size);
 			}
 
 			// Adatrács átméretezése.
@@ -3397,7 +3398,7 @@ namespace MainTains
 			for (int index = 0; index < grid.Splits[0].DisplayColumns.Count; index++)
 			{
                 grid.Splits[0].DisplayColumns[index].Width = 
-                    (int)(((float)this._colWidths[index]) * pcnt);
+                    (int)Math.Round(((float)this._colWidths[index]) * pcnt);
 			}
 		}		
 		

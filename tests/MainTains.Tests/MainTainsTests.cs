@@ -347,6 +347,27 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_ZoomKeepsEachGridsColumnWidths()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                f.Controls.Add(up);
+                f.Show();
+                up.SetDataBindingHeader();
+                up.GetGridHeader.Row = 1;
+                Application.DoEvents();
+                Func<C1TrueDBGrid, int[]> widths = g => g.Splits[0].DisplayColumns.Cast<C1DisplayColumn>().Select(c => c.Width).ToArray();
+                int[] fej = widths(up.GetGridHeader), tetel = widths(up.GetGridItems);
+                up.SetZoom(MainTains.Enums.MainTainGridType.Header, 1.1f);
+                up.SetZoom(MainTains.Enums.MainTainGridType.Item, 1f);
+                Assert.Equal(tetel, widths(up.GetGridItems));
+                up.SetZoom(MainTains.Enums.MainTainGridType.Header, 1f);
+                Assert.Equal(fej, widths(up.GetGridHeader));
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
