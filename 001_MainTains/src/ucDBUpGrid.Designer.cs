@@ -219,6 +219,7 @@ namespace MainTains
 			this.cmOder1.Size = new System.Drawing.Size(151, 22);
 			this.cmOder1.Text = "Oder1";
 			this.cmOder1.Visible = false;
+			this.cmOder1.Click += new System.EventHandler(this.cmItems_Click);
 			// 
 			// cmOder2
 			// 
@@ -227,6 +228,7 @@ namespace MainTains
 			this.cmOder2.Size = new System.Drawing.Size(151, 22);
 			this.cmOder2.Text = "Oder2";
 			this.cmOder2.Visible = false;
+			this.cmOder2.Click += new System.EventHandler(this.cmItems_Click);
 			// 
 			// cmSep4
 			// 

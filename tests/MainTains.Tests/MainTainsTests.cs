@@ -368,6 +368,26 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_ExtraMenuItemsRaiseTheirEvents()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                up._ButtonOder1Show = up._ButtonOder1Enabled = up._ButtonOder2Show = up._ButtonOder2Enabled = true;
+                string hivas = "";
+                up._Oder1 += delegate { hivas += "1"; };
+                up._Oder2 += delegate { hivas += "2"; };
+                f.Controls.Add(up);
+                f.Show();
+                up.SetDataBindingHeader();
+                ToolStripItemCollection menu = up.GetGridHeader.ContextMenuStrip.Items;
+                menu["cmOder1"].PerformClick();
+                menu["cmOder2"].PerformClick();
+                Assert.Equal("12", hivas);
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
