@@ -3356,7 +3356,7 @@ namespace MainTains
 		/// <param name="pcnt">Nagyítás mértéke százalékban.</param>
         private void Zoom(Enums.MainTainGridType gridType, float pcnt)
 		{
-			if (pcnt < 0.5 || pcnt > 1.2) return;
+			if (pcnt < 0.5 || pcnt > 1.2F) return;
 
             C1TrueDBGrid grid = null;
 			int rowh = 0;

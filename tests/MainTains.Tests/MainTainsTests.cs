@@ -388,6 +388,21 @@ namespace MainTains.Tests
         }
 
         [Fact]
+        public void Job2_ucDBUpGrid_ZoomsTo120Percent()
+        {
+            using (Form f = new Form { Size = new Size(700, 600) })
+            {
+                FejTetel up = MasterDetail();
+                f.Controls.Add(up);
+                f.Show();
+                up.SetDataBindingHeader();
+                int magas = up.GetGridHeader.RowHeight;
+                up.SetZoom(MainTains.Enums.MainTainGridType.Header, 1.2f);
+                Assert.Equal((int)(magas * 1.2f), up.GetGridHeader.RowHeight);
+            }
+        }
+
+        [Fact]
         public void ucDBUpGrid_ShowInfoShowsAgainAfterAnEmptyText()
         {
             using (ucDBUpGrid up = new ucDBUpGrid())
