@@ -139,6 +139,18 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void ApkCheck_WithoutTheBundledApk_TheDeviceIsStillToldTheExchangeIsOver()
+        {
+            using (PdaProcess p = Android())
+            {
+                File.Delete(p["apk/hu.obverix.apps.opus4000.apk"]);
+                Plug(p, "dev1");
+                p.Start();
+                WaitBroadcast(p, "dev1", 1);
+            }
+        }
+
+        [Fact]
         public void SendToAllDevice_ServesEveryDevice()
         {
             using (PdaProcess p = Android())

@@ -1311,12 +1311,14 @@ namespace PDAInterface
         private byte[] resourcesData = null;
 
         /// <summary>
-        /// Reads the version data of the bundled APK. A missing file throws from the FileStream.
+        /// Reads the version data of the bundled APK. A missing file leaves apkinfo null.
         /// ApkEllenorzes calls this lazily and stops when apkinfo is still null.
         /// </summary>
         public void ApkInfo()
         {
-            string f_opus4000 = @"apk\hu.obverix.apps.opus4000.apk";
+            string f_opus4000 = Path.Combine("apk", "hu.obverix.apps.opus4000.apk");
+            if (!File.Exists(f_opus4000))
+                return;
 
             using (FileStream fs = new FileStream(f_opus4000, FileMode.Open, FileAccess.Read))
             {
