@@ -151,6 +151,24 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void TruncatedPackage_StaysOnTheDevice_TheOtherPackagesAndStepsGoOn()
+        {
+            using (PdaProcess p = Android())
+            {
+                Directory.CreateDirectory(p["dev1/" + Opus]);
+                File.WriteAllText(p["dev1/" + Opus + "/data1.json"], Doc("CIM", "C1").Substring(0, 20));
+                File.WriteAllText(p["dev1/" + Opus + "/data2.json"], Doc("CIM", "C2"));
+                string opus = Plug(p, "dev1");
+                p.Start();
+
+                WaitBroadcast(p, "dev1", 1);
+                Assert.True(File.Exists(Path.Combine(opus, "data1.json")));
+                Assert.False(File.Exists(Path.Combine(opus, "data2.json")));
+                Assert.True(File.Exists(Path.Combine(opus, "parameter.upd")));
+            }
+        }
+
+        [Fact]
         public void SendToAllDevice_ServesEveryDevice()
         {
             using (PdaProcess p = Android())

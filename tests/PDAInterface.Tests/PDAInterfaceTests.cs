@@ -164,6 +164,19 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void JSONFromMobil_TruncatedPackage_TheOthersAreTaken()
+        {
+            using (PdaProcess p = new PdaProcess())
+            {
+                var client = p.Start();
+                string doc = JsonConvert.SerializeObject(new CommClass { fej = new FEJ { TIPUS = "CIM" }, tetelList = new List<TETEL> { new TETEL { CIKKSZAM = "C2" } } });
+                Assert.True(client.JSONFromMobil(Zip(("data1.json", Text(doc.Substring(0, 20))), ("data2.json", Text(doc)))));
+
+                Assert.Equal("C2", File.ReadAllText(p["export/cimke/psicimke.txt"]).Trim());
+            }
+        }
+
+        [Fact]
         public void DBToMobil_ComparesCrcAndSendsZipOverTcp()
         {
             using (PdaProcess p = new PdaProcess())

@@ -408,9 +408,9 @@ namespace PDAInterface
                 jsonSettings.MissingMemberHandling = MissingMemberHandling.Ignore;
                 // Parameter 6015 defaults to 2. Only the value 1 routes packages to visma.
                 bool visma_bo = Program.prop.GetParamValue<int>(6015, 2) == 1;
-                JSONClass.CommClass json_object = JsonConvert.DeserializeObject<JSONClass.CommClass>(json);
                 try
                 {
+                    JSONClass.CommClass json_object = JsonConvert.DeserializeObject<JSONClass.CommClass>(json);
                     _frm.pdaiface.ceConn.Open();
                     // The query already yields MAX(id)+1 and the next line adds one more, so with
                     // a current maximum of 10 the header gets ID 12. Item IDs follow the same
@@ -543,12 +543,11 @@ namespace PDAInterface
             jsonSettings.Formatting = Formatting.Indented;
             jsonSettings.MissingMemberHandling = MissingMemberHandling.Ignore;
             bool visma_bo = Program.prop.GetParamValue<int>(6015, 2) == 1;
-            var objects = (JObject)JsonConvert.DeserializeObject(json);
-            var fej = objects.First;
-            var tetelek = objects.Last;
-
             try
             {
+                var objects = (JObject)JsonConvert.DeserializeObject(json);
+                var fej = objects.First;
+                var tetelek = objects.Last;
                 _frm.pdaiface.ceConn.Open();
                 JObject o = JsonConvert.DeserializeObject<JObject>(json);
                 FEJ fej_object = new FEJ();
