@@ -169,6 +169,22 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void ExchangeError_IsShown()
+        {
+            using (PdaProcess p = Android())
+            {
+                // the database's CRC is there, the database itself was not copied beside the program
+                File.WriteAllText(p["pdaiface.xml"], File.ReadAllText(p["pdaiface.xml"]).Replace("<zipcrc32_lite></zipcrc32_lite>", "<zipcrc32_lite>1A2B3C4D</zipcrc32_lite>"));
+                Plug(p, "dev1");
+                p.Start();
+
+                for (int i = 0; i < 300 && !p.Log.Contains("Hiba történt!"); i++)
+                    Thread.Sleep(100);
+                Assert.Contains("Hiba történt!", p.Log);
+            }
+        }
+
+        [Fact]
         public void SendToAllDevice_ServesEveryDevice()
         {
             using (PdaProcess p = Android())

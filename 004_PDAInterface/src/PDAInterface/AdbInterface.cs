@@ -120,7 +120,7 @@ namespace PDAInterface
                 var model = string.IsNullOrEmpty(device.Model) ? "Androidos" : device.Model;
                 _frm.SetText(string.Format(model + " eszköz csatlakoztatva!", ""));
                 FoundDevice(device);
-            });
+            }).ContinueWith(t => bw_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(null, t.Exception, false)), TaskContinuationOptions.OnlyOnFaulted);
         }
 
         public void SendToAllDevice()
