@@ -185,6 +185,27 @@ namespace PDAInterface.Tests
         }
 
         [Fact]
+        public void TwoDevicesPluggedTogether_BothExchangesComplete()
+        {
+            using (PdaProcess p = Android())
+            {
+                foreach (string dev in new[] { "dev1", "dev2" })
+                {
+                    Directory.CreateDirectory(p[dev + "/" + Opus]);
+                    for (int i = 0; i < 10; i++)
+                        File.WriteAllText(p[dev + "/" + Opus + "/data" + i + ".json"], Doc("CIM", dev + i));
+                }
+                string opus1 = Plug(p, "dev1"), opus2 = Plug(p, "dev2");
+                p.Start();
+
+                WaitBroadcast(p, "dev1", 1);
+                WaitBroadcast(p, "dev2", 1);
+                Assert.Empty(Directory.GetFiles(opus1, "data*"));
+                Assert.Empty(Directory.GetFiles(opus2, "data*"));
+            }
+        }
+
+        [Fact]
         public void SendToAllDevice_ServesEveryDevice()
         {
             using (PdaProcess p = Android())

@@ -119,7 +119,10 @@ namespace PDAInterface
                 var device = client.GetDevices().Where(x => x.Serial == e.Device.Serial).FirstOrDefault();
                 var model = string.IsNullOrEmpty(device.Model) ? "Androidos" : device.Model;
                 _frm.SetText(string.Format(model + " eszköz csatlakoztatva!", ""));
-                FoundDevice(device);
+                // Devices plugged in together take turns, as the exchange shares storage_path and
+                // the database connection.
+                lock (this)
+                    FoundDevice(device);
             }).ContinueWith(t => bw_RunWorkerCompleted(this, new RunWorkerCompletedEventArgs(null, t.Exception, false)), TaskContinuationOptions.OnlyOnFaulted);
         }
 
