@@ -2077,9 +2077,8 @@ namespace PDAInterface
 
         /// <summary>
         /// Asks the CSPG_PartnerAr procedure for a partner's net and gross unit price at a given
-        /// quantity. A NULL output becomes null in the tuple. Both output parameters have no
-        /// precision or scale set, so decimal places may be lost depending on how the procedure
-        /// declares them.
+        /// quantity. A NULL output becomes null in the tuple. Both output parameters are
+        /// NUMERIC(18,4), like the handhelds' price columns, so up to four decimal places are kept.
         /// </summary>
         public Tuple<decimal?,decimal?> PartnerAr(string partnerkod,string cikkszam,decimal mennyiseg)
         {
@@ -2106,6 +2105,8 @@ namespace PDAInterface
 
                 parameterNetto.Direction =
                 parameterBrutto.Direction = ParameterDirection.Output;
+                parameterNetto.Precision = parameterBrutto.Precision = 18;
+                parameterNetto.Scale = parameterBrutto.Scale = 4;
 
                 var result = command.ExecuteNonQuery();
 
